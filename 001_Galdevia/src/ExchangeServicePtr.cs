@@ -1,0 +1,92 @@
+using ArrayProxyUTypeLibDotNET32Lib;
+using Galdevia.ClientSDK;
+using Galdevia.ClientServices.Core;
+using Galdevia.ClientServices.FileTransfer;
+using CSUMALib;
+using DomainRegistryTypeLibDotNET32Lib;
+using DSULib;
+using LyncIntegratorLib;
+using MQLib;
+using PreferencesDomainTypeLibDotNET32Lib;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using System.Security.Permissions;
+using telephoneservicesLib;
+using TelephonyServicesTypeLibDotNET32Lib;
+using TelephonyTypeLibDotNET32Lib;
+using TScriptDotNET32Lib;
+using TScriptMsgServerDotNET32Lib;
+using VWTypeLibDotNET32Lib;
+
+/// <summary>
+/// Holds a native shared pointer to the calendar service plus a separate deleter block; the two are
+/// released independently.
+/// </summary>
+internal sealed class ExchangeServicePtr
+{
+	private unsafe std.bgk* m_pShared;
+
+	private unsafe std.rn* m_pDeleter;
+
+	~ExchangeServicePtr()
+	{
+		Dispose(false);
+	}
+
+	/// <summary>
+	/// Frees the deleter block first, then the shared block; each pointer is nulled so a second
+	/// call does nothing.
+	/// </summary>
+	private unsafe void Release()
+	{
+		std.rn* deleter = m_pDeleter;
+		if (deleter != null)
+		{
+			Module1.jpr((std.sj*)deleter);
+			std.rn* deleterToFree = m_pDeleter;
+			if (deleterToFree != null)
+			{
+				Module1.jqm((std.sj*)deleterToFree);
+				Module1.delete((void*)deleterToFree, 40u);
+			}
+			m_pDeleter = null;
+		}
+		std.bgk* shared = m_pShared;
+		if (shared != null)
+		{
+			// The second 32-bit word of the shared block is a handle; zero means none was taken,
+			// so it is only passed to jxo when non-zero.
+			uint handle = (uint)(*(int*)((byte*)shared + 4));
+			if (handle != 0u)
+			{
+				Module1.jxo(handle);
+			}
+			Module1.delete((void*)shared, 8u);
+		}
+		m_pShared = null;
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		// Native memory is released only on the finalizer path, when disposing is false.
+		if (!disposing)
+		{
+			Release();
+		}
+	}
+
+	[SpecialName]
+	internal unsafe clientsdk.IExchangeService* op_MemberSelection()
+	{
+		// Reads the service pointer from the first word of the shared block; m_pShared must not be
+		// null here.
+		clientsdk.IExchangeService* service = *(clientsdk.IExchangeService**)m_pShared;
+		// Keeps this wrapper alive until the pointer has been read, so the finalizer cannot
+		// release the block mid-call.
+		GC.KeepAlive(this);
+		return service;
+	}
+}

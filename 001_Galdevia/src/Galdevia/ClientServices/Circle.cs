@@ -1,0 +1,21 @@
+using System;
+namespace Galdevia.ClientServices
+{
+	public partial class Circle : AbstractShape
+    {
+	    public unsafe bool IsFilled()
+        {
+            // Any nonzero byte counts as filled. KeepAlive holds this object until the read is
+            // done.
+            bool result = *((byte*)GetNativeCircle() + 116) != 0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+
+        unsafe internal Circle(NativeStd.NativeShape* pShape)
+            : base(pShape)
+	    {
+	    }
+	}
+}

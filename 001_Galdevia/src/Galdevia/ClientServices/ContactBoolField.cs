@@ -1,0 +1,35 @@
+using System.Runtime.InteropServices;
+
+namespace Galdevia.ClientServices
+{
+	public class ContactBoolField : ContactField
+	{
+		private bool m_bValue;
+		/// <summary>
+		/// IsEmpty tells "no value" apart from a real false, since Value reads false in both cases.
+		/// </summary>
+		private bool m_bEmpty;
+
+		internal ContactBoolField()
+		{
+			m_bValue = false;
+			m_bEmpty = true;
+		}
+		public bool Value
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bValue;
+			}
+		}
+		public bool IsEmpty
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bEmpty;
+			}
+		}
+	}
+}

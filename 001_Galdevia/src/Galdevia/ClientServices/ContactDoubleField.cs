@@ -1,0 +1,23 @@
+namespace Galdevia.ClientServices
+{
+	public class ContactDoubleField : ContactField
+	{
+		private double m_lfValue;
+
+		/// <summary>
+		/// Starts at 0.0. There is no empty flag here, so an unset value cannot be told apart from
+		/// zero.
+		/// </summary>
+		internal ContactDoubleField()
+		{
+			m_lfValue = 0.0;
+		}
+		public double Value
+		{
+			get
+			{
+				return m_lfValue;
+			}
+		}
+	}
+}

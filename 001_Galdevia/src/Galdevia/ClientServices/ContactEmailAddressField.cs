@@ -1,0 +1,41 @@
+using System;
+
+namespace Galdevia.ClientServices
+{
+	public class ContactEmailAddressField : ContactField
+	{
+		private string m_sAddress;
+		private string m_sLabel;
+
+		/// <summary>
+		/// Type defaults to Other, so it is set even when the kind is unknown. Address and Label
+		/// start null.
+		/// </summary>
+		private ContactEmailAddressType m_eEmailAddressType = ContactEmailAddressType.Other;
+
+		internal ContactEmailAddressField()
+		{
+		}
+		public string Address
+		{
+			get
+			{
+				return m_sAddress;
+			}
+		}
+		public string Label
+		{
+			get
+			{
+				return m_sLabel;
+			}
+		}
+		public ContactEmailAddressType Type
+		{
+			get
+			{
+				return m_eEmailAddressType;
+			}
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace Galdevia.ClientServices
+{
+	/// <summary>
+	/// Unlike the other field types, this constructor is public. All three strings start null.
+	/// </summary>
+	public class ContactIMAddressField : ContactField
+	{
+		private string m_sValue;
+		private string m_sType;
+		private string m_sSubType;
+
+		public ContactIMAddressField()
+		{
+		}
+		public string IMAddress
+		{
+			get
+			{
+				return m_sValue;
+			}
+		}
+		public string Type
+		{
+			get
+			{
+				return m_sType;
+			}
+		}
+		public string SubType
+		{
+			get
+			{
+				return m_sSubType;
+			}
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace Galdevia.ClientServices
+{
+	public class ContactStringField : ContactField
+	{
+		private string m_sValue;
+
+		/// <summary>
+		/// Only this assembly can create instances, and Value starts null.
+		/// </summary>
+		internal ContactStringField()
+		{
+		}
+		public string Value
+		{
+			get
+			{
+				return m_sValue;
+			}
+		}
+	}
+}

@@ -1,0 +1,97 @@
+using System;
+using Galdevia.ClientSDK;
+using Galdevia.ClientServices.Core;
+using Galdevia.ClientServices.FileTransfer;
+using Galdevia.ClientServices.Telephony.TerminalLogServices;
+using Galdevia.ClientServices.Telephony.Trace;
+using Galdevia.ClientServices.Telephony.UCCertificateMgmt;
+using DomainRegistryTypeLibDotNET32Lib;
+using TelephonyTypeLibDotNET32Lib;
+using PreferencesDomainTypeLibDotNET32Lib;
+using telephonyprefsLib;
+using telephoneservicesLib;
+using DSULib;
+using TelephonyServicesTypeLibDotNET32Lib;
+using CSUMALib;
+using LyncIntegratorLib;
+using VWTypeLibDotNET32Lib;
+using System.Runtime.CompilerServices;
+using TScriptDotNET32Lib;
+using TScriptMsgServerDotNET32Lib;
+using MQLib;
+using ArrayProxyUTypeLibDotNET32Lib;
+using Galdevia.ClientServices.Licensing;
+using Galdevia.ClientServices.SharedServices;
+
+namespace Galdevia.ClientServices
+{
+    /// <summary>
+    /// Read-only meeting record. Every value is fixed once built; nothing here changes after
+    /// construction.
+    /// </summary>
+    public class ExchangeMeeting
+    {
+        public string Id { get { return m_Id; } }
+
+        public string Subject { get { return m_Subject; } }
+
+        public string Location { get { return m_Location; } }
+
+        public DateTime StartTime { get { return m_StartTime; } }
+
+        public DateTime EndTime { get { return m_EndTime; } }
+
+        public string Organizer { get { return m_Organizer; } }
+
+        /// <summary>
+        /// The attendee arrays are returned as is, so a caller that edits one changes what later
+        /// callers see.
+        /// </summary>
+        public string[] RequiredAttendees { get { return m_RequiredAttendees; } }
+
+        public string[] OptionalAttendees { get { return m_OptionalAttendees; } }
+
+        public string Body { get { return m_Body; } }
+
+        public bool IsAllDayEvent { get { return m_IsAllDayEvent; } }
+
+        public bool IsRecurring { get { return m_IsRecurring; } }
+
+        public bool IsCurrentUserModerator { get { return m_IsCurrentUserModerator; } }
+
+        public bool IsCancelled { get { return m_IsCancelled; } }
+
+        public bool IsAccepted { get { return m_IsAccepted; } }
+
+        public string RecurrencePattern { get { return m_RecurrencePattern; } }
+
+        public string Status { get { return m_Status; } }
+
+        /// <summary>
+        /// Last change time of the meeting, kept apart from its start and end times.
+        /// </summary>
+        public DateTime LastModifiedTime { get { return m_LastModifiedTime; } }
+
+        /// <summary>
+        /// Only the constructor taking a native meeting sets these fields; fields it does not set
+        /// keep their defaults: null strings and arrays, false flags, and DateTime.MinValue.
+        /// </summary>
+        string m_Id;
+        string m_Subject;
+        string m_Location;
+        DateTime m_StartTime;
+        DateTime m_EndTime;
+        string m_Organizer;
+        string[] m_RequiredAttendees;
+        string[] m_OptionalAttendees;
+        string m_Body;
+        bool m_IsAllDayEvent;
+        bool m_IsRecurring;
+        bool m_IsCurrentUserModerator;
+        bool m_IsCancelled;
+        bool m_IsAccepted;
+        string m_RecurrencePattern;
+        string m_Status;
+        DateTime m_LastModifiedTime;
+    }
+}

@@ -1,0 +1,42 @@
+using System.Windows;
+using Microsoft.Win32;
+using Galdevia.ClientServices.Base;
+using Galdevia.ClientServices.Conns.AnonymousAdmin;
+using Galdevia.ClientServices.CalendarService;
+using Galdevia.ClientServices.Authorization;
+using Galdevia.ClientServices.Collaboration;
+using Galdevia.ClientServices.ContactServiceProvider;
+using Galdevia.ClientServices.Presence;
+using Galdevia.ClientServices.PhoneBook;
+using Galdevia.ClientServices.VDI;
+
+namespace Galdevia.ClientServices
+{
+    public class LeaveConversationResponse
+    {
+        #region Private Members
+        private readonly LeaveConversationResult m_pLeaveConversationResponse;
+        #endregion
+
+    }
+
+    public class SliderSlide
+    {
+        #region Private Members
+        /// <summary>
+        /// Readonly, so the native holder can only be assigned during construction.
+        /// </summary>
+        private readonly NativeResourceHolder m_pSliderSlide;
+        private Slider m_Slider;
+        #endregion
+
+        #region Delegates
+        /// <summary>
+        /// Callback for a slide image fetch; it carries the image bytes, or failure details when
+        /// the fetch fails.
+        /// </summary>
+        public delegate void FetchImageCompletionHandler(byte[] imageData, CollaborationFailureEventArgs failureEventArgs);
+        #endregion
+
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+/// <summary>
+/// Owns a heap-allocated shared handle and its deleter; both are freed only from the finalizer
+/// path, never by an explicit dispose.
+/// </summary>
+internal sealed unsafe class IOtherPhoneServiceSafe
+  {
+  private std.ceq* m_pShared;
+  private std.rn* m_pDeleter;
+
+  private void Release()
+    {
+    std.rn* deleter = m_pDeleter;
+    if (deleter != null)
+      {
+      Module1.jpr((std.sj*)deleter);
+      // Reread after jpr so a deleter cleared during that call is not freed twice.
+      deleter = m_pDeleter;
+      if (deleter != null)
+        {
+        Module1.jqm((std.sj*)deleter);
+        Module1.delete(deleter, 40u);
+        }
+
+      m_pDeleter = null;
+      }
+
+    std.ceq* shared = m_pShared;
+    if (shared != null)
+      {
+      // The word at offset 4 of the handle is passed to jxo only when non-zero.
+      uint controlBlock = *(uint*)((byte*)shared + 4);
+      if (controlBlock != 0u)
+        {
+        Module1.jxo(controlBlock);
+        }
+
+      Module1.delete(shared, 8u);
+      }
+
+    m_pShared = null;
+    }
+
+  ~IOtherPhoneServiceSafe()
+    {
+    Dispose(false);
+    }
+
+  [HandleProcessCorruptedStateExceptions]
+  protected void Dispose(bool disposing)
+    {
+    if (!disposing)
+      {
+      Release();
+      }
+    }
+
+  internal clientsdk.IOtherPhoneService* op_MemberSelection()
+    {
+    clientsdk.IOtherPhoneService* service = *(clientsdk.IOtherPhoneService**)m_pShared;
+    // Keeps the wrapper reachable until the pointer is read, so the finalizer cannot free the
+    // handle mid-call.
+    GC.KeepAlive(this);
+
+    return service;
+    }
+  }

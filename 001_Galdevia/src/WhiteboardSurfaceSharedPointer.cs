@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns a native shared pointer to a whiteboard surface plus its deleter. Native memory is released
+/// only from the finalizer.
+/// </summary>
+internal sealed class WhiteboardSurfaceSharedPointer
+{
+    private unsafe std.cdy* m_pShared;
+    private unsafe std.rn* m_pDeleter;
+
+    ~WhiteboardSurfaceSharedPointer()
+    {
+        Dispose(false);
+    }
+
+    private unsafe void Release()
+    {
+        std.rn* deleter = m_pDeleter;
+        if (deleter != null)
+        {
+            // The deleter is handled through Module1.jpr and Module1.jqm before its 40-byte block
+            // is freed. The field is reread after jpr, and nulled whether or not the block was
+            // freed.
+            Module1.jpr((std.sj*)deleter);
+            deleter = m_pDeleter;
+            if (deleter != null)
+            {
+                Module1.jqm((std.sj*)deleter);
+                Module1.delete(deleter, 40u);
+            }
+            m_pDeleter = null;
+        }
+        std.cdy* shared = m_pShared;
+        if (shared != null)
+        {
+            // A nonzero value at offset 4 is passed to Module1.jxo before the 8-byte block is
+            // freed.
+            uint handle = *(uint*)((byte*)shared + 4);
+            if (handle != 0u)
+            {
+                Module1.jxo(handle);
+            }
+            Module1.delete(shared, 8u);
+        }
+        m_pShared = null;
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // Release runs only on the finalizer path, where disposing is false.
+        if (!disposing)
+        {
+            Release();
+        }
+    }
+
+    internal unsafe clientsdk.IWhiteboardSurface* GetSurface()
+    {
+        // Reads the first slot of the shared block. This would dereference null if called after
+        // Release has run.
+        clientsdk.IWhiteboardSurface* surface = *(clientsdk.IWhiteboardSurface**)m_pShared;
+        GC.KeepAlive(this);
+        return surface;
+    }
+}
