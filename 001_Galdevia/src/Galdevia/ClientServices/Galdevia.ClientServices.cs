@@ -159,7 +159,6 @@ namespace Galdevia.ClientServices
     public enum VideoMode { None, SendReceive, ReceiveOnly, SendOnly, Inactive, Disable }
     public enum VideoResolutionForMainVideoStreaming { Resolution180p, Resolution360p, Resolution720p, Resolution1080p }
     public enum VideoResolutionForMultiVideoStreaming { Resolution180p, Resolution360p, Resolution720p }
-    public enum VisualVoiceMailError { Unknown, UnSupported, Cancelled, InvalidState, InternalError, Timeout, RetryLimitExceeded, InvalidResponse, AuthenticationError, CertificateError, SecureConnectionError, ConnectionError, ServerError, ClientCertificateMissing, ClientCertificateBad, ClientCertificateUnsupported, ClientCertificateRevoked, ClientCertificateExpired, ClientCertificateCAUnknown, InvalidIdentityCertificate, ProxyConnectionError, ProxyAuthenticationError, WrongDownloadPath, FailedToOpenDestinationFile, ConfigurationError }
     public enum VisualVoiceMailFileDownloadStatus { ReadyToDownload, Downloading, ReadyToConsume, Consumed }
     public enum WhiteboardTool { Move, Delete, Pen, Marker, LineSmall, LineMedium, LineBig, Rectangle, RectangleFilled, Ellipse, EllipseFilled, Stamp, TextSmall, TextMedium, TextBig }
     public enum etSharingApplicationWindowState { Unknown, Minimized, Restored, Destroyed, Hide }

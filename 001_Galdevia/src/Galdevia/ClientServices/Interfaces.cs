@@ -6,7 +6,6 @@ using Galdevia.ClientServices.CalendarService;
 using Galdevia.ClientServices.Authorization;
 using Galdevia.ClientServices.Collaboration;
 using Galdevia.ClientServices.ContactServiceProvider;
-using Galdevia.ClientServices.Presence;
 using Galdevia.ClientServices.PhoneBook;
 using Galdevia.ClientServices.VDI;
 
