@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal sealed unsafe class ActiveParticipantHandle : IDisposable
 {
-	private NativeStd.NativeActiveParticipantBlock* m_pShared;
+	private NativeStd.SharedBlock* m_pShared;
 	private NativeStd.NativeDeleter* m_pDeleter;
 
 	~ActiveParticipantHandle()
@@ -38,7 +38,7 @@ internal sealed unsafe class ActiveParticipantHandle : IDisposable
 
 		if (m_pShared != null)
 		{
-			uint id = m_pShared->m_Id;
+			uint id = m_pShared->m_pRep;
 			if (id != 0)
 				NativeMethods.ReleaseHandle(id);
 			NativeMethods.Delete(m_pShared, 8u);
@@ -51,12 +51,12 @@ internal sealed unsafe class ActiveParticipantHandle : IDisposable
 	/// </summary>
 	internal bool op_Implicit()
 	{
-		return m_pShared->m_pObject != null;
+		return m_pShared->m_pObject != 0;
 	}
 
 	internal clientsdk.CActiveParticipant* op_MemberSelection()
 	{
-		return m_pShared->m_pObject;
+		return (clientsdk.CActiveParticipant*)m_pShared->m_pObject;
 	}
 
 	private void Dispose(bool disposing)

@@ -2,7 +2,7 @@ using System;
 
 sealed class ButtonCustomizationServiceHandle
 {
-    private unsafe NativeStd.SharedRefBlock2* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -52,7 +52,7 @@ sealed class ButtonCustomizationServiceHandle
     {
         // m_pShared must be non-null here, and the returned service pointer is not checked.
         // KeepAlive keeps the handle reachable until the read has finished.
-        clientsdk.IButtonCustomizationService* result = *(clientsdk.IButtonCustomizationService**)this.m_pShared;
+        clientsdk.IButtonCustomizationService* result = (clientsdk.IButtonCustomizationService*)*(int*)this.m_pShared;
         System.GC.KeepAlive(this);
         return result;
     }

@@ -8,29 +8,29 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal sealed unsafe class PendingParticipantHandle
 {
-    private NativeSharedState* m_pShared;
-    private NativeDeleter* m_pDeleter;
+    private NativeStd.SharedBlock* m_pShared;
+    private NativeStd.NativeDeleter* m_pDeleter;
 
     //-----------------------------------------------------------------
     /// <summary>
     /// Releases the native deleter and shared state.
     /// </summary>
     private void i_m_release() {
-        NativeDeleter* pD0;
+        NativeStd.NativeDeleter* pD0;
         pD0 = this.m_pDeleter;
         // The field is read again after the first call, so the second step and the 40-byte delete
         // are skipped if it became null in between.
         if ((void*)pD0 != null) {
-            Module1.jpr((NativeDeleterBase*)pD0);
+            Module1.jpr((NativeStd.NativeDeleterBase*)pD0);
             pD0 = this.m_pDeleter;
             if ((void*)pD0 != null) {
-                Module1.jqm((NativeDeleterBase*)pD0);
+                Module1.jqm((NativeStd.NativeDeleterBase*)pD0);
                 Module1.delete((void*)pD0, 40u);
             }
             // The field is cleared so that a second release skips the deleter.
             this.m_pDeleter = null;
         }
-        NativeSharedState* pS0;
+        NativeStd.SharedBlock* pS0;
         pS0 = this.m_pShared;
         if ((void*)pS0 != null) {
             uint u0;
@@ -50,7 +50,7 @@ internal sealed unsafe class PendingParticipantHandle
     /// Gets the native pending participant.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal unsafe clientsdk.CPendingParticipant* op_MemberSelection() { clientsdk.CPendingParticipant* ret = this.m_pShared->m_pData; GC.KeepAlive(this); return ret; }
+    internal unsafe clientsdk.CPendingParticipant* op_MemberSelection() { clientsdk.CPendingParticipant* ret = (clientsdk.CPendingParticipant*)this.m_pShared->m_pObject; GC.KeepAlive(this); return ret; }
     //-----------------------------------------------------------------
     /// <summary>
     /// The dispose.

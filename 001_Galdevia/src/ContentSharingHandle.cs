@@ -11,9 +11,9 @@ using NativeStd;
 /// </summary>
 internal sealed class ContentSharingHandle
 {
-	private unsafe NativeContentSharingHolder* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 
-	private unsafe NativeDeleter* m_pDeleter;
+	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
 	/// <summary>
 	/// Both pointers are nulled after freeing, so calling this a second time finds nothing and
@@ -21,20 +21,20 @@ internal sealed class ContentSharingHandle
 	/// </summary>
 	private unsafe void Release()
 	{
-		NativeContentSharingHolder* ptr = this.m_pShared;
-		NativeDeleter* ptr2 = this.m_pDeleter;
+		NativeStd.SharedBlock* ptr = this.m_pShared;
+		NativeStd.NativeDeleter* ptr2 = this.m_pDeleter;
 		if (ptr2 != null)
 		{
-			Module1.NativeDeleterRelease((NativeDeleterBase*)ptr2);
-			NativeDeleter* ptr3 = this.m_pDeleter;
+			Module1.NativeDeleterRelease((NativeStd.NativeDeleterBase*)ptr2);
+			NativeStd.NativeDeleter* ptr3 = this.m_pDeleter;
 			if (ptr3 != null)
 			{
-				Module1.NativeDeleterDestruct((NativeDeleterBase*)ptr3);
+				Module1.NativeDeleterDestruct((NativeStd.NativeDeleterBase*)ptr3);
 				Module1.delete(ptr3, 40u);
 			}
 			this.m_pDeleter = null;
 		}
-		NativeContentSharingHolder* ptr4 = ptr;
+		NativeStd.SharedBlock* ptr4 = ptr;
 		if (ptr4 != null)
 		{
 			uint num = *(uint*)((byte*)ptr4 + 4);

@@ -5,21 +5,21 @@ using System.Runtime.InteropServices;
 /// native state.
 /// </summary>
 internal sealed unsafe class DroppedParticipantHandle {
-    private NativeDroppedSharedState* m_pShared;
-    private NativeDeleter* m_pDeleter;
+    private NativeStd.SharedBlock* m_pShared;
+    private NativeStd.NativeDeleter* m_pDeleter;
     private void i_m_release() {
-        NativeDeleter* pD0;
+        NativeStd.NativeDeleter* pD0;
         pD0 = this.m_pDeleter;
         if ((void*)pD0 != null) {
-            Module1.jpr((NativeDeleterBase*)pD0);
+            Module1.jpr((NativeStd.NativeDeleterBase*)pD0);
             pD0 = this.m_pDeleter;
             if ((void*)pD0 != null) {
-                Module1.jqm((NativeDeleterBase*)pD0);
+                Module1.jqm((NativeStd.NativeDeleterBase*)pD0);
                 Module1.delete((void*)pD0, 40u);
             }
             this.m_pDeleter = null;
         }
-        NativeDroppedSharedState* pS0;
+        NativeStd.SharedBlock* pS0;
         pS0 = this.m_pShared;
         // Mirrors the pending-participant release: a nonzero value is passed on, then the 8-byte
         // block is deleted.
@@ -37,7 +37,7 @@ internal sealed unsafe class DroppedParticipantHandle {
     /// Reads through the shared block without a null check, so it is valid only before release.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal unsafe clientsdk.CDroppedParticipant* op_MemberSelection() { clientsdk.CDroppedParticipant* ret = this.m_pShared->m_pData; GC.KeepAlive(this); return ret; }
+    internal unsafe clientsdk.CDroppedParticipant* op_MemberSelection() { clientsdk.CDroppedParticipant* ret = (clientsdk.CDroppedParticipant*)this.m_pShared->m_pObject; GC.KeepAlive(this); return ret; }
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         // As with PendingParticipantHandle, release runs only when disposing is false.

@@ -1,24 +1,9 @@
-using ArrayProxyUTypeLibDotNET32Lib;
 using Galdevia.ClientSDK;
-using Galdevia.ClientServices.Core;
-using Galdevia.ClientServices.FileTransfer;
-using CSUMALib;
-using DomainRegistryTypeLibDotNET32Lib;
-using DSULib;
-using LyncIntegratorLib;
-using MQLib;
-using PreferencesDomainTypeLibDotNET32Lib;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Security.Permissions;
-using telephoneservicesLib;
-using TelephonyServicesTypeLibDotNET32Lib;
-using TelephonyTypeLibDotNET32Lib;
-using TScriptDotNET32Lib;
-using TScriptMsgServerDotNET32Lib;
-using VWTypeLibDotNET32Lib;
 
 /// <summary>
 /// Holds a native shared pointer to the calendar service plus a separate deleter block; the two are
@@ -26,9 +11,9 @@ using VWTypeLibDotNET32Lib;
 /// </summary>
 internal sealed class ExchangeServicePtr
 {
-	private unsafe std.bgk* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 
-	private unsafe std.rn* m_pDeleter;
+	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
 	~ExchangeServicePtr()
 	{
@@ -41,19 +26,19 @@ internal sealed class ExchangeServicePtr
 	/// </summary>
 	private unsafe void Release()
 	{
-		std.rn* deleter = m_pDeleter;
+		NativeStd.NativeDeleter* deleter = m_pDeleter;
 		if (deleter != null)
 		{
-			Module1.jpr((std.sj*)deleter);
-			std.rn* deleterToFree = m_pDeleter;
+			Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+			NativeStd.NativeDeleter* deleterToFree = m_pDeleter;
 			if (deleterToFree != null)
 			{
-				Module1.jqm((std.sj*)deleterToFree);
+				Module1.jqm((NativeStd.NativeDeleterBase*)deleterToFree);
 				Module1.delete((void*)deleterToFree, 40u);
 			}
 			m_pDeleter = null;
 		}
-		std.bgk* shared = m_pShared;
+		NativeStd.SharedBlock* shared = m_pShared;
 		if (shared != null)
 		{
 			// The second 32-bit word of the shared block is a handle; zero means none was taken,
@@ -83,7 +68,7 @@ internal sealed class ExchangeServicePtr
 	{
 		// Reads the service pointer from the first word of the shared block; m_pShared must not be
 		// null here.
-		clientsdk.IExchangeService* service = *(clientsdk.IExchangeService**)m_pShared;
+		clientsdk.IExchangeService* service = (clientsdk.IExchangeService*)*(int*)m_pShared;
 		// Keeps this wrapper alive until the pointer has been read, so the finalizer cannot
 		// release the block mid-call.
 		GC.KeepAlive(this);

@@ -10,8 +10,8 @@ using NativeStd;
 /// </summary>
 internal sealed class ExportServicePtr
 {
-    private unsafe NativeSharedBlock2* m_pShared;
-    private unsafe NativeDeleter* m_pDeleter;
+    private unsafe NativeStd.SharedBlock* m_pShared;
+    private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     ~ExportServicePtr()
     {
@@ -33,24 +33,24 @@ internal sealed class ExportServicePtr
     {
         // The block's first field is read as the service pointer. KeepAlive stops the finalizer
         // from freeing the block during this read.
-        IExportService* m_pShared = *(IExportService**) this.m_pShared;
+        IExportService* m_pShared = (IExportService*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return m_pShared;
     }
 
     private unsafe void ReleaseShared()
     {
-        NativeDeleter* m_pDeleter;
-        NativeSharedBlock2* m_pShared;
+        NativeStd.NativeDeleter* m_pDeleter;
+        NativeStd.SharedBlock* m_pShared;
         uint sharedValue;
-        NativeDeleter* deleterPtr = this.m_pDeleter;
+        NativeStd.NativeDeleter* deleterPtr = this.m_pDeleter;
         if (deleterPtr != null)
         {
-            Module1.jpr((NativeDeleterBase*) deleterPtr);
+            Module1.jpr((NativeStd.NativeDeleterBase*) deleterPtr);
             m_pDeleter = this.m_pDeleter;
             if (m_pDeleter != null)
             {
-                Module1.jqm((NativeDeleterBase*) m_pDeleter);
+                Module1.jqm((NativeStd.NativeDeleterBase*) m_pDeleter);
                 Module1.delete(m_pDeleter, 40);
             }
             this.m_pDeleter = null;

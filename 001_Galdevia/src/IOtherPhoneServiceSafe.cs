@@ -7,27 +7,27 @@ using System.Runtime.ExceptionServices;
 /// </summary>
 internal sealed unsafe class IOtherPhoneServiceSafe
   {
-  private std.ceq* m_pShared;
-  private std.rn* m_pDeleter;
+  private NativeStd.SharedBlock* m_pShared;
+  private NativeStd.NativeDeleter* m_pDeleter;
 
   private void Release()
     {
-    std.rn* deleter = m_pDeleter;
+    NativeStd.NativeDeleter* deleter = m_pDeleter;
     if (deleter != null)
       {
-      Module1.jpr((std.sj*)deleter);
+      Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
       // Reread after jpr so a deleter cleared during that call is not freed twice.
       deleter = m_pDeleter;
       if (deleter != null)
         {
-        Module1.jqm((std.sj*)deleter);
+        Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
         Module1.delete(deleter, 40u);
         }
 
       m_pDeleter = null;
       }
 
-    std.ceq* shared = m_pShared;
+    NativeStd.SharedBlock* shared = m_pShared;
     if (shared != null)
       {
       // The word at offset 4 of the handle is passed to jxo only when non-zero.
@@ -59,7 +59,7 @@ internal sealed unsafe class IOtherPhoneServiceSafe
 
   internal clientsdk.IOtherPhoneService* op_MemberSelection()
     {
-    clientsdk.IOtherPhoneService* service = *(clientsdk.IOtherPhoneService**)m_pShared;
+    clientsdk.IOtherPhoneService* service = (clientsdk.IOtherPhoneService*)*(int*)m_pShared;
     // Keeps the wrapper reachable until the pointer is read, so the finalizer cannot free the
     // handle mid-call.
     GC.KeepAlive(this);

@@ -6,12 +6,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    /// <summary>
-    /// Binds directly to the C runtime memmove using the cdecl convention. The third argument is a
-    /// byte count.
-    /// </summary>
-    [DllImport("msvcrt.dll", EntryPoint = "memmove", CallingConvention = CallingConvention.Cdecl, SetLastError=true)] [MethodImpl(MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void delete(void* p0, uint p1);
     internal static unsafe std.bju* smc(std.bju* self, std.bju* _Al)
     {
         return self;

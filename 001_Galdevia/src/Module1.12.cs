@@ -1,8 +1,5 @@
 internal partial class Module1
 {
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0, uint p1);
 
     internal static unsafe Galdevia.ClientServices.mm.__l2.ddq* tsv(Galdevia.ClientServices.mm.__l2.ddq* _Val)
     {

@@ -6,12 +6,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    /// <summary>
-    /// Sized delete: callers pass the byte size of the block being freed, 56, 28 or 44 here.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void * p0, uint p1);
     
     internal static unsafe std.dij* vct(std.dlg* self, void* where)
     {

@@ -7,9 +7,6 @@ using Galdevia.ClientServices;
 
 internal partial class Module1
 {
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void delete(void* p0, uint p1);
 
     internal static unsafe dhd* vda(dhd* a, System.WeakReference<Galdevia.ClientServices.DataRetrievalImpl<Galdevia.ClientServices.Contact, Galdevia.ClientServices.DirectorySearchFailureEventArgs>> t)
     {

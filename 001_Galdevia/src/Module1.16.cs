@@ -1,13 +1,6 @@
 internal unsafe partial class Module1
 {
-    [global::System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
-    [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
-    [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void delete(void* p0, uint p1);
 
     /// <summary>
     /// The native root is one pointer-sized slot at the start of the object, and it receives the

@@ -6,9 +6,6 @@ using clientsdk;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    extern static unsafe void delete(void* p0, uint p1);
 
     /// <summary>
     /// Scalar-deleting destructor: releases the object stored 4 bytes past the deleter, then frees

@@ -1,8 +1,5 @@
 internal partial class Module1
 {
-    [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal extern unsafe static void delete(void* p0, uint p1);
 
     internal unsafe static global::lg.__l2.dqa* ForwardDqa(global::lg.__l2.dqa* _Arg)
     {

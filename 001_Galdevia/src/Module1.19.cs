@@ -7,13 +7,6 @@ using System.Diagnostics;
 
 internal partial class Module1
 {
-    /// Return Type: void
-    ///p0: void*
-    ///dwSize: unsigned int
-    [DllImportAttribute("MSVCR120.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??3@YAXPAXI@Z")]
-    [SuppressUnmanagedCodeSecurity()]
-    [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void delete(void* p0, uint dwSize);
     
     /// <summary>
     /// Moves the two-word state from _Right into a and then zeroes _Right, so only a owns the data

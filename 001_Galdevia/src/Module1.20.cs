@@ -6,8 +6,6 @@ using Galdevia.ClientServices;
 using System.Diagnostics;
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)][SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void delete(void* p0,uint p1);
     internal static unsafe uint VectorSize(std.bck* a)
     {
     // Vector elements are 8 bytes wide, so the byte distance between the end pointer (offset 4)

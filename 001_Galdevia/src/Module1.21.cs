@@ -8,9 +8,6 @@ using clientsdk;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* ptr, uint size);
 
     /// <summary>
     /// Stores _Parg in the first word. _Pvector is not read.

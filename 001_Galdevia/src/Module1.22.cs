@@ -6,9 +6,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0, uint p1);
 
     /// <summary>
     /// Moves a two-word shared pointer (object pointer at +0, control block at +4) into raw

@@ -6,9 +6,6 @@ using System.Security;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* block, uint size);
 
 	/// <summary>
 	/// The iterator holds just the node address. The list argument is not stored.

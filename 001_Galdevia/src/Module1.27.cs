@@ -10,8 +10,6 @@ using global::std;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void delete(void* pointer, uint size);
 
 	/// <summary>
 	/// Stores a GC handle to the managed weak reference in the first pointer-sized slot of the

@@ -2,11 +2,6 @@ using System;
 
 internal partial class Module1
 {
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(
-        void* p0,
-        uint p1);
 
     /// <summary>
     /// Exchange: stores the new pointer and returns the old one, which the caller now owns.

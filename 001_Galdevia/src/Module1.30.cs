@@ -13,9 +13,6 @@ using System.Security;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0, uint p1);
 
 	/// <summary>
 	/// The previous value is returned, and *_Val takes the new one.

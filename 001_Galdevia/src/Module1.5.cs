@@ -11,9 +11,6 @@ using cam = lx.__l2.cam;
 
 internal unsafe partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0, uint p1);
 
     internal static bsy* pty(bsy** _It)
     {

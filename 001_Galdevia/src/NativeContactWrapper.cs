@@ -59,6 +59,6 @@ internal sealed class NativeContactWrapper
 	[SpecialName]
 	internal unsafe clientsdk.CContact* op_MemberSelection()
 	{
-		return *(clientsdk.CContact**)m_pShared;
+		return (clientsdk.CContact*)*(int*)m_pShared;
 	}
 }

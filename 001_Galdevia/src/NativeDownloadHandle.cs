@@ -12,14 +12,14 @@ using clientsdk;
 internal sealed class NativeDownloadHandle
 {
     // Fields
-    private unsafe NativeStd.NativeSharedHandle* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     // Methods
     private unsafe void Release()
     {
         NativeStd.NativeDeleter* deleter;
-        NativeStd.NativeSharedHandle* shared;
+        NativeStd.SharedBlock* shared;
 
         if ((m_pDeleter != null))
         {
@@ -63,7 +63,7 @@ internal sealed class NativeDownloadHandle
     {
         // The IDownloadService pointer is the first slot of the shared handle, so m_pShared must
         // be non-null here.
-        IDownloadService* service = *(IDownloadService**)m_pShared;
+        IDownloadService* service = (IDownloadService*)*(int*)m_pShared;
         // Keeps this wrapper reachable until the pointer has been read from its shared handle.
         GC.KeepAlive(this);
         return service;

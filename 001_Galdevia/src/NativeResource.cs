@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal sealed class NativeResource
 {
-    private unsafe NativeStd.SharedControl* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
 
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
@@ -15,14 +15,14 @@ internal sealed class NativeResource
         clientsdk.ICallLogService* service;
 
         // Keep to prevent premature garbage collection
-        service = *(clientsdk.ICallLogService**)(this.m_pShared);
+        service = (clientsdk.ICallLogService*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return service;
     }
 
     private unsafe void Release()
     {
-        NativeStd.SharedControl* shared;
+        NativeStd.SharedBlock* shared;
         uint handle;
         NativeStd.NativeDeleter* deleter;
         NativeStd.NativeDeleter* current;

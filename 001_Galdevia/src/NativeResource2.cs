@@ -3,7 +3,7 @@ using clientsdk;
 
 internal sealed class NativeResource2
 {
-	private unsafe NativeStd.SharedControlBlock* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 
 	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 

@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal sealed class NativeResourceHolder
 {
-	private unsafe NativeStd.NativeSharedBlock4* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
 	~NativeResourceHolder()
@@ -60,7 +60,7 @@ internal sealed class NativeResourceHolder
 			this.m_pDeleter = null;
 		}
 
-		NativeStd.NativeSharedBlock4* pShared = this.m_pShared;
+		NativeStd.SharedBlock* pShared = this.m_pShared;
 		if (pShared != null)
 		{
 			uint handle = (uint)(*(int*)((byte*)pShared + 4));

@@ -3,7 +3,7 @@ using Galdevia.ClientServices;
 
 internal sealed class NativeResourceHolder2
 {
-    private unsafe NativeStd.SharedCounter* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     private unsafe void ReleaseNative()
@@ -25,7 +25,7 @@ internal sealed class NativeResourceHolder2
             m_pDeleter = null;
         }
 
-        NativeStd.SharedCounter* tempShared = m_pShared;
+        NativeStd.SharedBlock* tempShared = m_pShared;
 
         if (tempShared != null)
         {

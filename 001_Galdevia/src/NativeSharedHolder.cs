@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal sealed class NativeSharedHolder
 {
-	private unsafe NativeStd.SharedState* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 
 	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
@@ -25,7 +25,7 @@ internal sealed class NativeSharedHolder
 			}
 			m_pDeleter = null;
 		}
-		NativeStd.SharedState* ptr3 = m_pShared;
+		NativeStd.SharedBlock* ptr3 = m_pShared;
 		if (ptr3 != null)
 		{
 			// The 32-bit value 4 bytes into the shared state is passed to Module1.jxo only when it

@@ -2,7 +2,7 @@ using System;
 
 internal sealed unsafe class ParticipantHandle : IDisposable
 {
-	private NativeStd.NativeParticipantBlock* m_pShared;
+	private NativeStd.SharedBlock* m_pShared;
 	private NativeStd.NativeDeleter* m_pDeleter;
 
 	/// <summary>
@@ -38,7 +38,7 @@ internal sealed unsafe class ParticipantHandle : IDisposable
 
 		if (m_pShared != null)
 		{
-			uint id = m_pShared->m_Id;
+			uint id = m_pShared->m_pRep;
 			if (id != 0)
 				NativeMethods.ReleaseHandle(id);
 			NativeMethods.Delete(m_pShared, 8u);
@@ -48,7 +48,7 @@ internal sealed unsafe class ParticipantHandle : IDisposable
 
 	internal clientsdk.IParticipant* op_MemberSelection()
 	{
-		return m_pShared->m_pObject;
+		return (clientsdk.IParticipant*)m_pShared->m_pObject;
 	}
 
 	private void Dispose(bool disposing)

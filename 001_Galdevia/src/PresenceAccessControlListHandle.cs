@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 internal sealed class PresenceAccessControlListHandle
 {
-    private unsafe NativeStd.NativeSharedAccessBlock* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -23,7 +23,7 @@ internal sealed class PresenceAccessControlListHandle
 
     private unsafe void ReleaseShared()
     {
-        NativeStd.NativeSharedAccessBlock* m_pMyShared;
+        NativeStd.SharedBlock* m_pMyShared;
         NativeStd.NativeDeleter* m_pMyDeleter;
         uint dwVal_0;
 
@@ -62,7 +62,7 @@ internal sealed class PresenceAccessControlListHandle
     [SpecialName]
     internal unsafe clientsdk.CPresenceAccessControlList* op_MemberSelection()
     {
-        return *(clientsdk.CPresenceAccessControlList**)m_pShared;
+        return (clientsdk.CPresenceAccessControlList*)*(int*)m_pShared;
     }
 
     [HandleProcessCorruptedStateExceptions]

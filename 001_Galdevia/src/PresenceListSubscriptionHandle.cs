@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 internal sealed class PresenceListSubscriptionHandle
 {
-    private unsafe NativeStd.NativeSharedBlock* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -23,7 +23,7 @@ internal sealed class PresenceListSubscriptionHandle
 
     private unsafe void ReleaseShared()
     {
-        NativeStd.NativeSharedBlock* m_pMyShared;
+        NativeStd.SharedBlock* m_pMyShared;
         NativeStd.NativeDeleter* m_pMyDeleter;
         uint dwVal_0;
 
@@ -73,7 +73,7 @@ internal sealed class PresenceListSubscriptionHandle
     [SpecialName]
     internal unsafe clientsdk.CPresenceListSubscription* op_MemberSelection()
     {
-        return *(clientsdk.CPresenceListSubscription**)m_pShared;
+        return (clientsdk.CPresenceListSubscription*)*(int*)m_pShared;
     }
 
 }

@@ -6,8 +6,8 @@ using System;
 /// </summary>
 internal sealed class PresenceServiceSharedPointer
 {
-    unsafe private std.PresenceServiceSharedPtr* m_pShared;
-    unsafe private std.PresenceServiceDeleter* m_pDeleter;
+    unsafe private NativeStd.SharedBlock* m_pShared;
+    unsafe private NativeStd.NativeDeleter* m_pDeleter;
 
     ~PresenceServiceSharedPointer()
     {
@@ -18,12 +18,12 @@ internal sealed class PresenceServiceSharedPointer
     {
         // Reads the first pointer-sized field of the shared pointer. This assumes m_pShared is
         // non-null, so calling it after Release dereferences null.
-        return *(clientsdk.IPresenceService**)m_pShared;
+        return (clientsdk.IPresenceService*)*(int*)m_pShared;
     }
 
     unsafe private void Release()
     {
-        std.PresenceServiceDeleter* pDeleter = m_pDeleter;
+        NativeStd.NativeDeleter* pDeleter = m_pDeleter;
         if (pDeleter != null)
         {
             NativeMethods.InvokeDeleter(pDeleter);
@@ -34,12 +34,12 @@ internal sealed class PresenceServiceSharedPointer
             m_pDeleter = null;
         }
 
-        std.PresenceServiceSharedPtr* pShared = m_pShared;
+        NativeStd.SharedBlock* pShared = m_pShared;
         if (pShared != null)
         {
-            // The reference count sits one pointer past the object pointer. On a 64-bit build that
-            // offset is 8 bytes.
-            void* pRefCount = *(void**)((byte*)pShared + IntPtr.Size);
+            // The reference count sits one pointer past the object pointer: the native layout is
+            // 32-bit, so at offset 4, a 32-bit word.
+            void* pRefCount = (void*)*(uint*)((byte*)pShared + 4);
             if (pRefCount != null)
             {
                 NativeMethods.ReleaseReference(pRefCount);

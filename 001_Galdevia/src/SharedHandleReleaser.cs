@@ -10,14 +10,14 @@ using clientsdk;
 internal sealed class SharedHandleReleaser
 {
     // Fields
-    private unsafe NativeStd.NativeSharedBlock3* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     // Methods
     private unsafe void Release()
     {
     NativeStd.NativeDeleter* deleter;
-    NativeStd.NativeSharedBlock3* shared;
+    NativeStd.SharedBlock* shared;
     
         if ((m_pDeleter != null))
         {

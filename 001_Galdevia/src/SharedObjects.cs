@@ -13,14 +13,14 @@ sealed class DeliveryDetailsHandle
     internal unsafe clientsdk.CMessagingMessageDeliveryDetails* op_MemberSelection()
     {
         // The first field of the shared block holds the pointer to the native delivery details.
-        clientsdk.CMessagingMessageDeliveryDetails* p = *(clientsdk.CMessagingMessageDeliveryDetails**)m_pShared;
+        clientsdk.CMessagingMessageDeliveryDetails* p = (clientsdk.CMessagingMessageDeliveryDetails*)*(int*)m_pShared;
         // Keeps this wrapper reachable until the pointer is read, so the finaliser cannot free the
         // shared block during the read.
         GC.KeepAlive(this);
         return p;
     }
 
-    unsafe NativeStd.SharedRefBlock* m_pShared;
+    unsafe NativeStd.SharedBlock* m_pShared;
     unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -45,8 +45,8 @@ sealed class DeliveryDetailsHandle
         }
 
         // Release the shared object.
-        NativeStd.SharedRefBlock* pShared = m_pShared;
-        if (pShared != default(NativeStd.SharedRefBlock*))
+        NativeStd.SharedBlock* pShared = m_pShared;
+        if (pShared != default(NativeStd.SharedBlock*))
         {
             // The 4-byte value at offset 4 of the 8-byte block is the control block; zero means no
             // usage count is held.
@@ -59,7 +59,7 @@ sealed class DeliveryDetailsHandle
             NativeMethods.delete((void*)pShared, 8u);
         }
         // Clearing the field makes a repeated call skip the release.
-        m_pShared = default(NativeStd.SharedRefBlock*);
+        m_pShared = default(NativeStd.SharedBlock*);
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ sealed class DeliveryDetailsHandle
 /// </summary>
 sealed class NativeResourceHandle
 {
-    unsafe NativeStd.SharedRefBlockWide* m_pShared;
+    unsafe NativeStd.SharedBlock* m_pShared;
     unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -106,8 +106,8 @@ sealed class NativeResourceHandle
         }
 
         // Release the shared object.
-        NativeStd.SharedRefBlockWide* pShared = m_pShared;
-        if (pShared != default(NativeStd.SharedRefBlockWide*))
+        NativeStd.SharedBlock* pShared = m_pShared;
+        if (pShared != default(NativeStd.SharedBlock*))
         {
             uint controlBlock = *(uint*)((byte*)pShared + 4);
             if (controlBlock != 0u)
@@ -117,7 +117,7 @@ sealed class NativeResourceHandle
             // Free the memory used by the shared object.
             NativeMethods.delete((void*)pShared, 8u);
         }
-        m_pShared = default(NativeStd.SharedRefBlockWide*);
+        m_pShared = default(NativeStd.SharedBlock*);
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal sealed class UnmanagedHandleHolder
 {
-  private unsafe NativeStd.SharedBlock2* m_pShared;
+  private unsafe NativeStd.SharedBlock* m_pShared;
   private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
   private unsafe void ReleaseNative()
@@ -23,7 +23,7 @@ internal sealed class UnmanagedHandleHolder
       // Zeroed fields make a repeated call a no-op.
       this.m_pDeleter = (NativeStd.NativeDeleter*) IntPtr.Zero;
     }
-    NativeStd.SharedBlock2* ceaPtr1 = this.m_pShared;
+    NativeStd.SharedBlock* ceaPtr1 = this.m_pShared;
     if ((IntPtr) ceaPtr1 != IntPtr.Zero)
     {
       // Second 32-bit field of the 8-byte block; zero skips the release call.
@@ -32,7 +32,7 @@ internal sealed class UnmanagedHandleHolder
         Module1.jxo(i);
       Module1.delete((void*) ceaPtr1, 8U);
     }
-    this.m_pShared = (NativeStd.SharedBlock2*) IntPtr.Zero;
+    this.m_pShared = (NativeStd.SharedBlock*) IntPtr.Zero;
   }
 
   [HandleProcessCorruptedStateExceptions]

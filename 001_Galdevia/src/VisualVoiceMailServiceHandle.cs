@@ -6,7 +6,7 @@ using clientsdk;
 
 sealed class VisualVoiceMailServiceHandle
 {
-   private unsafe NativeStd.SharedRefBlockAlt* m_pShared;
+   private unsafe NativeStd.SharedBlock* m_pShared;
    private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
    /// <summary>
@@ -58,7 +58,7 @@ sealed class VisualVoiceMailServiceHandle
    [return: MarshalAs(UnmanagedType.U1)]
    internal unsafe bool op_Implicit()
    {
-       var result = *(IVisualVoiceMailService**)m_pShared != null;
+       var result = (IVisualVoiceMailService*)*(int*)m_pShared != null;
        GC.KeepAlive(this);
        return result;
    }
@@ -67,7 +67,7 @@ sealed class VisualVoiceMailServiceHandle
    internal unsafe IVisualVoiceMailService* op_MemberSelection()
    {
       // KeepAlive holds the handle until the pointer has been read.
-      var result = *(IVisualVoiceMailService**)m_pShared;
+      var result = (IVisualVoiceMailService*)*(int*)m_pShared;
       GC.KeepAlive(this);
       return result;
    }

@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal sealed class WhiteboardSurfaceSharedPointer
 {
-    private unsafe std.cdy* m_pShared;
-    private unsafe std.rn* m_pDeleter;
+    private unsafe NativeStd.SharedBlock* m_pShared;
+    private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     ~WhiteboardSurfaceSharedPointer()
     {
@@ -18,22 +18,22 @@ internal sealed class WhiteboardSurfaceSharedPointer
 
     private unsafe void Release()
     {
-        std.rn* deleter = m_pDeleter;
+        NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
             // The deleter is handled through Module1.jpr and Module1.jqm before its 40-byte block
             // is freed. The field is reread after jpr, and nulled whether or not the block was
             // freed.
-            Module1.jpr((std.sj*)deleter);
+            Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
             deleter = m_pDeleter;
             if (deleter != null)
             {
-                Module1.jqm((std.sj*)deleter);
+                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
                 Module1.delete(deleter, 40u);
             }
             m_pDeleter = null;
         }
-        std.cdy* shared = m_pShared;
+        NativeStd.SharedBlock* shared = m_pShared;
         if (shared != null)
         {
             // A nonzero value at offset 4 is passed to Module1.jxo before the 8-byte block is
@@ -62,7 +62,7 @@ internal sealed class WhiteboardSurfaceSharedPointer
     {
         // Reads the first slot of the shared block. This would dereference null if called after
         // Release has run.
-        clientsdk.IWhiteboardSurface* surface = *(clientsdk.IWhiteboardSurface**)m_pShared;
+        clientsdk.IWhiteboardSurface* surface = (clientsdk.IWhiteboardSurface*)*(int*)m_pShared;
         GC.KeepAlive(this);
         return surface;
     }

@@ -12,6 +12,10 @@ namespace NativeStd
     [NativeCppClass]
     internal unsafe struct MoveOnlyHandle
     {
+        /// <summary>The first word; the second, m_Id, is the owned storage (read by Contact.Init).</summary>
+        public uint m_Object;
+        public uint m_Id;
+
         [SpecialName]
         public static void MoveFrom(MoveOnlyHandle *destination, MoveOnlyHandle *source)
         {

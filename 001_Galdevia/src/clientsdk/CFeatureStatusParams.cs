@@ -10,12 +10,15 @@ namespace clientsdk
     [StructLayout(LayoutKind.Sequential, Size = 1200), NativeCppClass, UnsafeValueType]
     internal struct CFeatureStatusParams
     {
+        /// <summary>Feature type, the int at +0.</summary>
+        public etFeatureType FeatureType_;
+
         [SpecialName]
         public static unsafe void Destroy(CFeatureStatusParams* A_0)
         {
             // Native cleanup runs on the raw storage; call once per instance, never on memory
             // already destroyed.
-            Module1.ojl((void*)A_0);
+            global::Module1.ojl((void*)A_0);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace clientsdk;
 
 internal sealed class NativeHandleHolder
 {
-	private unsafe CountedBlock* m_pShared;
+	private unsafe NativeStd.SharedBlock* m_pShared;
 
-	private unsafe NativeDeleter* m_pDeleter;
+	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
 	~NativeHandleHolder()
 	{
@@ -22,28 +22,28 @@ internal sealed class NativeHandleHolder
 
 	private unsafe void ReleaseNative()
 	{
-		NativeDeleter* pDeleter = m_pDeleter;
+		NativeStd.NativeDeleter* pDeleter = m_pDeleter;
 		if (pDeleter != null)
 		{
-			Module1.jpr((NativeDeleterBase*)pDeleter);
-			NativeDeleter* ptr = m_pDeleter;
+			global::Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+			NativeStd.NativeDeleter* ptr = m_pDeleter;
 			if (ptr != null)
 			{
-				Module1.jqm((NativeDeleterBase*)ptr);
-				Module1.delete((void*)ptr, 40u);
+				global::Module1.jqm((NativeStd.NativeDeleterBase*)ptr);
+				global::Module1.delete((void*)ptr, 40u);
 			}
 			m_pDeleter = null;
 		}
-		CountedBlock* pShared = m_pShared;
+		NativeStd.SharedBlock* pShared = m_pShared;
 		if (pShared != null)
 		{
 			// The handle sits at byte offset 4 of the shared block; zero means none is held.
 			uint num = (uint)(*(int*)((byte*)pShared + 4));
 			if (num != 0)
 			{
-				Module1.jxo(num);
+				global::Module1.jxo(num);
 			}
-			Module1.delete((void*)pShared, 8u);
+			global::Module1.delete((void*)pShared, 8u);
 		}
 		m_pShared = null;
 	}
@@ -53,7 +53,7 @@ internal sealed class NativeHandleHolder
 	internal unsafe bool op_Inequality(void** other)
 	{
 		// The argument is ignored; m_pShared must be non-null here.
-		bool result = *(void**)m_pShared != null;
+		bool result = (void*)*(int*)m_pShared != null;
 		// Keeps the finalizer from freeing the block during the read.
 		GC.KeepAlive(this);
 		return result;
@@ -62,7 +62,7 @@ internal sealed class NativeHandleHolder
 	[SpecialName]
 	internal unsafe ICallFeatureService* op_MemberSelection()
 	{
-		ICallFeatureService* result = (ICallFeatureService*)(*(void**)m_pShared);
+		ICallFeatureService* result = (ICallFeatureService*)((void*)*(int*)m_pShared);
 		GC.KeepAlive(this);
 		return result;
 	}

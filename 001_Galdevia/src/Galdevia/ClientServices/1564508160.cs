@@ -584,6 +584,9 @@ namespace Galdevia.ClientServices {
 
     public class CollaborationReceiveStatistics : CollaborationStatistics {
         
+        internal unsafe CollaborationReceiveStatistics(clientsdk.CCollaborationStatistics* details) : base(details) {
+        }
+        
         private int m_frameCount;
         
         private int m_frameLossPercentage;

@@ -34,7 +34,7 @@ namespace Galdevia.ClientServices
     /// </summary>
     public class AbstractShape
     {
-        private readonly ccr m_pShape;
+        private readonly AbstractShapeHandle m_pShape;
 
         public virtual unsafe Color GetColor()
         {
@@ -86,14 +86,14 @@ namespace Galdevia.ClientServices
             return b != 0;
         }
 
-        internal unsafe AbstractShape(std.cdx* pShape)
+        internal unsafe AbstractShape(NativeStd.SharedBlock* pShape)
         {
-            m_pShape = new ccr(pShape);
+            m_pShape = new AbstractShapeHandle(pShape);
         }
 
-        private unsafe IAbstractShape* GetShape()
+        private protected unsafe IAbstractShape* GetShape()
         {
-            IAbstractShape* result = m_pShape.get();
+            IAbstractShape* result = m_pShape.GetAbstractShapePointer();
             GC.KeepAlive(this);
             return result;
         }

@@ -2,8 +2,6 @@ using System;
 using System.Security;
 using System.Linq;
 
-using Galdevia.Common;
-using Galdevia.Common.IDL;
 using clientsdk;
 using std;
 
@@ -15,7 +13,7 @@ namespace Galdevia.ClientServices
     public partial class ButtonModuleService
     {
         // Private data members
-        private readonly cdl m_pButtonCustomizationService = null;
+        private readonly ButtonCustomizationServiceHandle m_pButtonCustomizationService = null;
 
         //
         // $InternalACPBegin

@@ -453,7 +453,7 @@ namespace Galdevia.ClientServices
             // Allocates a native block holding one pointer: the GCHandle of the delegate. The
             // handle keeps the delegate alive while the native layer holds the context, until
             // AutodialUpdateCompletionHandlerFromContextPointer frees it.
-            void* context = clientsdk.Module1.@new(4u);
+            void* context = global::Module1.@new(4u);
             try
             {
                 // If the native allocation returns null, null is returned, the same value as for
@@ -469,7 +469,7 @@ namespace Galdevia.ClientServices
             {
                 // Frees the block if GCHandle.Alloc or the write throws, so a failed conversion
                 // leaves no native block behind; the exception is then rethrown.
-                clientsdk.Module1.delete(context, 4u);
+                global::Module1.delete(context, 4u);
                 throw;
             }
         }
@@ -504,7 +504,7 @@ namespace Galdevia.ClientServices
                 return null;
             }
 
-            void* context = clientsdk.Module1.@new(4u);
+            void* context = global::Module1.@new(4u);
             try
             {
                 if (context != null)
@@ -515,7 +515,7 @@ namespace Galdevia.ClientServices
             }
             catch
             {
-                clientsdk.Module1.delete(context, 4u);
+                global::Module1.delete(context, 4u);
                 throw;
             }
         }
@@ -1019,7 +1019,7 @@ namespace Galdevia.ClientServices
                 return (void*)null;
             }
 
-            void* context = clientsdk.Module1.@new(4u);
+            void* context = global::Module1.@new(4u);
             try
             {
                 if (context != null)
@@ -1030,7 +1030,7 @@ namespace Galdevia.ClientServices
             }
             catch
             {
-                clientsdk.Module1.delete(context, 4u);
+                global::Module1.delete(context, 4u);
                 throw;
             }
         }

@@ -73,7 +73,7 @@ namespace Galdevia.ClientServices
 /// </summary>
 internal sealed class SharedCallPointer
 {
-    private unsafe NativeStd.yt* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
@@ -82,7 +82,7 @@ internal sealed class SharedCallPointer
     /// </summary>
     private unsafe void Release()
     {
-        NativeStd.yt* ut;
+        NativeStd.SharedBlock* ut;
         NativeStd.NativeDeleter* context__;
         uint num;
         NativeStd.NativeDeleter* dg_Deleter;
@@ -118,7 +118,7 @@ internal sealed class SharedCallPointer
         clientsdk.ICall* m_pShared;
 
         // Must not be called after Release, because m_pShared is then null.
-        m_pShared = *(clientsdk.ICall**)this.m_pShared;
+        m_pShared = (clientsdk.ICall*)*(int*)this.m_pShared;
         // Keeps this instance reachable until the read finishes, so finalization cannot free the
         // block first.
         GC.KeepAlive(this);

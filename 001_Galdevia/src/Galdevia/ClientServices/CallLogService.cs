@@ -14,7 +14,7 @@ namespace Galdevia.ClientServices
         private EventHandler<CallLogServiceEventArgs> CallLogsLoadedEvent;
         private EventHandler CallLogServiceCapabilitiesChangedEvent;
         private EventHandler<CallLogServiceEventArgs> CallLogsReadEvent;
-        private readonly bvj m_pCallLogService;
+        private readonly NativeResource m_pCallLogService;
         private List<CallLogItem> m_pCallLogItems;
         private int m_nNextRequestId;
         /// <summary>

@@ -13,9 +13,17 @@ namespace Galdevia.ClientServices
         }
 
 
-        unsafe internal Circle(NativeStd.NativeShape* pShape)
+        unsafe internal Circle(NativeStd.SharedBlock* pShape)
             : base(pShape)
 	    {
 	    }
+
+        /// <summary>
+        /// The native circle this wrapper refers to.
+        /// </summary>
+        private unsafe clientsdk.IAbstractShape* GetNativeCircle()
+        {
+            return GetShape();
+        }
 	}
 }

@@ -451,7 +451,7 @@ namespace Galdevia.ClientServices
          /// The listener is created from this instance and the same native pointer, and the handle
          /// keeps both together.
          /// </summary>
-         internal unsafe LibrarySharing( std.LibrarySharingSharedPtr* pLibrarySharing )
+         internal unsafe LibrarySharing( NativeStd.SharedBlock* pLibrarySharing )
 
          {
 

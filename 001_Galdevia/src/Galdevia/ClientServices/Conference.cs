@@ -87,6 +87,26 @@ namespace Galdevia.ClientServices
        /// IsMeetingEndTimeSpecified.
        /// </summary>
        private System.DateTime m_MeetingEndGMTTime;
+       /// <summary>
+       /// Wraps the native conference held by the 8-byte shared pointer block pConference (one
+       /// more share is taken) and registers for its callbacks. The collections start empty and
+       /// no end time is specified.
+       /// </summary>
+       internal unsafe Conference(void* pConference)
+       {
+          m_pConference = new NativeConferenceHandle(pConference, this);
+          m_Lock = new object();
+          m_SupportedVideoLayouts = new List<VideoLayoutType>();
+          m_pParticipants = new DataSetWatcher<ActiveParticipant>(this);
+          m_pPendingParticipants = new DataSetWatcher<PendingParticipant>(this);
+          m_pActiveTalkers = new DataSetWatcher<ActiveParticipant>(this);
+          m_pRecentTalkers = new DataSetWatcher<ActiveParticipant>(this);
+          m_pDroppedParticipants = new DataSetWatcher<DroppedParticipant>(this);
+          m_NativeParticipantMap = new Dictionary<string, ActiveParticipant>();
+          m_NativeDroppedParticipantMap = new Dictionary<string, DroppedParticipant>();
+          m_NativePendingParticipantMap = new Dictionary<string, PendingParticipant>();
+          m_MeetingEndGMTTime = System.DateTime.MinValue;
+       }
        public event System.EventHandler ServiceAvailable
        {
           // The add and remove accessors carry MethodImplOptions.Synchronized, which holds a lock
@@ -940,6 +960,61 @@ namespace Galdevia.ClientServices
 			    return m_ContentSlider;
 			}
 		}
+
+        /// <summary>
+        /// Whether the conference is locked, so that nobody can join without a moderator's
+        /// permission.
+        /// </summary>
+        public bool IsLocked
+        {
+            get
+            {
+                unsafe
+                {
+                    bool locked = Module1.ConferenceIsLocked(m_pConference.NativeObject);
+                    GC.KeepAlive(this);
+                    return locked;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Locks or unlocks the conference. LockStatusChanged reports a change; the handler is
+        /// called when the request completes.
+        /// </summary>
+        public void SetLocked(bool locked, ConferenceActionCompletionHandler completionHandler)
+        {
+            unsafe
+            {
+                Module1.ConferenceSetLocked(m_pConference.NativeObject, locked, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Mutes the audio of all participants; the handler is called when the request completes.
+        /// </summary>
+        public void MuteAllParticipants(ConferenceActionCompletionHandler completionHandler)
+        {
+            unsafe
+            {
+                Module1.ConferenceSetAllMuted(m_pConference.NativeObject, true, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Unmutes the audio of all participants; the handler is called when the request
+        /// completes.
+        /// </summary>
+        public void UnmuteAllParticipants(ConferenceActionCompletionHandler completionHandler)
+        {
+            unsafe
+            {
+                Module1.ConferenceSetAllMuted(m_pConference.NativeObject, false, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                GC.KeepAlive(this);
+            }
+        }
 
         /// <summary>
         /// The internal On... methods are the entry points for native notifications. Handlers run

@@ -75,6 +75,6 @@ namespace Galdevia.ClientServices
             }
         }
 
-        private readonly bdw m_pMobileLink;
+        private readonly NativeObjectHolder m_pMobileLink;
     }
 }

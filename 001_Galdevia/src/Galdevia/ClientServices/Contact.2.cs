@@ -105,7 +105,7 @@ namespace Galdevia.ClientServices
         /// Reads a 32-bit value four bytes into the native group and passes it on only when
         /// non-zero.
         /// </summary>
-        internal unsafe void Init(std.bsq* pContactGroup)
+        internal unsafe void Init(NativeStd.SharedBlock* pContactGroup)
         {
             uint value = *((uint*)((byte*)pContactGroup + 4));
             if (value != 0)
@@ -156,7 +156,7 @@ namespace Galdevia.ClientServices
         /// </summary>
         private EventHandler<ContactListEventArgs> contactsAddedHandler;
         private EventHandler<ContactListEventArgs> contactsRemovedHandler;
-        private readonly bsg m_pNativeContactGroup;
+        private readonly NativeObjectHolder m_pNativeContactGroup;
 
         /// <summary>
         /// Called when a group operation ends, with the error wrapped in a ContactException.

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 namespace Galdevia.ClientServices
 {
-	using Galdevia.ClientServices.Infrastructure;
 
     /// <summary>
     /// Represents a single contact.
@@ -100,37 +99,37 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Returns true if extended contact details are available for this contact.
         /// </summary>
-        public bool ExtendedContactDetailsAvailable
+        public unsafe bool ExtendedContactDetailsAvailable
         {
             // Queried from the native contact on every read, so the result can change between
             // reads.
-            get { return m_pNativeContact.op_MemberSelection().get_ExtendedContactDetailsAvailable(); }
+            get { return m_pNativeContact.op_MemberSelection()->get_ExtendedContactDetailsAvailable(); }
         }
 
         /// <summary>
         /// Returns true if an IM address can be added for this contact.
         /// </summary>
-        public bool CanAddIMAddress
+        public unsafe bool CanAddIMAddress
         {
-            get { return m_pNativeContact.op_MemberSelection().get_CanAddIMAddress(); }
+            get { return m_pNativeContact.op_MemberSelection()->get_CanAddIMAddress(); }
         }
 
         /// <summary>
         /// Returns true if a Phone item of the provided type can be added for this contact.
         /// </summary>
-        public bool CanAddPhoneNumberOfType(ContactPhoneNumberType type)
+        public unsafe bool CanAddPhoneNumberOfType(ContactPhoneNumberType type)
         {
             // The cast assumes the managed enum values match the native enum values one for one.
-            return m_pNativeContact.op_MemberSelection().get_CanAddPhoneNumberOfType((clientsdk.etContactPhoneNumberType)type);
+            return m_pNativeContact.op_MemberSelection()->get_CanAddPhoneNumberOfType((clientsdk.etContactPhoneNumberType)type);
         }
 
         /// <summary>
         /// Returns true if an Email item of the provided type can be added for this contact.
         /// </summary>
-        public bool CanAddEmailAddressOfType(ContactEmailAddressType type)
+        public unsafe bool CanAddEmailAddressOfType(ContactEmailAddressType type)
         {
             // Same one-for-one enum value assumption as CanAddPhoneNumberOfType.
-            return m_pNativeContact.op_MemberSelection().get_CanAddEmailAddressOfType((clientsdk.etContactEmailAddressType)type);
+            return m_pNativeContact.op_MemberSelection()->get_CanAddEmailAddressOfType((clientsdk.etContactEmailAddressType)type);
         }
 
         /// <summary>
@@ -170,10 +169,10 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Removes the cached picture data for a contact.
         /// </summary>
-        public void RemovePictureFromCache()
+        public unsafe void RemovePictureFromCache()
         {
             // Only the native cached picture data is dropped; managed state is not touched.
-            m_pNativeContact.op_MemberSelection().RemovePictureFromCache();
+            m_pNativeContact.op_MemberSelection()->RemovePictureFromCache();
         }
 
         /// <summary>

@@ -15,6 +15,11 @@ namespace Galdevia.ClientServices
 			m_bValue = false;
 			m_bEmpty = true;
 		}
+		internal ContactBoolField(bool value)
+		{
+			m_bValue = value;
+			m_bEmpty = false;
+		}
 		public bool Value
 		{
 			[return: MarshalAs(UnmanagedType.U1)]

@@ -12,6 +12,10 @@ namespace Galdevia.ClientServices
 		{
 			m_lfValue = 0.0;
 		}
+		internal ContactDoubleField(double value)
+		{
+			m_lfValue = value;
+		}
 		public double Value
 		{
 			get

@@ -16,6 +16,11 @@ namespace Galdevia.ClientServices
 		internal ContactEmailAddressField()
 		{
 		}
+		internal ContactEmailAddressField(string address, ContactEmailAddressType type)
+		{
+			m_sAddress = address;
+			m_eEmailAddressType = type;
+		}
 		public string Address
 		{
 			get

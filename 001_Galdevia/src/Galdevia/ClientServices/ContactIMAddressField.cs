@@ -14,6 +14,11 @@ namespace Galdevia.ClientServices
 		public ContactIMAddressField()
 		{
 		}
+		internal ContactIMAddressField(string address, string type)
+		{
+			m_sValue = address;
+			m_sType = type;
+		}
 		public string IMAddress
 		{
 			get

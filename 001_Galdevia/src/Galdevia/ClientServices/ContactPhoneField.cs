@@ -29,6 +29,11 @@ namespace Galdevia.ClientServices
 			m_bSpeedDialEnabled = false;
 			m_bDefault = false;
 		}
+		internal ContactPhoneField(string phoneNumber, ContactPhoneNumberType type) : this()
+		{
+			m_sPhoneNumber = phoneNumber;
+			m_eType = type;
+		}
 		public string PhoneNumber
 		{
 			get

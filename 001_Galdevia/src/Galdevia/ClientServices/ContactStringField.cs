@@ -10,6 +10,10 @@ namespace Galdevia.ClientServices
 		internal ContactStringField()
 		{
 		}
+		internal ContactStringField(string value)
+		{
+			m_sValue = value;
+		}
 		public string Value
 		{
 			get

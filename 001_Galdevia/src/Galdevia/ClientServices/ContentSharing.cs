@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
-using Galdevia.ClientServices.Util;
 using clientsdk;
 using System.Windows;
 using System.Windows.Threading;

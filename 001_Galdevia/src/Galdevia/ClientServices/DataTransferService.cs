@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security.Permissions;
 using clientsdk;
-using stdcli;
 using std;
 using Galdevia.ClientServices.Solution;
 

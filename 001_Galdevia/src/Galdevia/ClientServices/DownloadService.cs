@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using clientsdk;
-using stdcli;
 using std;
 using Galdevia.ClientServices.Solution;
 

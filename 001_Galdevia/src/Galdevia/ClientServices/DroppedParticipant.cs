@@ -8,7 +8,7 @@ namespace Galdevia.ClientServices {
         /// the handler stays pinned.
         /// </summary>
         public unsafe void Reinvite(global::Galdevia.ClientServices.DroppedParticipant.ParticipantActionCompletionHandler completionHandler) {
-            global::Ipc.Cam.Call.CAMParticipantReInitiateParty(this.m_pParticipant.__Instance, ParticipantActionCompletionHandlerToContextPointer(completionHandler));
+            global::Ipc.Cam.Call.CAMParticipantReInitiateParty(this.m_pParticipant.op_MemberSelection(), ParticipantActionCompletionHandlerToContextPointer(completionHandler));
             // Keeps this object reachable until the native call returns, so m_pParticipant is not
             // finalized while in use.
             global::System.GC.KeepAlive(this);

@@ -345,7 +345,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Native editable contact behind every capability query and picture call in this class.
         /// </summary>
-        private readonly bsm m_pNativeEditableContact;
+        private readonly NativeObjectHolder m_pNativeEditableContact;
 
         private EditableContactStringField pFirstName = null;
 

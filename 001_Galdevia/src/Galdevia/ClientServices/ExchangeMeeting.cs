@@ -1,27 +1,6 @@
 using System;
 using Galdevia.ClientSDK;
-using Galdevia.ClientServices.Core;
-using Galdevia.ClientServices.FileTransfer;
-using Galdevia.ClientServices.Telephony.TerminalLogServices;
-using Galdevia.ClientServices.Telephony.Trace;
-using Galdevia.ClientServices.Telephony.UCCertificateMgmt;
-using DomainRegistryTypeLibDotNET32Lib;
-using TelephonyTypeLibDotNET32Lib;
-using PreferencesDomainTypeLibDotNET32Lib;
-using telephonyprefsLib;
-using telephoneservicesLib;
-using DSULib;
-using TelephonyServicesTypeLibDotNET32Lib;
-using CSUMALib;
-using LyncIntegratorLib;
-using VWTypeLibDotNET32Lib;
 using System.Runtime.CompilerServices;
-using TScriptDotNET32Lib;
-using TScriptMsgServerDotNET32Lib;
-using MQLib;
-using ArrayProxyUTypeLibDotNET32Lib;
-using Galdevia.ClientServices.Licensing;
-using Galdevia.ClientServices.SharedServices;
 
 namespace Galdevia.ClientServices
 {
@@ -31,6 +10,33 @@ namespace Galdevia.ClientServices
     /// </summary>
     public class ExchangeMeeting
     {
+        /// <summary>
+        /// Copies a native meeting (see CExchangeCalendarMeeting for the layout; times are 64-bit
+        /// Unix seconds).
+        /// </summary>
+        unsafe internal ExchangeMeeting(clientsdk.CExchangeCalendarMeeting* nativeMeeting)
+        {
+            byte* native = (byte*)nativeMeeting;
+            m_Id = Module1.STLStringToString(native);
+            m_Subject = Module1.STLStringToString(native + 24);
+            m_Location = Module1.STLStringToString(native + 48);
+            m_StartTime = Module1.UnixTimeToDateTime(*(long*)(native + 72));
+            m_EndTime = Module1.UnixTimeToDateTime(*(long*)(native + 80));
+            m_Organizer = Module1.STLStringToString(native + 88);
+            m_RequiredAttendees = Module1.NativeStringVector(native + 112);
+            m_OptionalAttendees = Module1.NativeStringVector(native + 124);
+            m_Body = Module1.STLStringToString(native + 136);
+            m_IsAllDayEvent = native[160] != 0;
+            m_IsRecurring = native[161] != 0;
+            m_IsCurrentUserModerator = native[162] != 0;
+            m_IsCancelled = native[163] != 0;
+            m_IsAccepted = native[164] != 0;
+            m_RecurrencePattern = Module1.STLStringToString(native + 168);
+            m_Status = Module1.STLStringToString(native + 192);
+            m_LastModifiedTime = Module1.UnixTimeToDateTime(*(long*)(native + 216));
+            GC.KeepAlive(this);
+        }
+
         public string Id { get { return m_Id; } }
 
         public string Subject { get { return m_Subject; } }

@@ -1,28 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Galdevia.ClientSDK;
-using Galdevia.ClientServices.Core;
-using Galdevia.ClientServices.FileTransfer;
-using Galdevia.ClientServices.Telephony.TerminalLogServices;
-using Galdevia.ClientServices.Telephony.Trace;
-using Galdevia.ClientServices.Telephony.UCCertificateMgmt;
-using DomainRegistryTypeLibDotNET32Lib;
-using TelephonyTypeLibDotNET32Lib;
-using PreferencesDomainTypeLibDotNET32Lib;
-using telephonyprefsLib;
-using telephoneservicesLib;
-using DSULib;
-using TelephonyServicesTypeLibDotNET32Lib;
-using CSUMALib;
-using LyncIntegratorLib;
-using VWTypeLibDotNET32Lib;
 using System.Runtime.InteropServices;
-using TScriptDotNET32Lib;
-using TScriptMsgServerDotNET32Lib;
-using MQLib;
-using ArrayProxyUTypeLibDotNET32Lib;
-using Galdevia.ClientServices.Licensing;
-using Galdevia.ClientServices.SharedServices;
 
 namespace Galdevia.ClientServices
 {

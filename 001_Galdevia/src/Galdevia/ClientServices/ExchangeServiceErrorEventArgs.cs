@@ -1,26 +1,5 @@
 using System;
 using Galdevia.ClientSDK;
-using Galdevia.ClientServices.Core;
-using Galdevia.ClientServices.FileTransfer;
-using Galdevia.ClientServices.Telephony.TerminalLogServices;
-using Galdevia.ClientServices.Telephony.Trace;
-using Galdevia.ClientServices.Telephony.UCCertificateMgmt;
-using DomainRegistryTypeLibDotNET32Lib;
-using TelephonyTypeLibDotNET32Lib;
-using PreferencesDomainTypeLibDotNET32Lib;
-using telephonyprefsLib;
-using telephoneservicesLib;
-using DSULib;
-using TelephonyServicesTypeLibDotNET32Lib;
-using CSUMALib;
-using LyncIntegratorLib;
-using VWTypeLibDotNET32Lib;
-using TScriptDotNET32Lib;
-using TScriptMsgServerDotNET32Lib;
-using MQLib;
-using ArrayProxyUTypeLibDotNET32Lib;
-using Galdevia.ClientServices.Licensing;
-using Galdevia.ClientServices.SharedServices;
 
 namespace Galdevia.ClientServices
 {

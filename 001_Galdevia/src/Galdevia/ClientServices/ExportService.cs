@@ -83,7 +83,7 @@ namespace Galdevia.ClientServices
             {
                 // The block holds a single pointer: the GCHandle that keeps the delegate alive
                 // while only native code refers to it.
-                void** pContext = (void**)clientsdk.operator_new((uint)sizeof(void*));
+                void** pContext = (void**)clientsdk.MessagingNative.operator_new((uint)sizeof(void*));
                 bool succeeded = false;
                 void* result;
                 try
@@ -107,7 +107,7 @@ namespace Galdevia.ClientServices
                     // handle is not allocated in that case.
                     if (!succeeded)
                     {
-                        clientsdk.operator_delete(pContext, (uint)sizeof(void*));
+                        clientsdk.MessagingNative.operator_delete(pContext, (uint)sizeof(void*));
                     }
                 }
                 global::System.GC.KeepAlive(this);
@@ -134,7 +134,7 @@ namespace Galdevia.ClientServices
                 System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*pHandler)).Free();
 
                 // The size passed here must match the sizeof(void*) used in operator_new.
-                clientsdk.operator_delete(pContext, (uint)sizeof(void*));
+                clientsdk.MessagingNative.operator_delete(pContext, (uint)sizeof(void*));
 
                 global::System.GC.KeepAlive(this);
                 return completionHandler;
@@ -168,7 +168,7 @@ namespace Galdevia.ClientServices
         {
             if (completionHandler != null)
             {
-                void** pContext = (void**)clientsdk.operator_new((uint)sizeof(void*));
+                void** pContext = (void**)clientsdk.MessagingNative.operator_new((uint)sizeof(void*));
                 bool succeeded = false;
                 void* result;
                 try
@@ -191,7 +191,7 @@ namespace Galdevia.ClientServices
                     // If handle allocation throws, the native block is freed.
                     if (!succeeded)
                     {
-                        clientsdk.operator_delete(pContext, (uint)sizeof(void*));
+                        clientsdk.MessagingNative.operator_delete(pContext, (uint)sizeof(void*));
                     }
                 }
                 global::System.GC.KeepAlive(this);
@@ -217,7 +217,7 @@ namespace Galdevia.ClientServices
 
                 System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*pHandler)).Free();
 
-                clientsdk.operator_delete(pContext, (uint)sizeof(void*));
+                clientsdk.MessagingNative.operator_delete(pContext, (uint)sizeof(void*));
 
                 global::System.GC.KeepAlive(this);
                 return completionHandler;

@@ -17,7 +17,7 @@ namespace Galdevia.ClientServices
     /// failed: MessageDownloadInProgress=5, MessageDownloadCompleted=6, MessageDownloadFailed=7.
     /// ExportFailed is 3 and ExportNotSupported is 4.
     /// </summary>
-    public enum ExportStatus { ExportStarted = 0, ExportSucceeded = 1, ExportSucceededWithAttachmentFailure = 2, ExportNotSupported = 4, ExportFailed = 3, MessageDownloadInProgress = 5, MessageDownloadFailed = 7, MessageDownloadCompleted = 6, AttachmentDownloadInProgress = 8, AttachmentDownloadFailed = 10, AttachmentDownloadCompleted = 9, FileWritingInProgress = 11, FileWritingFailed = 13, FileWritingCompleted = 12, CancelInProgress = 14, CancelFailed = 16, CancelSucceeded = 15 }
+    public enum ExportStatus { ExportStarted = 0, ExportSucceeded = 1, ExportSucceededWithAttachmentFailure = 2, ExportNotSupported = 4, ExportFailed = 3, MessageDownloadInProgress = 5, MessageDownloadFailed = 7, MessageDownloadCompleted = 6, AttachmentDownloadInProgress = 8, AttachmentDownloadFailed = 10, AttachmentDownloadCompleted = 9, FileWritingInProgress = 11, FileWritingFailed = 13, FileWritingCompleted = 12, CancelInProgress = 14, CancelFailed = 16, CancelSucceeded = 15, Unknown = -1 }
     public enum FailbackPolicy { Automatic, Manual }
     public enum FeatureAction { Undefined, On, Off }
     public enum FeatureFailureReason { None, Unsupported, Rejected, Busy, UserNotFound, UserTemporarilyUnavailable, InvalidParameter, SendFailure, AuthenticationFailure, InvalidState, Failed, Cancelled }
@@ -47,11 +47,11 @@ namespace Galdevia.ClientServices
     public enum LocationInfoMode { Disabled, Nomadic }
     public enum LogLevel { Error, Warning, Info, Debug }
     public enum MediaAddressMode { IPv4, IPv6, IPv4Then6, IPv6Then4 }
-    public enum MediaDirection { Undefined, SendOnly, ReceiveOnly, SendReceive, Inactive }
+    public enum MediaDirection { Undefined, SendOnly, ReceiveOnly, SendReceive, Inactive, None, ReceiveSend }
     public enum MediaEncryptionType { None, Aes128Sha1Hmac32, Aes128Sha1Hmac80, Aes256Sha1Hmac32, Aes256Sha1Hmac80 }
     public enum MediaTransportPreference { NoMedia, AllTransports, WifiOnly }
     public enum MeetingMediaType { Undefined, AudioOnly, CompositeVideo, SwitchedVideo, MultiStreamSwitchedVideo }
-    public enum MessageDeliveryState { Unsent, Sent, Delivered }
+    public enum MessageDeliveryState { Undefined = -1, Unsent, Sent, Delivered, TransientNDR }
     public enum MessageImportance { Normal, Low, High }
     /// <summary>
     /// Numbers follow reading progress (NotRead=1, PartiallyRead=2, Read=3) rather than declaration
@@ -103,7 +103,7 @@ namespace Galdevia.ClientServices
     public enum ProxyMode { NoProxy, UseOperatingSystemSettings, UseOperatingSystemSettingsWithSTUN }
     public enum ReasonCodeLength { NotAvailable, SingleDigit, DoubleDigit }
     public enum ReasonCodeMode { None, Optional, Forced }
-    public enum RecipientMessageState { Unknown, Delivered, Read }
+    public enum RecipientMessageState { Unknown, Delivered, Read, NotDelivered }
     /// <summary>
     /// Only the timed members have a value equal to their minutes: OneMinute=1, TwoMinutes=2,
     /// FiveMinutes=5 up to SixtyMinutes=60. PushMode (0) and ManualMode (1000) are not intervals.
@@ -138,16 +138,16 @@ namespace Galdevia.ClientServices
     /// </summary>
     public enum SharedControlDisconnectReason { InvalidError, LocallyDisconnected, ControlledEndpointEnded, LinkDown, AuthenticationError, ConnectionError, InvalidStateError, ServerError, ServerEndedError, GeneralError, LocalControlLinkError, RemoteControlLinkError, ControllingEndpointEnded = 13 }
     public enum SignalingAddressMode { IPv4, IPv6 }
-    public enum SignalingEnvironment { Galdevia, OpenSips }
+    public enum SignalingEnvironment { Galdevia, OpenSips, MultiDialog, SingleDialog }
     public enum StatisticsDataResourceType { Undefined, Agent, AgentExtension, Skill, TrunkGroup, VectorDirectoryNumber }
-    public enum SupervisorCallType { None, ConsultSupervisor, CallSupervisor }
-    public enum TLSProtocolVersion { TLS1_0, TLS1_1, TLS1_2, TLS1_3 }
+    public enum SupervisorCallType { None, ConsultSupervisor, CallSupervisor, BargeIn }
+    public enum TLSProtocolVersion { TLS1_0, TLS1_1, TLS1_2, TLS1_3, SSl3 }
     public enum TransferStatus { None, Started, Accepted, RemoteCallStarted, RemoteCallInProgress, RemoteCallEstablished, Completed }
     /// <summary>
     /// Automatic=0, Tcp=1, Udp=2, Tls=3. Tls is declared second but holds the highest value.
     /// </summary>
     public enum TransportType { Automatic = 0, Tls = 3, Tcp = 1, Udp = 2 }
-    public enum TrustStoreMode { PrivateOnly, PrivateAndSystem }
+    public enum TrustStoreMode { PrivateOnly, PrivateAndSystem, None }
     public enum UnifiedPortalError { Failed, SendError, TimeOut, AuthenticationFailure, CertificateError, SecureConnectionError, ServerError, InvalidParameter, NotAuthorized, ClientCertificateMissing, ClientCertificateBad, ClientCertificateUnsupported, ClientCertificateRevoked, ClientCertificateExpired, ClientCertificateCAUnknown, ClientCertificateInvalid, WrongCurrentConference, DisallowInitiateNonVirtualRoomMeeting, IncorrectInput, LockedConference, GuestAccessDenied, ValidationFailed, OneTimePinRequired, ForbiddenOneTimePinRequired, WebCollaborationDisabled, NotSupported, IViewNotConnected, VirtualRoomNotFound, TenantDoesNotExist, ProxyConnectionError, ProxyAuthenticationError, VirtualRoomDoesNotAllowInstantMeeting, VirtualRoomDisabled, UnauthorizedParticipantId, InvalidState, PinIsTooShort }
     public enum UserCreatedFailureReason { ClientShutDown, SipUserIdAlreadyExists, SipInvalidUserId, SipInvalidAddressOfRecord, SipInvalidDomain, SipServerListEmpty, SipInvalidServer, SipInvalidCredentialProvider, InvalidDataDirectory, HTTPUserIdAlreadyExists, HTTPInvalidUserId, HTTPInvalidCredentialProvider, UnsupportedConnectionPolicy, InvalidSessionRefreshInterval, CipherSuitesListEmpty }
     public enum VideoDisabledReason { None, LocalUser, RemoteUser, InsufficientBandwidth, LocalPlatformLimitations, LayoutSelection }
@@ -156,11 +156,11 @@ namespace Galdevia.ClientServices
     /// every member after it.
     /// </summary>
     public enum VideoLayoutType { None, Dynamic, OneVideoWindowOptionOne, OneVideoWindowOptionTwoWithPresentation, TwoVideoWindowsOptionOne, TwoVideoWindowsOptionTwo, TwoVideoWindowsOptionThree, TwoVideoWindowsOptionFour, ThreeVideoWindowsOptionOne, ThreeVideoWindowsOptionTwo, ThreeVideoWindowsOptionThree, ThreeVideoWindowsOptionFour, FourVideoWindowsOptionOne, FourVideoWindowsOptionTwo, FourVideoWindowsOptionThree, FourVideoWindowsOptionFour, FiveVideoWindowsOptionOne, FiveVideoWindowsOptionTwo, FiveVideoWindowsOptionThreeWithPresentation, FiveVideoWindowsOptionFourWithPresentation, SixVideoWindowsOptionOne, SixVideoWindowsOptionTwo, SevenVideoWindowsOptionOne, SevenVideoWindowsOptionTwoWithPresentation, SevenVideoWindowsOptionThreeWithPresentation, EightVideoWindowsOptionOne, EightVideoWindowsOptionTwo, NineVideoWindowsOptionOne, NineVideoWindowsOptionTwo, TenVideoWindowsOptionOne, TwelveVideoWindowsOptionOne, ThirteenVideoWindowsOptionOne, ThirteenVideoWindowsOptionTwo, SixteenVideoWindowsOptionOne, TwentyOneVideoWindowsOptionOne, TwentyOneVideoWindowsOptionTwo, TwentyEightVideoWindowsOptionOne }
-    public enum VideoMode { None, SendReceive, ReceiveOnly, SendOnly, Inactive, Disable }
+    public enum VideoMode { None, SendReceive, ReceiveOnly, SendOnly, Inactive, Disable, SendRecv, RecvOnly, BaudLimited }
     public enum VideoResolutionForMainVideoStreaming { Resolution180p, Resolution360p, Resolution720p, Resolution1080p }
     public enum VideoResolutionForMultiVideoStreaming { Resolution180p, Resolution360p, Resolution720p }
     public enum VisualVoiceMailFileDownloadStatus { ReadyToDownload, Downloading, ReadyToConsume, Consumed }
-    public enum WhiteboardTool { Move, Delete, Pen, Marker, LineSmall, LineMedium, LineBig, Rectangle, RectangleFilled, Ellipse, EllipseFilled, Stamp, TextSmall, TextMedium, TextBig }
+    public enum WhiteboardTool { Move, Delete, Pen, Marker, LineSmall, LineMedium, LineBig, Rectangle, RectangleFilled, Ellipse, EllipseFilled, Stamp, TextSmall, TextMedium, TextBig, Text }
     public enum etSharingApplicationWindowState { Unknown, Minimized, Restored, Destroyed, Hide }
 
     // Delegates
@@ -169,6 +169,7 @@ namespace Galdevia.ClientServices
     /// Both the meeting list and the error arguments are passed to one completion callback.
     /// </summary>
     public delegate void MeetingFetchCompletionHandler(System.Collections.Generic.List<ExchangeMeeting> meetings, ExchangeServiceErrorEventArgs error);
+    public delegate void CalendarFetchCompletionHandler(System.Collections.Generic.List<ExchangeCalendar> calendars, ExchangeServiceErrorEventArgs error);
 
     // Interfaces
     public interface ICredentialProvider
@@ -212,7 +213,7 @@ namespace Galdevia.ClientServices
         /// Being readonly, this reference can only be assigned during construction and never
         /// changes afterward.
         /// </summary>
-        private readonly bsh m_pNativeTerminal;
+        private readonly NativeObjectHolder m_pNativeTerminal;
     }
 }
 

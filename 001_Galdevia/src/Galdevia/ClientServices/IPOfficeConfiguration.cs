@@ -344,11 +344,11 @@ namespace Galdevia.ClientServices
 
             // new string(sbyte*) reads bytes up to the first zero byte and decodes them with the
             // system default code page.
-            sbyte* tempBuf = NativeModule.ToAvcString((NativeStd.NativeSecureBuffer*)&config->szMessagingPrimary);
+            sbyte* tempBuf = NativeModule.ToAvcString((NativeStd.NativeString*)&config->szMessagingPrimary);
             m_PrimaryMessagingServerUrl = new string(tempBuf);
             // Reusing tempBuf here is fine because the primary URL is already held in a managed
             // string.
-            tempBuf = NativeModule.ToAvcString((NativeStd.NativeSecureBuffer*)&config->szMessagingSecondary);
+            tempBuf = NativeModule.ToAvcString((NativeStd.NativeString*)&config->szMessagingSecondary);
             m_SecondaryMessagingServerUrl = new string(tempBuf);
 
             // Both intervals are taken as given. Nothing here requires the initial interval to be

@@ -1,13 +1,5 @@
 using System.Windows;
 using Microsoft.Win32;
-using Galdevia.ClientServices.Base;
-using Galdevia.ClientServices.Conns.AnonymousAdmin;
-using Galdevia.ClientServices.CalendarService;
-using Galdevia.ClientServices.Authorization;
-using Galdevia.ClientServices.Collaboration;
-using Galdevia.ClientServices.ContactServiceProvider;
-using Galdevia.ClientServices.PhoneBook;
-using Galdevia.ClientServices.VDI;
 
 namespace Galdevia.ClientServices
 {
@@ -16,6 +8,11 @@ namespace Galdevia.ClientServices
         #region Private Members
         private readonly LeaveConversationResult m_pLeaveConversationResponse;
         #endregion
+
+        internal unsafe LeaveConversationResponse(void* pResult, uint controlBlock)
+        {
+            m_pLeaveConversationResponse = new LeaveConversationResult(pResult, controlBlock);
+        }
 
     }
 

@@ -18,7 +18,7 @@ namespace Galdevia.ClientServices
         /// Wraps the native library manager together with the object built from this instance by
         /// Module1.absm, so native calls can reach back into this class.
         /// </summary>
-        private readonly ccq m_pLibraryManager;
+        private readonly LibraryManagerHandle m_pLibraryManager;
         /// <summary>
         /// Each of these holds the native block for the single pending request of its kind, or null
         /// when none is pending. The FromContextPointer methods match incoming contexts against
@@ -61,11 +61,11 @@ namespace Galdevia.ClientServices
             }
         }
 
-        internal unsafe LibraryManager(std.cdv* libraryManager)
+        internal unsafe LibraryManager(NativeStd.SharedBlock* libraryManager)
         {
             // Every context field starts as null, so the first ToContextPointer call of each kind
             // finds nothing to delete.
-            m_pLibraryManager = new ccq(libraryManager, Module1.absm(this, libraryManager));
+            m_pLibraryManager = new LibraryManagerHandle(libraryManager, Module1.absm(this, libraryManager));
             m_pCurrentGetContentContext = null;
             m_pCurrentGetDocumentContext = null;
             m_pCurrentRenameDocumentContext = null;

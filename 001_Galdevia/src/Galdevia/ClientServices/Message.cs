@@ -9,7 +9,7 @@ namespace Galdevia.ClientServices
     /// The message object can be used by the UCCAPI to send messages, view incoming messages,
     /// receive messages, and update messages information.
     /// </summary>
-    public class Message
+    public partial class Message
     {
         /// <summary>
         /// Completion handler called when the Send or SetBody is sucsessful. 
@@ -92,6 +92,17 @@ namespace Galdevia.ClientServices
         private readonly MessageNativeWrapper m_pMessage;
         private MessagingParticipantStore m_ParticipantStore;
         private MessagingAttachmentStore m_AttachmentStore;
+
+        /// <summary>
+        /// Binds a message to its native object (+0 object, +4 control block); its participant
+        /// and attachment stores start empty.
+        /// </summary>
+        internal unsafe Message(void* pMessage, uint controlBlock)
+        {
+            m_pMessage = new MessageNativeWrapper(pMessage, controlBlock);
+            m_ParticipantStore = new MessagingParticipantStore();
+            m_AttachmentStore = new MessagingAttachmentStore();
+        }
 
         /// <summary>
         /// The raise_ methods read the event field twice, so a handler removed on another thread
@@ -236,7 +247,7 @@ namespace Galdevia.ClientServices
         /// The new body text is not converted or passed on, so handlers must read the body
         /// themselves.
         /// </summary>
-        internal unsafe void OnMessagingMessageBodyChanged(std.NativeString* body)
+        internal unsafe void OnMessagingMessageBodyChanged(NativeStd.NativeString* body)
         {
             EventHandler eventHandler = BodyChanged;
             EventArgs e = System.EventArgs.Empty;
@@ -449,7 +460,7 @@ namespace Galdevia.ClientServices
                 GCHandleHelpers.ReleasePointerFromGCHandle(pContext);
 
                 // Once all of the Actions have been done using the pointer, remember to free the memory.
-                clientsdk.imported_CSTLC_void_delete(pContext);
+                Module1.delete(pContext);
             }
 
             GC.KeepAlive(this);

@@ -12,6 +12,11 @@ namespace Galdevia.ClientServices
     public class MessageDeliveryDetails
     {
         private readonly MessageDeliveryDetailsNativeWrapper m_pNativeMessageDeliveryDetails;
+
+        internal unsafe MessageDeliveryDetails(clientsdk.CMessagingMessageDeliveryDetails* pDetails, uint controlBlock)
+        {
+            m_pNativeMessageDeliveryDetails = new MessageDeliveryDetailsNativeWrapper(pDetails, controlBlock);
+        }
         
         /// <summary>
         /// Message Delivery State
@@ -23,7 +28,7 @@ namespace Galdevia.ClientServices
             // MessageDeliveryState.
             get 
             { 
-                clientsdk.CMessagingMessageDeliveryState.etMessageDeliveryState state = clientsdk.imported_deliveryState_getter(m_pNativeMessageDeliveryDetails.op_MemberSelection()); 
+                clientsdk.CMessagingMessageDeliveryState.etMessageDeliveryState state = clientsdk.MessagingNative.imported_deliveryState_getter(m_pNativeMessageDeliveryDetails.op_MemberSelection()); 
                 // Keeps the wrapper alive until the native getter returns, so finalization cannot
                 // free the native object during the call.
                 GC.KeepAlive(this); 
@@ -46,7 +51,7 @@ namespace Galdevia.ClientServices
             {
                 // A direct cast, the same as DeliveryState, so MessageReadState must match the
                 // native numbering.
-                clientsdk.CMessageReadState.etMessageReadState state = clientsdk.imported_readState_getter(m_pNativeMessageDeliveryDetails.op_MemberSelection());
+                clientsdk.CMessageReadState.etMessageReadState state = clientsdk.MessagingNative.imported_readState_getter(m_pNativeMessageDeliveryDetails.op_MemberSelection());
                 GC.KeepAlive(this);
                 return (MessageReadState)state;
             }

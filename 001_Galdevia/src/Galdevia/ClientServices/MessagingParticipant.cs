@@ -3,9 +3,14 @@ using System;
 
 namespace Galdevia.ClientServices
 {
-    public class MessagingParticipant : Participant
+    public partial class MessagingParticipant : Participant
     {
         private readonly ParticipantNativeWrapper m_pParticipant;
+
+        internal MessagingParticipant(ParticipantNativeWrapper participant)
+        {
+            m_pParticipant = participant;
+        }
 
         internal unsafe void OnMessagingParticipantRetrievePictureSucceeded(void* pAppContext, std.ByteVector* pictureData)
         {
@@ -25,7 +30,7 @@ namespace Galdevia.ClientServices
                 // The handler is read out before the native context is deleted, because the
                 // context is not valid after the delete call.
                 RetrievePictureCompletionHandler ch = CSTLCToNETConverterUtilityFunctions.CSTLCToNET_MessagingParticipantRetrievePictureCompletionHandler(pAppContext);
-                clientsdk.imported_CSTLCToNET_MessagingParticipantRetrievePicture_Delete(pAppContext);
+                clientsdk.MessagingNative.imported_CSTLCToNET_MessagingParticipantRetrievePicture_Delete(pAppContext);
                 
                 // Convert the native picture data to a .NET byte array.
                 buffer = null;

@@ -8,7 +8,7 @@ namespace Galdevia.ClientServices
     /// </summary>
     partial class MessagingParticipantStore
 	{
-		unsafe public List<MessagingParticipant> ConvertParticipants( NativeStd.NativeParticipantArray* nativeParticipants )
+		unsafe public List<MessagingParticipant> ConvertParticipants( NativeParticipantArray* nativeParticipants )
 		{
 			List<MessagingParticipant> list = new List<MessagingParticipant>();
 	

@@ -5,8 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using clientsdk;
 
-namespace Galdevia.ClientServices
-{
+using Galdevia.ClientServices;
     internal partial class Module1
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1107,4 +1106,3 @@ namespace Galdevia.ClientServices
             qwj((std.cmv*)container);
         }
     }
-}

@@ -8,39 +8,51 @@ namespace Galdevia.ClientServices
     internal sealed unsafe class ParticipantNativeWrapper
     {
         #region Data members
-        private std.ParticipantSharedPtr* m_pShared;
-        private std.NativeDeleter* m_pDeleter;
+        private NativeStd.SharedBlock* m_pShared;
+        private NativeStd.NativeDeleter* m_pDeleter;
         #endregion
+
+        /// <summary>
+        /// Takes one share of the native participant: a new 8-byte shared block {participant,
+        /// control block}, with one more use of the control block. No listener, so no deleter.
+        /// </summary>
+        internal ParticipantNativeWrapper(clientsdk.IMessagingParticipant* pParticipant, uint controlBlock)
+        {
+            NativeClientSdk.NativeShared.AddRef(controlBlock);
+            m_pShared = (NativeStd.SharedBlock*)Module1.@new(8u);
+            m_pShared->m_pObject = (int)pParticipant;
+            m_pShared->m_pRep = controlBlock;
+        }
 
         /// <summary>
         /// Release all held native resources.
         /// </summary>
         private void Free()
         {
-            std.NativeDeleter* pDeleter = this.m_pDeleter;
+            NativeStd.NativeDeleter* pDeleter = this.m_pDeleter;
             if (pDeleter != null)
             {
-                clientsdk.imported_std_deleter_release((std.RefCountBase*)pDeleter);
-                std.NativeDeleter* temp = this.m_pDeleter;
+                Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+                NativeStd.NativeDeleter* temp = this.m_pDeleter;
                 if (temp != null)
                 {
-                    clientsdk.imported_std_deleter_destroy((std.RefCountBase*)temp);
-                    clientsdk.imported_CSTLC_void_delete(temp);
+                    Module1.jqm((NativeStd.NativeDeleterBase*)temp);
+                    Module1.delete(temp);
                 }
                 this.m_pDeleter = null;
             }
 
-            std.ParticipantSharedPtr* pShared = this.m_pShared;
+            NativeStd.SharedBlock* pShared = this.m_pShared;
             if (pShared != null)
             {
                 // Release shared_ptr reference count block
                 uint refCount = *(uint*)((byte*)pShared + 4);
                 if (refCount != 0u)
                 {
-                    clientsdk.imported_std_shared_ptr_release(refCount);
+                    Module1.jxo(refCount);
                 }
                 // The shared_ptr holder itself is freed whether or not a count was released.
-                clientsdk.imported_CSTLC_void_delete(pShared);
+                Module1.delete(pShared);
             }
             this.m_pShared = null;
         }
@@ -68,7 +80,7 @@ namespace Galdevia.ClientServices
         {
             // Dereferences m_pShared without a null check, so calling this after Free has run
             // dereferences null.
-            clientsdk.IMessagingParticipant* participant = *(clientsdk.IMessagingParticipant**)(this.m_pShared);
+            clientsdk.IMessagingParticipant* participant = (clientsdk.IMessagingParticipant*)*(int*)this.m_pShared;
             GC.KeepAlive(this);
             return participant;
         }

@@ -67,6 +67,13 @@ namespace Galdevia.ClientServices
 		}
 
 		/// <summary>
+		/// The native presence handed over as an IntPtr (PresenceListSubscription).
+		/// </summary>
+		internal unsafe Presence(IntPtr presence) : this((clientsdk.CPresence*)presence.ToPointer())
+		{
+		}
+
+		/// <summary>
 		/// All strings start null, all states at enum value 0, and both calendar times at
 		/// default(DateTime).
 		/// </summary>

@@ -373,6 +373,11 @@ namespace Galdevia.ClientServices
         #region Private.Members
 
         readonly IPresenceServicePointer m_pPresenceAccessControlList;
+
+        internal unsafe PresenceAccessControlList(clientsdk.CPresenceAccessControlList* pList, uint controlBlock)
+        {
+            m_pPresenceAccessControlList = new IPresenceServicePointer(pList, controlBlock);
+        }
         /// <summary>
         /// Shared by both watcher-request events. Each add and each remove changes it by exactly
         /// one.

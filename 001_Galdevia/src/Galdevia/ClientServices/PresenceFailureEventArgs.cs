@@ -15,6 +15,27 @@ namespace Galdevia.ClientServices
 		/// Gets the <see cref="PresenceError"/> of the failure event.
 		/// </summary>
 		public Galdevia.ClientServices.PresenceError Error { get { return m_Error; } }
+
+		internal PresenceFailureEventArgs()
+		{
+		}
+
+		/// <summary>
+		/// Reads the native error code, numbered as PresenceError. A null failure (a stop without
+		/// error) leaves Error at Unknown.
+		/// </summary>
+		internal unsafe PresenceFailureEventArgs(clientsdk.CPresenceFailure* failure)
+		{
+			if (failure != null)
+			{
+				m_Error = (PresenceError)failure->m_Error;
+			}
+		}
+
+		internal unsafe PresenceFailureEventArgs(System.IntPtr failure)
+			: this((clientsdk.CPresenceFailure*)failure.ToPointer())
+		{
+		}
 	}
 
 	/// <summary>

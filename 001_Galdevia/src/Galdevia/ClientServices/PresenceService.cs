@@ -67,7 +67,7 @@ namespace Galdevia.ClientServices
         /// pRequest must not be null: it is dereferenced without a check. The request is never
         /// surfaced to managed subscribers here.
         /// </summary>
-        unsafe internal void OnPresenceWatcherRequestReceived(std.PresenceWatcherRequestSharedPtr* pRequest)
+        unsafe internal void OnPresenceWatcherRequestReceived(NativeStd.SharedBlock* pRequest)
         {
             // Only the shared reference held on the request is released here
             void* pRefCount = *(void**)((byte*)pRequest + IntPtr.Size);
@@ -80,7 +80,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// eResult is not used. Only the request's reference is released.
         /// </summary>
-        unsafe internal void OnPresenceWatcherRequestCompleted(std.PresenceWatcherRequestSharedPtr* pRequest, clientsdk.etPresenceWatcherRequestResult eResult)
+        unsafe internal void OnPresenceWatcherRequestCompleted(NativeStd.SharedBlock* pRequest, clientsdk.etPresenceWatcherRequestResult eResult)
         {
             // Only the shared reference held on the request is released here
             void* pRefCount = *(void**)((byte*)pRequest + IntPtr.Size);

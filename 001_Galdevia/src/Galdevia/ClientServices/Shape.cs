@@ -30,8 +30,34 @@ namespace Galdevia.ClientServices
 			return isFilled;
 		}
 
-		internal unsafe Shape(NativeStd.NativeShape* pShape) : base(pShape)
+		internal unsafe Shape(NativeStd.SharedBlock* pShape) : base(pShape)
 		{
+		}
+
+		/// <summary>
+		/// The native shape this wrapper refers to.
+		/// </summary>
+		private unsafe clientsdk.IAbstractShape* GetNativeWhiteboardShape()
+		{
+			return GetShape();
+		}
+
+		/// <summary>
+		/// The points of the shape, read from the native point vector at offset 104 (begin at 104,
+		/// end at 108, 12-byte elements holding x and y as 32-bit ints at 0 and 4).
+		/// </summary>
+		internal unsafe System.Windows.Point[] GetShapePoints()
+		{
+			byte* shape = (byte*)this.GetNativeWhiteboardShape();
+			byte* it = (byte*)(ulong)*(uint*)(shape + 104);
+			byte* end = (byte*)(ulong)*(uint*)(shape + 108);
+			System.Collections.Generic.List<System.Windows.Point> points = new System.Collections.Generic.List<System.Windows.Point>();
+			for (; it != end; it += 12)
+			{
+				points.Add(new System.Windows.Point(*(int*)it, *(int*)(it + 4)));
+			}
+			GC.KeepAlive(this);
+			return points.ToArray();
 		}
 	}
 }

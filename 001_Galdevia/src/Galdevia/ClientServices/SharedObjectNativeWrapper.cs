@@ -6,8 +6,8 @@ namespace Galdevia.ClientServices
     internal sealed unsafe class SharedObjectNativeWrapper
     {
         #region Data members
-        private std.SharedObjectPtr* m_pShared;
-        private std.NativeDeleter* m_pDeleter;
+        private NativeStd.SharedBlock* m_pShared;
+        private NativeStd.NativeDeleter* m_pDeleter;
         #endregion
 
         /// <summary>
@@ -15,29 +15,29 @@ namespace Galdevia.ClientServices
         /// </summary>
         private void Free()
         {
-            std.NativeDeleter* pDeleter = this.m_pDeleter;
+            NativeStd.NativeDeleter* pDeleter = this.m_pDeleter;
             if (pDeleter != null)
             {
-                clientsdk.imported_std_deleter_release((std.RefCountBase*)pDeleter);
-                std.NativeDeleter* temp = this.m_pDeleter;
+                Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+                NativeStd.NativeDeleter* temp = this.m_pDeleter;
                 if (temp != null)
                 {
-                    clientsdk.imported_std_deleter_destroy((std.RefCountBase*)temp);
-                    clientsdk.imported_CSTLC_void_delete(temp);
+                    Module1.jqm((NativeStd.NativeDeleterBase*)temp);
+                    Module1.delete(temp);
                 }
                 this.m_pDeleter = null;
             }
 
-            std.SharedObjectPtr* pShared = this.m_pShared;
+            NativeStd.SharedBlock* pShared = this.m_pShared;
             if (pShared != null)
             {
                 // Release shared_ptr reference count block
                 uint refCount = *(uint*)((byte*)pShared + 4);
                 if (refCount != 0u)
                 {
-                    clientsdk.imported_std_shared_ptr_release(refCount);
+                    Module1.jxo(refCount);
                 }
-                clientsdk.imported_CSTLC_void_delete(pShared);
+                Module1.delete(pShared);
             }
             this.m_pShared = null;
         }

@@ -108,6 +108,30 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
+        /// Copies a native signaling server: host name at 0, failback policy at 48, the
+        /// transport-to-port map at 52, the preloaded routes at 60, the permanent-member flag at 76.
+        /// </summary>
+        internal unsafe SignalingServer(CSignalingServer* server)
+        {
+            byte* native = (byte*)server;
+            m_HostName = Module1.STLStringToString(native);
+            m_FailbackPolicy = (FailbackPolicy)(*(int*)(native + 48));
+            m_TransportTypeToPortMap = new Dictionary<TransportType, int>();
+            foreach (IntPtr entry in Module1.NativeTreeValues(native + 52))
+            {
+                m_TransportTypeToPortMap[(TransportType)(*(int*)entry)] = *(int*)((byte*)entry + 4);
+            }
+            List<string> routes = new List<string>();
+            foreach (IntPtr route in Module1.NativeListValues(native + 60))
+            {
+                routes.Add(Module1.STLStringToString((void*)route));
+            }
+            m_PreloadedRoutes = routes.ToArray();
+            m_bPermanentMemberOfRegistrationGroup = native[76] != 0;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// The name of the signaling server host, can be IP address or DNS name
         /// </summary>
         public string HostName

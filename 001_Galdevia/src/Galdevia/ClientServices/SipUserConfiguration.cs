@@ -1,6 +1,4 @@
-using Galdevia.ClientServices.Foundation;
 using Galdevia.ClientServices.Media;
-using Galdevia.ClientServices.SIP;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 

@@ -20,9 +20,9 @@ namespace Galdevia.ClientServices
 
    {
 
-      private unsafe std.SliderSharedPtr* m_pShared;
+      private unsafe NativeStd.SharedBlock* m_pShared;
 
-      private unsafe std.SharedPtrDeleter* m_pDeleter;
+      private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
 
 
@@ -100,7 +100,7 @@ namespace Galdevia.ClientServices
 
       {
 
-         clientsdk.ISlider* target = *(clientsdk.ISlider**)m_pShared;
+         clientsdk.ISlider* target = (clientsdk.ISlider*)*(int*)m_pShared;
 
          GC.KeepAlive(this);
 

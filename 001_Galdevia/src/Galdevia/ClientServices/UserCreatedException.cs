@@ -23,6 +23,14 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
+        /// From the error code of a failed creation (the first word of the native failure).
+        /// </summary>
+        internal UserCreatedException(uint error)
+        {
+            this.m_Reason = this.FailureReasonForInternalFailureReason((clientsdk.CUserFailure.etFailureReason)error);
+        }
+
+        /// <summary>
         /// With no native failure, Reason keeps the enum's default value.
         /// </summary>
         public UserCreatedException()

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Security.Cryptography.X509Certificates;
-using Galdevia.ClientServices.AddressBook;
-using Galdevia.ClientServices.Licensing;
 
 namespace Galdevia.ClientServices
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using Galdevia.Common;
 using std;
 using clientsdk;
 

@@ -3,8 +3,6 @@ using clientsdk;
 using std;
 
 
-using Galdevia.Common;
-using Galdevia.Common.IDL;
 
 namespace Galdevia.ClientServices
 {
@@ -175,8 +173,8 @@ namespace Galdevia.ClientServices
 /// </summary>
 internal sealed unsafe class VisualVoiceMailMessagePtr
 {
-    private std.cey* m_pShared;
-    private std.rn* m_pDeleter;
+    private NativeStd.SharedBlock* m_pShared;
+    private NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
     /// Runs and frees the deleter, then frees the shared block.
@@ -187,18 +185,18 @@ internal sealed unsafe class VisualVoiceMailMessagePtr
         // sizes they were allocated with (40 and 8 bytes).
         if (m_pDeleter != null)
         {
-            Module1.InvokeDeleter((std.sj*)m_pDeleter);
-            std.rn* pDeleter = m_pDeleter;
+            Module1.jpr((NativeStd.NativeDeleterBase*)m_pDeleter);
+            NativeStd.NativeDeleter* pDeleter = m_pDeleter;
             if (pDeleter != null)
             {
-                Module1.DestroyDeleter((std.sj*)pDeleter);
+                Module1.jqm((NativeStd.NativeDeleterBase*)pDeleter);
                 Module1.delete((void*)pDeleter, 40u);
             }
             // Nulling the pointers makes a repeated Release a no-op.
             m_pDeleter = null;
         }
 
-        std.cey* pShared = m_pShared;
+        NativeStd.SharedBlock* pShared = m_pShared;
         if (pShared != null)
         {
             // The shared handle is the uint at offset 4 of the 8-byte block; a value of zero means
@@ -206,7 +204,7 @@ internal sealed unsafe class VisualVoiceMailMessagePtr
             uint unSharedHandle = *(uint*)((byte*)pShared + 4);
             if (unSharedHandle != 0u)
             {
-                Module1.ReleaseSharedHandle(unSharedHandle);
+                Module1.jxo(unSharedHandle);
             }
             Module1.delete((void*)pShared, 8u);
         }

@@ -13,8 +13,8 @@ namespace Galdevia.ClientServices
    /// </summary>
    internal sealed class WhiteboardHandle
    {
-      private unsafe std.WhiteboardSharedPtr* m_pShared;
-      private unsafe std.SharedPtrDeleter* m_pDeleter;
+      private unsafe NativeStd.SharedBlock* m_pShared;
+      private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
       /// <summary>
       /// Frees the deleter first, then the shared pointer block. Each field is set to null once it
@@ -60,7 +60,7 @@ namespace Galdevia.ClientServices
       /// </summary>
       internal unsafe clientsdk.IWhiteboard* op_MemberSelection()
       {
-         clientsdk.IWhiteboard* target = *(clientsdk.IWhiteboard**)m_pShared;
+         clientsdk.IWhiteboard* target = (clientsdk.IWhiteboard*)*(int*)m_pShared;
          GC.KeepAlive(this);
          return target;
       }

@@ -156,7 +156,7 @@ namespace Galdevia.ClientServices
 // CLI wrapper around ILibraryDocument
 internal sealed unsafe class NativeHandleReleaser
 {
-    private NativeStd.NativeLibraryDocument* m_pShared;
+    private NativeStd.SharedBlock* m_pShared;
     private NativeStd.NativeDeleter* m_pDeleter;
     private void ReleaseNative()
     {
@@ -176,7 +176,7 @@ internal sealed unsafe class NativeHandleReleaser
             }
             m_pDeleter = null;
         }
-        NativeStd.NativeLibraryDocument* shared = m_pShared;
+        NativeStd.SharedBlock* shared = m_pShared;
         if (shared != null)
         {
             // The handle sits at offset 4 of the shared block. Zero means there is nothing to
@@ -208,8 +208,14 @@ internal sealed unsafe class NativeHandleReleaser
 // CLI wrapper around ILibraryManager
 internal sealed unsafe class LibraryManagerHandle
 {
-    private NativeStd.NativeLibraryManager* m_pShared;
+    private NativeStd.SharedBlock* m_pShared;
     private NativeStd.NativeDeleter* m_pDeleter;
+    internal LibraryManagerHandle(NativeStd.SharedBlock* pLibraryManager, void* pListener)
+    {
+        // One more share of the native library manager; the deleter destroys the listener.
+        m_pShared = Module1.CopySharedBlock(pLibraryManager);
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
     private void ReleaseNative()
     {
         NativeStd.NativeDeleter* deleter = m_pDeleter;
@@ -224,7 +230,7 @@ internal sealed unsafe class LibraryManagerHandle
             }
             m_pDeleter = null;
         }
-        NativeStd.NativeLibraryManager* shared = m_pShared;
+        NativeStd.SharedBlock* shared = m_pShared;
         if (shared != null)
         {
             uint handle = (uint)(*(int*)((byte*)shared + 4));
@@ -252,7 +258,7 @@ internal sealed unsafe class LibraryManagerHandle
     {
         // The first field of the shared block holds the interface pointer. KeepAlive stops the
         // finalizer from freeing the block while it is being read.
-        clientsdk.ILibraryManager* result = *((clientsdk.ILibraryManager**)m_pShared);
+        clientsdk.ILibraryManager* result = (clientsdk.ILibraryManager*)*(int*)m_pShared;
         GC.KeepAlive(this);
         return result;
     }
@@ -260,8 +266,13 @@ internal sealed unsafe class LibraryManagerHandle
 // CLI wrapper around IAbstractShape
 internal sealed unsafe class AbstractShapeHandle
 {
-    private NativeStd.NativeShape* m_pShared;
+    private NativeStd.SharedBlock* m_pShared;
     private NativeStd.NativeDeleter* m_pDeleter;
+    internal AbstractShapeHandle(NativeStd.SharedBlock* pShape)
+    {
+        // One more share of the native shape; a shape has no listener, so no deleter.
+        m_pShared = Module1.CopySharedBlock(pShape);
+    }
     private void ReleaseNative()
     {
         NativeStd.NativeDeleter* deleter = m_pDeleter;
@@ -276,7 +287,7 @@ internal sealed unsafe class AbstractShapeHandle
             }
             m_pDeleter = null;
         }
-        NativeStd.NativeShape* shared = m_pShared;
+        NativeStd.SharedBlock* shared = m_pShared;
         if (shared != null)
         {
             uint handle = (uint)(*(int*)((byte*)shared + 4));
@@ -304,7 +315,7 @@ internal sealed unsafe class AbstractShapeHandle
     {
         // Same layout as the library manager handle: the interface pointer is the first field of
         // the shared block.
-        clientsdk.IAbstractShape* result = *((clientsdk.IAbstractShape**)m_pShared);
+        clientsdk.IAbstractShape* result = (clientsdk.IAbstractShape*)*(int*)m_pShared;
         GC.KeepAlive(this);
         return result;
     }

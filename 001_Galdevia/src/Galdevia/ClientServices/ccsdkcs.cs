@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
+using Galdevia.ClientServices;
 
 namespace Galdevia.ClientServices
 {
@@ -371,7 +372,7 @@ namespace Galdevia.ClientServices
 /// </summary>
 internal sealed class ContactServiceSharedPtr
 {
-    private unsafe NativeStd.ChunkHolder* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
 
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
@@ -382,7 +383,7 @@ internal sealed class ContactServiceSharedPtr
     private unsafe void ReleaseShared()
     {
         NativeStd.NativeDeleter* deleter = this.m_pDeleter;
-        NativeStd.ChunkHolder* shared;
+        NativeStd.SharedBlock* shared;
         NativeStd.NativeDeleter* ptr;
         if (deleter != null)
         {
@@ -448,7 +449,7 @@ internal sealed class ContactServiceSharedPtr
     [SpecialName]
     internal unsafe clientsdk.IContactService* op_MemberSelection()
     {
-        clientsdk.IContactService* service = *(clientsdk.IContactService**)this.m_pShared;
+        clientsdk.IContactService* service = (clientsdk.IContactService*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return service;
     }
@@ -459,14 +460,14 @@ internal sealed class ContactServiceSharedPtr
 /// </summary>
 internal sealed class CallLogRemoteParticipantSharedPtr
 {
-    private unsafe NativeStd.NativeCallLogSharedBlock* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
 
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     private unsafe void ReleaseShared()
     {
         NativeStd.NativeDeleter* deleter = this.m_pDeleter;
-        NativeStd.NativeCallLogSharedBlock* shared;
+        NativeStd.SharedBlock* shared;
         NativeStd.NativeDeleter* ptr;
         if (deleter != null)
         {
@@ -497,7 +498,7 @@ internal sealed class CallLogRemoteParticipantSharedPtr
     [SpecialName]
     internal unsafe clientsdk.CCallLogRemoteParticipant* op_MemberSelection()
     {
-        clientsdk.CCallLogRemoteParticipant* participant = *(clientsdk.CCallLogRemoteParticipant**)this.m_pShared;
+        clientsdk.CCallLogRemoteParticipant* participant = (clientsdk.CCallLogRemoteParticipant*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return participant;
     }
@@ -507,7 +508,7 @@ internal sealed class CallLogRemoteParticipantSharedPtr
     /// </summary>
     internal unsafe clientsdk.CCallLogRemoteParticipant* GetRemoteParticipant()
     {
-        clientsdk.CCallLogRemoteParticipant* participant = *(clientsdk.CCallLogRemoteParticipant**)this.m_pShared;
+        clientsdk.CCallLogRemoteParticipant* participant = (clientsdk.CCallLogRemoteParticipant*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return participant;
     }
@@ -527,14 +528,14 @@ internal sealed class CallLogRemoteParticipantSharedPtr
 /// </summary>
 internal sealed class CallLogItemSharedPtr
 {
-    private unsafe NativeStd.CallLogItemHolder* m_pShared;
+    private unsafe NativeStd.SharedBlock* m_pShared;
 
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     private unsafe void ReleaseShared()
     {
         NativeStd.NativeDeleter* deleter = this.m_pDeleter;
-        NativeStd.CallLogItemHolder* shared;
+        NativeStd.SharedBlock* shared;
         NativeStd.NativeDeleter* ptr;
         if (deleter != null)
         {
@@ -565,7 +566,7 @@ internal sealed class CallLogItemSharedPtr
     [SpecialName]
     internal unsafe clientsdk.CCallLogItem* op_MemberSelection()
     {
-        clientsdk.CCallLogItem* item = *(clientsdk.CCallLogItem**)this.m_pShared;
+        clientsdk.CCallLogItem* item = (clientsdk.CCallLogItem*)*(int*)this.m_pShared;
         GC.KeepAlive(this);
         return item;
     }

@@ -1,0 +1,94 @@
+using NativeClientSdk;
+
+/// <summary>
+/// Native operations of the contact and the editable contact (called from EditableContact and
+/// clientsdk.CContact). A native contact keeps its values, and an editable contact those the
+/// managed side pushed last (EditableContact.UpdateNativeContact), in the stand-in's ContactState.
+/// </summary>
+internal static unsafe partial class Module1
+{
+    /// <summary>
+    /// Whether the editable contact can be saved: it must carry at least one value, a non-empty
+    /// string field or a phone number, e-mail address or IM address.
+    /// </summary>
+    internal static bool aehb(void* editableContact)
+    {
+        ContactState state = ContactState.For(editableContact);
+        lock (state)
+        {
+            return state.HasValues;
+        }
+    }
+
+    /// <summary>
+    /// Whether the extended details of the contact have been fetched.
+    /// </summary>
+    internal static bool aeha(void* editableContact)
+    {
+        ContactState state = ContactState.For(editableContact);
+        lock (state)
+        {
+            return state.ExtendedDetailsAvailable;
+        }
+    }
+
+    /// <summary>
+    /// Whether another IM address can be added; the native contact sets no limit on them, so any
+    /// contact can.
+    /// </summary>
+    internal static bool aegz(void* editableContact)
+    {
+        return editableContact != null;
+    }
+
+    /// <summary>
+    /// Whether a phone number of the type can be added: a contact holds one number of each type.
+    /// </summary>
+    internal static bool aegy(void* editableContact, clientsdk.etContactPhoneNumberType type)
+    {
+        ContactState state = ContactState.For(editableContact);
+        lock (state)
+        {
+            foreach (System.Collections.Generic.KeyValuePair<string, int> phone in state.PhoneNumbers)
+            {
+                if (phone.Value == (int)type)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Whether an e-mail address of the type can be added: a contact holds one address of each
+    /// type.
+    /// </summary>
+    internal static bool aegx(void* editableContact, clientsdk.etContactEmailAddressType type)
+    {
+        ContactState state = ContactState.For(editableContact);
+        lock (state)
+        {
+            foreach (System.Collections.Generic.KeyValuePair<string, int> email in state.EmailAddresses)
+            {
+                if (email.Value == (int)type)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Drops the cached picture of the contact; the next retrieval fetches it again.
+    /// </summary>
+    internal static void wlb(void* editableContact)
+    {
+        ContactState state = ContactState.For(editableContact);
+        lock (state)
+        {
+            state.PictureCached = false;
+        }
+    }
+}

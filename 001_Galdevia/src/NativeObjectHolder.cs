@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Holds one share of a native object for a wrapper whose holder has no typed accessor: an
+/// 8-byte shared block {obj*, ctrl*} copied from the caller's shared pointer (one more use of
+/// its control block) and, when the wrapper listens to the object, a 40-byte deleter block that
+/// destroys the listener. Released on finalization in the holders' order: deleter first, then
+/// the shared block.
+/// </summary>
+internal sealed unsafe class NativeObjectHolder
+{
+    private NativeStd.SharedBlock* m_pShared;
+
+    private NativeStd.NativeDeleter* m_pDeleter;
+
+    internal NativeObjectHolder(void* pShared, void* pListener)
+    {
+        m_pShared = Module1.CopySharedBlock(pShared);
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
+    ~NativeObjectHolder()
+    {
+        Release();
+    }
+
+    private void Release()
+    {
+        NativeStd.NativeDeleter* deleter = m_pDeleter;
+        if (deleter != null)
+        {
+            Module1.jpr(deleter);
+            Module1.jqm(deleter);
+            Module1.delete(deleter, 40u);
+            m_pDeleter = null;
+        }
+        NativeStd.SharedBlock* shared = m_pShared;
+        if (shared != null)
+        {
+            if (shared->m_pRep != 0u)
+            {
+                Module1.jxo(shared->m_pRep);
+            }
+            Module1.delete(shared, 8u);
+        }
+        m_pShared = null;
+    }
+
+    /// <summary>The native object (the first word of the shared block), null when empty.</summary>
+    [SpecialName]
+    internal void* op_MemberSelection()
+    {
+        void* result = m_pShared == null ? null : (void*)m_pShared->m_pObject;
+        GC.KeepAlive(this);
+        return result;
+    }
+}
