@@ -18,6 +18,8 @@ namespace Galdevia.ClientServices
 
         private readonly ClientConfiguration m_ClientConfiguration;
         private readonly Dispatcher m_Dispatcher;
+        /// <summary>The native client: creates the users and posts their callbacks to m_Dispatcher.</summary>
+        private readonly unsafe void* m_pClient;
         private readonly object m_SyncLock = new object();
         /// <summary>
         /// The users of this client with the 8-byte shared block each one holds.
@@ -41,6 +43,41 @@ namespace Galdevia.ClientServices
             }
             m_ClientConfiguration = clientConfiguration;
             m_Dispatcher = dispatcher;
+            unsafe
+            {
+                m_pClient = NativeClients.CreateClient(dispatcher);
+            }
+        }
+
+        /// <summary>
+        /// Creates a user with the given configuration. The completion handler is called back
+        /// (through the dispatcher) with the user, which has been added to this client, or with
+        /// the reason the creation failed.
+        /// </summary>
+        public unsafe void CreateUser(UserConfiguration userConfiguration, CreateUserCompletionHandler completionHandler)
+        {
+            NativeClients.CreateUser(m_pClient, userConfiguration, (pUser, pFailure) =>
+                Module1.OnUserCreated(null, this, completionHandler, (std.btl*)pUser, (std.cio*)pFailure));
+        }
+
+        /// <summary>
+        /// Removes a user of this client: the client lets go of its share of the native user and
+        /// the native user is removed. graceful lets the native user finish its pending work first.
+        /// </summary>
+        public unsafe void RemoveUser(User user, bool graceful)
+        {
+            IntPtr share;
+            lock (m_SyncLock)
+            {
+                if (user == null || !m_Users.TryGetValue(user, out share))
+                {
+                    return;
+                }
+                m_Users.Remove(user);
+            }
+            NativeClients.RemoveUser((void*)(*(int*)share.ToPointer()), graceful);
+            NativeShared.Reset(share.ToPointer());
+            NativeArena.Free(share.ToPointer());
         }
 
         /// <summary>

@@ -44,6 +44,18 @@ namespace Galdevia.ClientServices
             this.InitializeWithNativeConfiguration(config);
         }
 
+        /// <summary>A configuration with the native defaults that keeps its data in dataDirectory.</summary>
+        public unsafe ClientConfiguration(string dataDirectory) {
+            void* config = NativeClientSdk.NativeClients.NewConfiguration(368u);
+            try {
+                this.InitializeWithNativeConfiguration((clientsdk.CClientConfiguration*)config);
+            }
+            finally {
+                NativeClientSdk.NativeClients.DeleteConfiguration(config);
+            }
+            this.m_DataDirectory = dataDirectory;
+        }
+
         /// <summary>
         /// Every field is read at a fixed byte offset into the native struct. These offsets must
         /// match the native layout exactly, or each read returns another field's bytes.

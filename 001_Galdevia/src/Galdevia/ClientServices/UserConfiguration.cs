@@ -60,6 +60,20 @@ namespace Galdevia.ClientServices
             this.InitializeWithNativeConfiguration(config);
         }
 
+        /// <summary>A configuration with the native defaults.</summary>
+        public unsafe UserConfiguration()
+        {
+            void* config = NativeClientSdk.NativeClients.NewConfiguration(2332u);
+            try
+            {
+                this.InitializeWithNativeConfiguration((clientsdk.CUserConfiguration*)config);
+            }
+            finally
+            {
+                NativeClientSdk.NativeClients.DeleteConfiguration(config);
+            }
+        }
+
         /// <summary>Provides the local call log path on the client's computer</summary>
         /// <remarks>The local call log path on the client's computer</remarks>
         public string LocalCallLogFilePath
