@@ -6,6 +6,21 @@ sealed class ButtonCustomizationServiceHandle
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
     /// <summary>
+    /// Holds a share of the service in the caller's 8-byte shared slot and the listener block
+    /// through which the service calls its wrapper back (destroyed when the holder lets go).
+    /// </summary>
+    internal unsafe ButtonCustomizationServiceHandle(void* pShared, void* pListener)
+    {
+        m_pShared = Module1.CopySharedBlock(pShared);
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
+    ~ButtonCustomizationServiceHandle()
+    {
+        Dispose(false);
+    }
+
+    /// <summary>
     /// The deleter is released before the shared block. Each pointer is set to null afterwards, so
     /// a second call finds both null and does nothing.
     /// </summary>

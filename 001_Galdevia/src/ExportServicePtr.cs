@@ -13,6 +13,16 @@ internal sealed class ExportServicePtr
     private unsafe NativeStd.SharedBlock* m_pShared;
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
+    /// <summary>
+    /// Holds a share of the service in the caller's 8-byte shared slot and the listener block
+    /// through which the service calls its wrapper back (destroyed when the holder lets go).
+    /// </summary>
+    internal unsafe ExportServicePtr(void* pShared, void* pListener)
+    {
+        m_pShared = Module1.CopySharedBlock(pShared);
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
     ~ExportServicePtr()
     {
         this.Dispose(false);

@@ -114,7 +114,8 @@ internal static partial class Module1
 
     #region Native call feature service operations (stand-in)
 
-    // The feature service answers at once: the capability and status reads come from its state,
+    // The feature service answers as native callbacks (NativeDispatch.Post, on the Dispatcher of
+    // its client): the capability and status reads come from its state,
     // and an invocation changes the state, completes through the first registered wrapper
     // (OnFeatureInvocationSuccess / OnFeatureInvocationFailed with the invocation's context) and
     // then reports the new status to every registered wrapper.
@@ -198,11 +199,14 @@ internal static partial class Module1
             enabled = feature.Enabled;
             newDestination = feature.Destination;
         }
-        CompleteFeatureInvocation(service, allowed, context);
-        if (allowed && action != (int)FeatureAction.Undefined)
+        NativeClientSdk.NativeDispatch.Post(service, () =>
         {
-            ReportFeatureStatus(service, featureType, extension ?? string.Empty, enabled, newDestination);
-        }
+            CompleteFeatureInvocation(service, allowed, context);
+            if (allowed && action != (int)FeatureAction.Undefined)
+            {
+                ReportFeatureStatus(service, featureType, extension ?? string.Empty, enabled, newDestination);
+            }
+        });
     }
 
     /// <summary>Copies the stored enhanced call forwarding status of the extension (or an empty one).</summary>
@@ -241,23 +245,26 @@ internal static partial class Module1
                 CopyEnhancedCallForwardingStatus(stored, status);
             }
         }
-        CompleteFeatureInvocation(service, allowed, context);
-        if (allowed)
+        NativeClientSdk.NativeDispatch.Post(service, () =>
         {
-            bool enabled = *(int*)stored == (int)FeatureStatus.On;
-            void* nativeExtension = NativeClientSdk.StdString.Create(key);
-            try
+            CompleteFeatureInvocation(service, allowed, context);
+            if (allowed)
             {
-                foreach (CallFeatureService wrapper in NativeClientSdk.NativeListeners.TargetsOf<CallFeatureService>(service))
+                bool enabled = *(int*)stored == (int)FeatureStatus.On;
+                void* nativeExtension = NativeClientSdk.StdString.Create(key);
+                try
                 {
-                    wrapper.OnEnhancedCallForwardingStatusChanged(enabled, (NativeStd.NativeString*)nativeExtension, stored);
+                    foreach (CallFeatureService wrapper in NativeClientSdk.NativeListeners.TargetsOf<CallFeatureService>(service))
+                    {
+                        wrapper.OnEnhancedCallForwardingStatusChanged(enabled, (NativeStd.NativeString*)nativeExtension, stored);
+                    }
+                }
+                finally
+                {
+                    DestroyNativeString(nativeExtension);
                 }
             }
-            finally
-            {
-                DestroyNativeString(nativeExtension);
-            }
-        }
+        });
     }
 
     /// <summary>

@@ -61,6 +61,19 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>
+    /// Service construction: a new listener block for the service wrapper, registered with the
+    /// native service of the user's 8-byte shared slot, so that the native service calls the
+    /// wrapper's On... methods. The wrapper hands it to its holder, whose deleter destroys it
+    /// (NewListenerDeleter) when the holder lets go of the service.
+    /// </summary>
+    internal static void* RegisterServiceListener<T>(void* pServiceSlot, T wrapper) where T : class
+    {
+        void* listener = NativeListeners.Create(wrapper);
+        NativeListeners.Add((void*)(ulong)*(uint*)pServiceSlot, listener);
+        return listener;
+    }
+
+    /// <summary>
     /// Holder construction: a new 40-byte deleter block that destroys the wrapper's listener
     /// block when the holder lets go (null for no listener).
     /// </summary>

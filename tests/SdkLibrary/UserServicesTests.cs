@@ -68,7 +68,61 @@ namespace Tests.SdkLibrary
                 Assert.Null(failure);
                 Assert.NotNull(user);
                 Assert.NotNull(user.CallService);
+                Assert.NotNull(user.CallFeatureService);
+                Assert.NotNull(user.CollaborationService);
+                Assert.NotNull(user.ContactService);
                 Assert.NotNull(user.MessagingService);
+                Assert.NotNull(user.PresenceService);
+                Assert.NotNull(user.PresenceService.PresenceAccessControlList);
+                Assert.NotNull(user.SharedControlService);
+                Assert.NotNull(user.VisualVoiceMailService);
+                Assert.NotNull(user.VoiceMessagingService);
+                Assert.NotNull(user.CallLogService);
+                Assert.NotNull(user.UnifiedPortalService);
+                Assert.NotNull(user.SpacesService);
+                Assert.NotNull(user.OtherPhoneService);
+                Assert.NotNull(user.HIDService);
+                Assert.NotNull(user.AgentService);
+                Assert.NotNull(user.ExportService);
+                Assert.NotNull(user.ButtonModuleService);
+                Assert.NotNull(user.ExchangeService);
+            }
+            finally
+            {
+                client.RemoveUser(user, true);
+            }
+        }
+
+        /// <summary>
+        /// A feature invocation is answered by the native service through the callbacks of the
+        /// service's listener, posted to the client's Dispatcher: the completion handler and the
+        /// service's public status event run there.
+        /// </summary>
+        [Fact]
+        public void ServiceCallbackReachesItsEvent()
+        {
+            Client client = new Client(new ClientConfiguration("."), Dispatcher.CurrentDispatcher);
+            UserCreatedException failure;
+            User user = CreateUser(client, new UserConfiguration(), out failure);
+            try
+            {
+                CallFeatureService service = user.CallFeatureService;
+                ExtensionToggleFeatureEventArgs status = null;
+                bool completed = false;
+                FeatureException error = null;
+                service.SendAllCallsStatusChanged += (sender, e) => status = e;
+                service.EnableSendAllCalls(true, e =>
+                {
+                    error = e;
+                    completed = true;
+                });
+                Assert.Null(status);
+                PumpUntil(() => completed && status != null);
+                Assert.True(completed);
+                Assert.Null(error);
+                Assert.NotNull(status);
+                Assert.True(status.Enabled);
+                Assert.True(service.IsSendAllCallsEnabled(null));
             }
             finally
             {

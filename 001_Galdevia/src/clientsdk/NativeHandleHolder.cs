@@ -15,6 +15,16 @@ internal sealed class NativeHandleHolder
 
 	private unsafe NativeStd.NativeDeleter* m_pDeleter;
 
+	/// <summary>
+	/// Holds a share of the service in the caller's 8-byte shared slot and the listener block
+	/// through which the service calls its wrapper back (destroyed when the holder lets go).
+	/// </summary>
+	internal unsafe NativeHandleHolder(void* pShared, void* pListener)
+	{
+		m_pShared = global::Module1.CopySharedBlock(pShared);
+		m_pDeleter = global::Module1.NewListenerDeleter(pListener);
+	}
+
 	~NativeHandleHolder()
 	{
 		Dispose(false);

@@ -46,6 +46,14 @@ namespace Galdevia.ClientServices
         private object m_Lock;
         private List<QueueStatistics> m_QueueStatisticsList;
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe AgentService(void* pServiceSlot)
+        {
+            m_pAgentService = new NativeAgentService(pServiceSlot, global::Module1.RegisterServiceListener(pServiceSlot, this));
+            m_Lock = new object();
+            m_QueueStatisticsList = new List<QueueStatistics>();
+        }
+
         public event EventHandler AgentServiceAvailable
         {
             // Synchronized on an instance accessor locks on this. Without it, two concurrent

@@ -15,6 +15,12 @@ namespace Galdevia.ClientServices
         // Private data members
         private readonly ButtonCustomizationServiceHandle m_pButtonCustomizationService = null;
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe ButtonModuleService(void* pServiceSlot)
+        {
+            m_pButtonCustomizationService = new ButtonCustomizationServiceHandle(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+        }
+
         //
         // $InternalACPBegin
         // $ACPLockLevel=LOCK-ACP-MODELS

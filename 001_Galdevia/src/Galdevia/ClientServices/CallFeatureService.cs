@@ -25,6 +25,14 @@ namespace Galdevia.ClientServices
         /// </summary>
         private SortedSet<ServiceObservingCompletionHandler> m_pServiceObservingCompletionHandlers;
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe CallFeatureService(void* pServiceSlot)
+        {
+            m_pCallFeatureService = new NativeHandleHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+            m_pTeamButtons = new SortedDictionary<int, TeamButton>();
+            m_pServiceObservingCompletionHandlers = new SortedSet<ServiceObservingCompletionHandler>();
+        }
+
         /// <summary>
         /// This function is the completion handler for feature methods.
         /// </summary>

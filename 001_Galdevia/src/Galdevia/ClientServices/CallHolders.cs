@@ -86,6 +86,16 @@ namespace Galdevia.ClientServices
             m_pDeleter = null;
         }
 
+        /// <summary>
+        /// Holds a share of the service in the caller's 8-byte shared slot and the listener block
+        /// through which the service calls its wrapper back (destroyed when the holder lets go).
+        /// </summary>
+internal unsafe NativeAgentService(void* pShared, void* pListener)
+        {
+            m_pShared = Module1.CopySharedBlock(pShared);
+            m_pDeleter = Module1.NewListenerDeleter(pListener);
+        }
+
         ~NativeAgentService()
         {
             Dispose(false);

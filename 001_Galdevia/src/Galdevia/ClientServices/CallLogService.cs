@@ -23,6 +23,14 @@ namespace Galdevia.ClientServices
         /// </summary>
         private readonly Dictionary<int, CallLogOperationData> m_RequestMap; // maps request Id to request parameters
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe CallLogService(void* pServiceSlot)
+        {
+            m_pCallLogService = new NativeResource(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+            m_pCallLogItems = new List<CallLogItem>();
+            m_RequestMap = new Dictionary<int, CallLogOperationData>();
+        }
+
         public event EventHandler<CallLogServiceEventArgs> CallLogsAdded
         {
             // Synchronized locks on this instance, so adding and removing handlers cannot lose an

@@ -74,12 +74,30 @@ namespace Galdevia.ClientServices
     }
 
     /// <summary>
-    /// The native shared control service of a SharedControlService.
+    /// The native shared control service of a SharedControlService together with the listener
+    /// block through which it calls the wrapper back; the listener is destroyed with the handle.
     /// </summary>
     internal sealed unsafe class NativeSharedControlService : NativeShareHolder
     {
+        private void* m_pListener;
+
         internal NativeSharedControlService(void* pSharedControlService) : base(pSharedControlService)
         {
+        }
+
+        internal NativeSharedControlService(void* pSharedControlService, void* pListener) : base(pSharedControlService)
+        {
+            m_pListener = pListener;
+        }
+
+        protected override void Release()
+        {
+            if (m_pListener != null)
+            {
+                NativeListeners.Destroy(m_pListener);
+                m_pListener = null;
+            }
+            base.Release();
         }
     }
 

@@ -26,6 +26,13 @@ namespace Galdevia.ClientServices
         readonly ExchangeServicePtr m_pExchangeService;
         List<ExchangeCalendar> m_selectedCalendars;
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe ExchangeService(void* pServiceSlot)
+        {
+            m_pExchangeService = new ExchangeServicePtr(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+            m_selectedCalendars = new List<ExchangeCalendar>();
+        }
+
         internal void OnExchangeServiceAvailable()
         {
             // Copies the delegate first so a handler removed on another thread between the check

@@ -228,6 +228,12 @@ namespace Galdevia.ClientServices
             }
         }
 
-        private readonly unsafe clientsdk.cdk* m_pExportService = null;
+        private readonly ExportServicePtr m_pExportService = null;
+
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe ExportService(void* pServiceSlot)
+        {
+            m_pExportService = new ExportServicePtr(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+        }
     }
 }

@@ -123,6 +123,16 @@ namespace Galdevia.ClientServices
         #region Private.Members
 
         readonly PresenceServiceSharedPointer m_pPresenceService;
+
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe PresenceService(void* pServiceSlot)
+        {
+            m_pPresenceService = new PresenceServiceSharedPointer(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+            // The access control list comes with one use of its control block, which its holder owns.
+            uint controlBlock;
+            clientsdk.CPresenceAccessControlList* pList = Module1.GetPresenceAccessControlList(m_pPresenceService.op_MemberSelection(), &controlBlock);
+            m_PresenceAccessControlList = new PresenceAccessControlList(pList, controlBlock);
+        }
         PresenceAccessControlList m_PresenceAccessControlList;
         #endregion
         }

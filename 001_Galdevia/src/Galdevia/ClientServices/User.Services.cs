@@ -18,13 +18,29 @@ namespace Galdevia.ClientServices
             {
                 m_pCallService = new CallService(slot);
             }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.CallFeatureService)) != null)
+            {
+                m_pCallFeatureService = new CallFeatureService(slot);
+            }
             if ((slot = GetServiceSlot(pIdentity, etUserService.CollaborationService)) != null)
             {
                 m_pCollaborationService = new CollaborationService(slot);
             }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.ContactService)) != null)
+            {
+                m_pContactService = new ContactService(slot);
+            }
             if ((slot = GetServiceSlot(pIdentity, etUserService.MessagingService)) != null)
             {
                 m_pMessagingService = new MessagingService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.PresenceService)) != null)
+            {
+                m_pPresenceService = new PresenceService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.SharedControlService)) != null)
+            {
+                m_pSharedControlService = new SharedControlService(slot);
             }
             if ((slot = GetServiceSlot(pIdentity, etUserService.VisualVoiceMailService)) != null)
             {
@@ -34,9 +50,17 @@ namespace Galdevia.ClientServices
             {
                 m_pVoiceMessagingService = new VoiceMessagingService(slot);
             }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.CallLogService)) != null)
+            {
+                m_pCallLogService = new CallLogService(slot);
+            }
             if ((slot = GetServiceSlot(pIdentity, etUserService.UnifiedPortalService)) != null)
             {
                 m_pUnifiedPortalService = new UnifiedPortalService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.SpacesService)) != null)
+            {
+                m_pSpacesService = new Spaces.SpacesService(slot);
             }
             if ((slot = GetServiceSlot(pIdentity, etUserService.OtherPhoneService)) != null)
             {
@@ -45,6 +69,22 @@ namespace Galdevia.ClientServices
             if ((slot = GetServiceSlot(pIdentity, etUserService.HIDService)) != null)
             {
                 m_pHIDService = new HIDService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.AgentService)) != null)
+            {
+                m_pAgentService = new AgentService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.ExportService)) != null)
+            {
+                m_pExportService = new ExportService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.ButtonModuleService)) != null)
+            {
+                m_pButtonModuleService = new ButtonModuleService(slot);
+            }
+            if ((slot = GetServiceSlot(pIdentity, etUserService.ExchangeService)) != null)
+            {
+                m_pExchangeService = new ExchangeService(slot);
             }
             GC.KeepAlive(this);
         }

@@ -10,10 +10,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe CallService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -25,10 +25,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe MessagingService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -40,10 +40,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe CollaborationService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -55,10 +55,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe VisualVoiceMailService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -70,10 +70,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe VoiceMessagingService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -85,10 +85,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe UnifiedPortalService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -100,10 +100,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe OtherPhoneService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 
@@ -115,10 +115,10 @@ namespace Galdevia.ClientServices
     {
         private readonly NativeObjectHolder m_pService;
 
-        /// <summary>A service over the native service in the 8-byte shared slot of the user.</summary>
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
         internal unsafe HIDService(void* pServiceSlot)
         {
-            m_pService = new NativeObjectHolder(pServiceSlot, null);
+            m_pService = new NativeObjectHolder(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
         }
     }
 }

@@ -37,6 +37,13 @@ namespace Galdevia.ClientServices
 
 		private Dictionary<int, Contact> m_DeleteContactMap;
 
+		/// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+		internal unsafe ContactService(void* pServiceSlot)
+		{
+			m_pContactService = new ContactServiceSharedPtr(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+			m_DeleteContactMap = new Dictionary<int, Contact>();
+		}
+
 		public event EventHandler ContactServiceAvailable
 		{
 			// Synchronized locks on this instance. Two concurrent subscriptions therefore cannot
@@ -375,6 +382,21 @@ internal sealed class ContactServiceSharedPtr
     private unsafe NativeStd.SharedBlock* m_pShared;
 
     private unsafe NativeStd.NativeDeleter* m_pDeleter;
+
+    /// <summary>
+    /// Holds a share of the service in the caller's 8-byte shared slot and the listener block
+    /// through which the service calls its wrapper back (destroyed when the holder lets go).
+    /// </summary>
+    internal unsafe ContactServiceSharedPtr(void* pShared, void* pListener)
+    {
+        m_pShared = Module1.CopySharedBlock(pShared);
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
+    ~ContactServiceSharedPtr()
+    {
+        Dispose(false);
+    }
 
     /// <summary>
     /// Releases the deleter first and the shared block second. Both fields are set to null

@@ -236,6 +236,12 @@ namespace Galdevia.ClientServices
         /// </summary>
         private readonly NativeSharedControlService m_pSharedControlService;
 
+        /// <summary>A service over the native service in the 8-byte shared slot of the user, registered as its listener.</summary>
+        internal unsafe SharedControlService(void* pServiceSlot)
+        {
+            m_pSharedControlService = new NativeSharedControlService(pServiceSlot, Module1.RegisterServiceListener(pServiceSlot, this));
+        }
+
 
         /// <summary>
         /// The delegate is held by a GCHandle so it stays reachable while native code holds only a

@@ -1,0 +1,92 @@
+// Stand-in for the native client SDK (the original is not available): the state of the user's
+// spaces service and of the presence service's access control list, which the wrappers reach
+// through operations rather than through fields. Kept in the NativeObjects table, keyed by the
+// native service block's address.
+using System.Collections.Generic;
+using Galdevia.ClientServices.Spaces;
+
+namespace NativeClientSdk
+{
+    /// <summary>
+    /// A native spaces service: available once the user's spaces account is signed in, with the
+    /// user's address on the spaces server, and the spaces the user takes part in (native space
+    /// blocks; none until the stand-in can create spaces).
+    /// </summary>
+    internal sealed class SpacesServiceState
+    {
+        public bool Available;
+        public string SelfAddress = string.Empty;
+        public readonly List<ulong> ActiveSpaces = new List<ulong>();
+
+        /// <summary>The state of the service block, made on first use.</summary>
+        public static unsafe SpacesServiceState For(void* service)
+        {
+            lock (typeof(SpacesServiceState))
+            {
+                SpacesServiceState state = NativeObjects.Get<SpacesServiceState>(service);
+                if (state == null)
+                {
+                    state = new SpacesServiceState();
+                    NativeObjects.Register(service, state);
+                }
+                return state;
+            }
+        }
+
+        /// <summary>
+        /// Makes the service available (signed in as selfAddress) or unavailable, and reports the
+        /// change to the service's wrappers.
+        /// </summary>
+        public static unsafe void SetAvailable(void* service, bool available, string selfAddress)
+        {
+            SpacesServiceState state = For(service);
+            lock (state)
+            {
+                if (state.Available == available)
+                {
+                    return;
+                }
+                state.Available = available;
+                state.SelfAddress = available ? (selfAddress ?? string.Empty) : string.Empty;
+            }
+            NativeDispatch.Post(service, () =>
+            {
+                foreach (SpacesService wrapper in NativeListeners.TargetsOf<SpacesService>(service))
+                {
+                    if (available)
+                    {
+                        wrapper.OnServiceAvailable();
+                    }
+                    else
+                    {
+                        wrapper.OnServiceUnavailable();
+                    }
+                }
+            });
+        }
+    }
+
+    /// <summary>
+    /// The presence service's access control list: one 4-byte native list per presence service,
+    /// made on first request and owned by the service through an 8-byte shared block.
+    /// </summary>
+    internal sealed class PresenceServiceState
+    {
+        public ulong AccessControlList;
+
+        /// <summary>The state of the service block, made on first use.</summary>
+        public static unsafe PresenceServiceState For(void* service)
+        {
+            lock (typeof(PresenceServiceState))
+            {
+                PresenceServiceState state = NativeObjects.Get<PresenceServiceState>(service);
+                if (state == null)
+                {
+                    state = new PresenceServiceState();
+                    NativeObjects.Register(service, state);
+                }
+                return state;
+            }
+        }
+    }
+}
