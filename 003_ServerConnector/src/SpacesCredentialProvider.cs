@@ -33,6 +33,13 @@ namespace  ServerConnector
         void ICredentialProvider.OnCredentialAccepted(Galdevia.ClientServices.Challenge challenge)
         {
         }
+        /// <summary>
+        /// The access token is given when a challenge asks for it, not before.
+        /// </summary>
+        bool ICredentialProvider.SupportsPreEmptiveChallenge()
+        {
+            return false;
+        }
     }
 
 }

@@ -53,6 +53,21 @@ namespace Galdevia.ClientServices {
             InitializeWithNativeConfiguration(config);
         }
         
+        /// <summary>
+        /// A security policy with the native defaults (a default-constructed native security
+        /// policy, read as the native-pointer constructor reads it).
+        /// </summary>
+        public unsafe SecurityPolicyConfiguration() {
+            this.blackListedCipherSuites = new System.Collections.Generic.List<string>();
+            void* config = NativeClientSdk.NativeClients.NewConfiguration(88u);
+            try {
+                InitializeWithNativeConfiguration((clientsdk.CSecurityPolicyConfiguration*)config);
+            }
+            finally {
+                NativeClientSdk.NativeClients.DeleteConfiguration(config);
+            }
+        }
+        
         public bool ContinueOnTlsServerIdentityFailure {
             // Booleans cross to native code as a single byte.
             [return: MarshalAs(UnmanagedType.U1)]

@@ -42,6 +42,20 @@ namespace Galdevia.ClientServices
             this.InitializeWithNativeConfiguration(config);
         }
 
+        /// <summary>A Calvitor configuration with the native defaults.</summary>
+        public unsafe CalvitorConfiguration()
+        {
+            void* config = NativeClientSdk.NativeClients.NewConfiguration(196u);
+            try
+            {
+                this.InitializeWithNativeConfiguration((clientsdk.CCalvitorProviderConfiguration*)config);
+            }
+            finally
+            {
+                NativeClientSdk.NativeClients.DeleteConfiguration(config);
+            }
+        }
+
         #endregion
 
         #region Public Properties

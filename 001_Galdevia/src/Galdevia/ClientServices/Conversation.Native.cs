@@ -6,13 +6,14 @@ namespace Galdevia.ClientServices
     public partial class Conversation
     {
         /// <summary>
-        /// Binds a conversation to its native object (shared block +0 object, +4 control block).
-        /// The participant and message stores start empty; the composing handlers list starts
-        /// empty and doubles as the lock of ComposingParticipantsChanged.
+        /// Binds a conversation to its native object (shared block +0 object, +4 control block),
+        /// which calls it back through a listener. The participant and message stores start
+        /// empty; the composing handlers list starts empty and doubles as the lock of
+        /// ComposingParticipantsChanged.
         /// </summary>
         internal unsafe Conversation(void* pConversation, uint controlBlock)
         {
-            m_pConversation = new NativeConversation(pConversation, controlBlock);
+            m_pConversation = new NativeConversation(pConversation, controlBlock, this);
             m_pParticipantStore = new MessagingParticipantStore();
             m_pMessageStore = new MessagingMessageStore();
             m_ComposingHandlersList = new List<EventHandler<MessagingParticipantListEventArgs>>();

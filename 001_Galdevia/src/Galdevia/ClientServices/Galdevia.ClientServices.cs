@@ -73,7 +73,7 @@ namespace Galdevia.ClientServices
     public enum MessagingParticipantPhoneNumberType { Undefined, Work, Mobile, Home, Pager, Fax, Custom }
     public enum MessagingParticipantSourceType { Undefined, Enterprise, Cloud }
     public enum MessagingParticipantType { Undefined, Contact, External, Topic, Team, DistributionList, SystemAdmin }
-    public enum MessagingProviderType { AMM, XMPP, Calvitor, OneXPortal }
+    public enum MessagingProviderType { AMM, XMPP, Calvitor, OneXPortal, MessagingProviderGaldeviaNetwork }
     public enum MessagingReasonType { None, Manual, Auto, Forced }
     public enum MinuteStatus { Pending, Confirmed, Error, Deleted }
     public enum MinuteType { Unknown, Note, Keyword, Question, Action }

@@ -36,6 +36,22 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
+        /// A media configuration with the native defaults.
+        /// </summary>
+        public unsafe MediaConfiguration()
+        {
+            void* config = NativeClientSdk.NativeClients.NewConfiguration(20u);
+            try
+            {
+                InitializeWithNativeConfiguration((clientsdk.CMediaConfiguration*)config);
+            }
+            finally
+            {
+                NativeClientSdk.NativeClients.DeleteConfiguration(config);
+            }
+        }
+
+        /// <summary>
         /// Both configs start as fresh default objects, ignoring the contents of config.
         /// </summary>
         private unsafe void InitializeWithNativeConfiguration(clientsdk.CMediaConfiguration* config)

@@ -94,12 +94,12 @@ namespace Galdevia.ClientServices
         private MessagingAttachmentStore m_AttachmentStore;
 
         /// <summary>
-        /// Binds a message to its native object (+0 object, +4 control block); its participant
-        /// and attachment stores start empty.
+        /// Binds a message to its native object (+0 object, +4 control block), which calls it
+        /// back through a listener; its participant and attachment stores start empty.
         /// </summary>
         internal unsafe Message(void* pMessage, uint controlBlock)
         {
-            m_pMessage = new MessageNativeWrapper(pMessage, controlBlock);
+            m_pMessage = new MessageNativeWrapper(pMessage, controlBlock, this);
             m_ParticipantStore = new MessagingParticipantStore();
             m_AttachmentStore = new MessagingAttachmentStore();
         }

@@ -51,12 +51,23 @@ namespace Galdevia.ClientServices
     }
 
     /// <summary>
-    /// Native conversation of a Conversation.
+    /// Native conversation of a Conversation, with the listener block through which it calls
+    /// the Conversation back; the listener is registered here and destroyed with the holder.
     /// </summary>
     internal sealed unsafe class NativeConversation : MessagingNativeHolder
     {
-        internal NativeConversation(void* pConversation, uint controlBlock) : base(pConversation, controlBlock)
+        private void* m_pListener;
+
+        internal NativeConversation(void* pConversation, uint controlBlock, Conversation conversation) : base(pConversation, controlBlock)
         {
+            m_pListener = NativeListeners.Create(conversation);
+            NativeListeners.Add(pConversation, m_pListener);
+        }
+
+        ~NativeConversation()
+        {
+            NativeListeners.Destroy(m_pListener);
+            m_pListener = null;
         }
 
         internal void* op_MemberSelection()
@@ -66,12 +77,23 @@ namespace Galdevia.ClientServices
     }
 
     /// <summary>
-    /// Native message of a Message.
+    /// Native message of a Message, with the listener block through which it calls the Message
+    /// back; the listener is registered here and destroyed with the holder.
     /// </summary>
     internal sealed unsafe class MessageNativeWrapper : MessagingNativeHolder
     {
-        internal MessageNativeWrapper(void* pMessage, uint controlBlock) : base(pMessage, controlBlock)
+        private void* m_pListener;
+
+        internal MessageNativeWrapper(void* pMessage, uint controlBlock, Message message) : base(pMessage, controlBlock)
         {
+            m_pListener = NativeListeners.Create(message);
+            NativeListeners.Add(pMessage, m_pListener);
+        }
+
+        ~MessageNativeWrapper()
+        {
+            NativeListeners.Destroy(m_pListener);
+            m_pListener = null;
         }
 
         internal void* op_MemberSelection()

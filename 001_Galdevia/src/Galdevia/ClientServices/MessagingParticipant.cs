@@ -12,6 +12,20 @@ namespace Galdevia.ClientServices
             m_pParticipant = participant;
         }
 
+        /// <summary>
+        /// The messaging address of the participant (the native participant's std::string at
+        /// +4).
+        /// </summary>
+        public unsafe string Address
+        {
+            get
+            {
+                string address = Module1.STLStringToString((byte*)m_pParticipant.op_MemberSelection() + 4);
+                GC.KeepAlive(this);
+                return address;
+            }
+        }
+
         internal unsafe void OnMessagingParticipantRetrievePictureSucceeded(void* pAppContext, std.ByteVector* pictureData)
         {
             HandleOnOperationSuccess(pAppContext, pictureData);

@@ -68,7 +68,8 @@ namespace Galdevia.ClientServices
 
         /// <summary>
         /// The Message bound to the native message of one vector element (an 8-byte shared
-        /// pointer at the given address), made on first sight and reused afterwards.
+        /// pointer at the given address), made on first sight, with a share of its own, and
+        /// reused afterwards.
         /// </summary>
         internal unsafe Message GetBindingForNative(int element)
         {
@@ -80,6 +81,7 @@ namespace Galdevia.ClientServices
             {
                 if (!m_Messages.TryGetValue(key, out message))
                 {
+                    NativeClientSdk.NativeShared.AddRef(controlBlock);
                     message = new Message((void*)pObject, controlBlock);
                     m_Messages.Add(key, message);
                 }

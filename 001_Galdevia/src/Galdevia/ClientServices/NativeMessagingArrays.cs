@@ -29,4 +29,43 @@ namespace Galdevia.ClientServices
         public int _Mylast;
         public int _Myend;
     }
+
+    /// <summary>
+    /// Native vector of messages, laid out as NativeParticipantArray: 8-byte shared pointers
+    /// (+0 the message, +4 its control block) between begin (+0) and end (+4).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    [NativeCppClass]
+    internal struct NativeMessageArray
+    {
+        public int _Myfirst;
+        public int _Mylast;
+        public int _Myend;
+    }
+
+    /// <summary>
+    /// Native vector of conversations, laid out as NativeParticipantArray: 8-byte shared pointers
+    /// (+0 the conversation, +4 its control block) between begin (+0) and end (+4).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    [NativeCppClass]
+    internal struct NativeConversationArray
+    {
+        public int _Myfirst;
+        public int _Mylast;
+        public int _Myend;
+    }
+
+    /// <summary>
+    /// Native vector of address validation responses, each a 12-byte std::vector of std::string
+    /// (the valid addresses of the response), between begin (+0) and end (+4).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    [NativeCppClass]
+    internal struct NativeAddressValidationArray
+    {
+        public int _Myfirst;
+        public int _Mylast;
+        public int _Myend;
+    }
 }
