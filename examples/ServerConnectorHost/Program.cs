@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Threading;
 using ServerConnector;
 
 namespace ServerConnectorHost
 {
     /// <summary>
     /// Does the console client's part for the server connector: opens named sessions, each a
-    /// HehServer with a listener that prints every event, and maps one typed command to each
-    /// IHehServer method. Commands are read from standard input, one a line.
+    /// HehServer and a CSDKSpacesAdapter with listeners that print every event, and maps one typed
+    /// command to each IHehServer and ISpacesAdapter method. Commands are read from standard
+    /// input, one a line; after each one the thread's Dispatcher (to which the adapter's SDK
+    /// client posts its callbacks) is pumped until it is idle.
     /// </summary>
     public static class Program
     {
@@ -22,9 +25,12 @@ call <number> | answer <id> | drop <id> | hold <id> | retrieve <id> | mute <id> 
 consult <id> <number> | transfer <id> <number> | complete <activeId> <heldId>
 im <fromJid> <toJid> <text>
 presence <jid> <mode> <type> <shared> <text>
+spacesinit <accessToken> <selfEmail> [email ...]   Spaces: Initialize (the stand-in signs a user in as its token)
+spacessend <email> <text> | spacesvalidate <email> ... | spacesvalid <email> | spacesdeinit
 quit";
 
         private static readonly Dictionary<string, IHehServer> Sessions = new Dictionary<string, IHehServer>();
+        private static readonly Dictionary<string, ISpacesAdapter> SpacesSessions = new Dictionary<string, ISpacesAdapter>();
 
         public static void Main(string[] args)
         {
@@ -52,12 +58,19 @@ quit";
                             IHehServer server = new HehServer();
                             server.AddListener(new EventPrinter(current));
                             Sessions.Add(current, server);
+                            ISpacesAdapter spaces = new CSDKSpacesAdapter();
+                            spaces.AddListener(new SpacesEventPrinter(current));
+                            SpacesSessions.Add(current, spaces);
                         }
                         Console.WriteLine("[{0}] current session", current);
                     }
                     else if (current == null)
                     {
                         Console.WriteLine("Open a session first: session <name>");
+                    }
+                    else if (words[0].StartsWith("spaces"))
+                    {
+                        RunSpaces(current, SpacesSessions[current], words, line);
                     }
                     else
                     {
@@ -68,6 +81,43 @@ quit";
                 {
                     Console.WriteLine("[{0}] {1}: {2}", current, words[0], ex.Message);
                 }
+                PumpDispatcher();
+            }
+        }
+
+        /// <summary>
+        /// Runs the callbacks posted to this thread's Dispatcher, and those they post in turn,
+        /// until only lower priorities are left.
+        /// </summary>
+        private static void PumpDispatcher()
+        {
+            DispatcherFrame frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+            Dispatcher.PushFrame(frame);
+        }
+
+        private static void RunSpaces(string name, ISpacesAdapter adapter, string[] w, string line)
+        {
+            switch (w[0])
+            {
+                case "spacesinit":
+                    adapter.Initialize(w[1], w[2], w.Skip(3).ToArray());
+                    break;
+                case "spacessend":
+                    adapter.SendMessage(w[1], Rest(line, 2));
+                    break;
+                case "spacesvalidate":
+                    adapter.ValidateEmailAddresses(w.Skip(1).ToArray());
+                    break;
+                case "spacesvalid":
+                    Console.WriteLine("[{0}] IsEmailAddressValid: {1}", name, adapter.IsEmailAddressValid(w[1]));
+                    break;
+                case "spacesdeinit":
+                    adapter.Deintialize();
+                    break;
+                default:
+                    Console.WriteLine(Usage);
+                    break;
             }
         }
 
@@ -162,6 +212,21 @@ quit";
         {
             string[] parts = line.Trim().Split(new[] { ' ', '\t' }, index + 1, StringSplitOptions.RemoveEmptyEntries);
             return parts.Length > index ? parts[index] : "";
+        }
+
+        /// <summary>The client's listener of a Spaces adapter: prints every event.</summary>
+        private class SpacesEventPrinter : ISpacesEvents
+        {
+            private readonly string _name;
+
+            public SpacesEventPrinter(string name)
+            {
+                _name = name;
+            }
+
+            public void OnInstantMessageReceived(string email, string msg, string receivedDate) { Console.WriteLine("[{0}] OnInstantMessageReceived {1} {2} {3}", _name, email, msg, receivedDate); }
+            public void OnInitializationComplete(bool success, int errorCode) { Console.WriteLine("[{0}] OnInitializationComplete {1} {2}", _name, success, errorCode); }
+            public void OnMessagingServiceUnavailable() { Console.WriteLine("[{0}] OnMessagingServiceUnavailable", _name); }
         }
 
         /// <summary>
