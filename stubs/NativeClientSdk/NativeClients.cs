@@ -265,6 +265,7 @@ namespace NativeClientSdk
                 NativeShared.Reset(block + 8 + 8 * service);
             }
             NativeObjects.Remove(block);
+            NativeListeners.RemoveObject(block);
             NativeDispatch.Detach(block);
             lock (s_lock)
             {
@@ -275,7 +276,14 @@ namespace NativeClientSdk
 
         private static void FreeService(IntPtr service)
         {
+            PresenceServiceState presence = NativeObjects.Get<PresenceServiceState>((void*)service);
+            if (presence != null && presence.AccessControlList != 0)
+            {
+                NativeShared.Reset((void*)presence.AccessControlList);
+                NativeArena.Free((void*)presence.AccessControlList);
+            }
             NativeObjects.Remove((void*)service);
+            NativeListeners.RemoveObject((void*)service);
             NativeDispatch.Detach((void*)service);
             NativeArena.Free((void*)service);
         }

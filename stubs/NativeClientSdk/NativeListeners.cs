@@ -86,6 +86,15 @@ namespace NativeClientSdk
             }
         }
 
+        /// <summary>Unregisters every listener of a native object that is freed (the blocks stay their owners').</summary>
+        public static void RemoveObject(void* nativeObject)
+        {
+            lock (s_lock)
+            {
+                s_byObject.Remove((ulong)nativeObject);
+            }
+        }
+
         /// <summary>The live wrappers of type T registered with the native object.</summary>
         public static List<T> TargetsOf<T>(void* nativeObject) where T : class
         {
