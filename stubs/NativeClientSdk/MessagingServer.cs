@@ -586,14 +586,10 @@ namespace NativeClientSdk
         private static void WriteVector(void* vector, int count, uint elementSize)
         {
             byte* first = count == 0 ? null : (byte*)NativeArena.Allocate((uint)(count * elementSize));
+            byte* last = first == null ? null : first + count * elementSize;
             *(int*)vector = (int)(long)first;
-            *(int*)((byte*)vector + 4) = (int)(long)(first + count * elementSize);
-            *(int*)((byte*)vector + 8) = *(int*)((byte*)vector + 4);
-            if (first == null)
-            {
-                *(int*)((byte*)vector + 4) = 0;
-                *(int*)((byte*)vector + 8) = 0;
-            }
+            *(int*)((byte*)vector + 4) = (int)(long)last;
+            *(int*)((byte*)vector + 8) = (int)(long)last;
         }
 
         /// <summary>Frees the storage of a vector and leaves it empty.</summary>

@@ -39,14 +39,20 @@ namespace Tests.ServerConnector
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 5000)
             {
-                DispatcherFrame frame = new DispatcherFrame();
-                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
-                Dispatcher.PushFrame(frame);
+                PumpIdle();
                 if (!done())
                 {
                     Thread.Sleep(10);
                 }
             }
+        }
+
+        /// <summary>Runs what the thread's Dispatcher has to run, and what that posts in turn.</summary>
+        private static void PumpIdle()
+        {
+            DispatcherFrame frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+            Dispatcher.PushFrame(frame);
         }
 
         private ISpacesAdapter Start(string address, Listener listener, params string[] emailsToValidate)
@@ -107,6 +113,19 @@ namespace Tests.ServerConnector
             Assert.InRange(DateTime.Parse(bobEvents.Messages[0][2]), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
             Assert.Single(((CSDKSpacesAdapter)alice).ActiveConversations);
             Assert.Single(((CSDKSpacesAdapter)bob).ActiveConversations);
+        }
+
+        [Fact]
+        public void AnEmptyAccessTokenDoesNotSignIn()
+        {
+            Listener listener = new Listener();
+            ISpacesAdapter adapter = new CSDKSpacesAdapter();
+            adapter.AddListener(listener);
+
+            adapter.Initialize("", "erin.tokenless@example.com", new string[0]);
+            PumpIdle();
+
+            Assert.Empty(listener.Events);
         }
 
         [Fact]
