@@ -476,7 +476,7 @@ namespace NativeClientSdk
         private static void Date(byte* message, long unixSeconds, void* conversation)
         {
             *(long*)(message + 32 + 8) = unixSeconds;
-            DestroyVector(message + 88);
+            ReleaseParticipants(message + 88);
             byte* participants = (byte*)conversation + 4;
             int count = VectorCount(participants, 8u);
             WriteVector(message + 88, count, 8u);
