@@ -110,6 +110,106 @@ internal static partial class Module1
         }
     }
 
+
+    // The operations of a native call and of the native call service go to the in-process call
+    // server of the stand-in (NativeClientSdk.CallServer), which answers through the listeners of
+    // the calls and services.
+
+    /// <summary>Registers the wrapper as a listener of the native call; returns the listener block.</summary>
+    internal static unsafe void* CallAddListener(Call call, clientsdk.ICall* pCall)
+    {
+        void* listener = NativeClientSdk.NativeListeners.Create(call);
+        NativeClientSdk.NativeListeners.Add(pCall, listener);
+        return listener;
+    }
+
+    /// <summary>The 8-byte shared block of the native call's conference.</summary>
+    internal static unsafe void* CallGetConference(clientsdk.ICall* call)
+    {
+        return (void*)NativeClientSdk.CallState.For(call).Conference;
+    }
+
+    internal static unsafe string CallGetRemoteAddress(clientsdk.ICall* call)
+    {
+        return NativeClientSdk.CallState.For(call).RemoteAddress;
+    }
+
+    internal static unsafe void CallSetRemoteAddress(clientsdk.ICall* call, string remoteAddress)
+    {
+        NativeClientSdk.CallState.For(call).RemoteAddress = remoteAddress ?? string.Empty;
+    }
+
+    internal static unsafe void CallStart(clientsdk.ICall* call)
+    {
+        NativeClientSdk.CallServer.Start(call);
+    }
+
+    internal static unsafe void CallEnd(clientsdk.ICall* call)
+    {
+        NativeClientSdk.CallServer.End(call);
+    }
+
+    internal static unsafe void CallAccept(clientsdk.ICall* call)
+    {
+        NativeClientSdk.CallServer.Accept(call);
+    }
+
+    internal static unsafe void CallIgnore(clientsdk.ICall* call)
+    {
+        NativeClientSdk.CallServer.Ignore(call);
+    }
+
+    internal static unsafe bool CallIsAudioMuted(clientsdk.ICall* call)
+    {
+        return NativeClientSdk.CallState.For(call).Muted;
+    }
+
+    internal static unsafe void CallMuteAudio(clientsdk.ICall* call, bool mute)
+    {
+        NativeClientSdk.CallServer.MuteAudio(call, mute);
+    }
+
+    internal static unsafe bool CallIsConference(clientsdk.ICall* call)
+    {
+        return NativeClientSdk.CallState.For(call).OnBridge;
+    }
+
+    /// <summary>
+    /// Whether the far end of an incoming call offers video: the native IncomingVideoStatus
+    /// value (0 unsupported, 2 supported; 1 unknown for an outgoing call).
+    /// </summary>
+    internal static unsafe int CallGetIncomingVideoStatus(clientsdk.ICall* call)
+    {
+        NativeClientSdk.CallState state = NativeClientSdk.CallState.For(call);
+        if (!state.Incoming)
+        {
+            return (int)IncomingVideoStatus.Unknown;
+        }
+        return state.Peer != 0 && NativeClientSdk.CallState.For((void*)state.Peer).VideoEnabled ? (int)IncomingVideoStatus.Supported : (int)IncomingVideoStatus.Unsupported;
+    }
+
+    internal static unsafe void CallSetVideoMode(clientsdk.ICall* call, clientsdk.etVideoMode mode)
+    {
+        NativeClientSdk.CallServer.SetVideoMode(call, (int)mode);
+    }
+
+    internal static unsafe void CallSendDtmf(clientsdk.ICall* call, int tone)
+    {
+        NativeClientSdk.CallServer.SendDtmf(call, tone);
+    }
+
+    /// <summary>A new native call of the service: the server's 8-byte shared block of it.</summary>
+    internal static unsafe void* CallServiceCreateCall(void* service)
+    {
+        return NativeClientSdk.CallServer.CreateCall(service);
+    }
+
+    /// <summary>The service's active native call, or null.</summary>
+    internal static unsafe clientsdk.ICall* CallServiceGetActiveCall(void* service)
+    {
+        return (clientsdk.ICall*)NativeClientSdk.CallServer.ActiveCall(service);
+    }
+
     #endregion
 
     #region Native call feature service operations (stand-in)

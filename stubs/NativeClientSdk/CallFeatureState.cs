@@ -65,7 +65,7 @@ namespace NativeClientSdk
     /// A native call (clientsdk.ICall block): the transfer requested on it, kept until the call's
     /// far end answers the transfer through the call's listeners.
     /// </summary>
-    internal sealed class CallState
+    internal sealed partial class CallState
     {
         public bool TransferRequested;
         public bool TransferToVoicemail;

@@ -1,0 +1,491 @@
+// Stand-in for the native client SDK's call signalling and the SIP server behind it (the
+// originals are not available): an in-process call server. Users register the address
+// user@domain of their call service; a call to a registered address alerts that user, Accept
+// establishes both sides, End ends both; a call to an address nobody registered fails. Hold, mute
+// and DTMF change the state of the native call. A call to the meet-me bridge address of the
+// settings below joins the bridge's one conference. Every call is written to the call log of the
+// users it concerns. Native calls are 4-byte blocks (a vtable word) in the arena, their state is
+// the CallState kept in the NativeObjects table. No socket is opened.
+using System;
+using System.Collections.Generic;
+using Galdevia.ClientServices;
+
+namespace NativeClientSdk
+{
+    /// <summary>The stand-in's settings: the addresses it treats specially (README.md names them).</summary>
+    internal static class CallServerSettings
+    {
+        /// <summary>Calls to this address (any domain) join the meet-me bridge's conference.</summary>
+        public const string BridgeAddress = "meetme";
+
+        /// <summary>Users (SIP user names) whose server does not allow send all calls.</summary>
+        public static readonly string[] SendAllCallsDenied = { "nosac" };
+    }
+
+    /// <summary>The server's state of one native call (clientsdk.ICall block).</summary>
+    internal sealed partial class CallState
+    {
+        public const int Idle = 0;
+        public const int Alerting = 1;
+        public const int Established = 2;
+        public const int Ignored = 3;
+        public const int Ended = 4;
+
+        /// <summary>The native call service the call belongs to.</summary>
+        public ulong Service;
+        /// <summary>The server's own 8-byte shared block of the call, released when it ends.</summary>
+        public ulong Shared;
+        /// <summary>The 8-byte shared block of the call's native conference.</summary>
+        public ulong Conference;
+        public string RemoteAddress = string.Empty;
+        public bool Incoming;
+        public int Phase;
+        /// <summary>The far end's native call (0 for a bridge call or none).</summary>
+        public ulong Peer;
+        public bool Muted;
+        public bool OnBridge;
+        public bool VideoEnabled;
+        public readonly List<int> DtmfSent = new List<int>();
+        public readonly List<int> DtmfReceived = new List<int>();
+        public DateTime StartTime;
+    }
+
+    /// <summary>The in-process call server.</summary>
+    internal static unsafe class CallServer
+    {
+        private static readonly object s_lock = new object();
+        /// <summary>Registered address (lower case user@domain) to native call service.</summary>
+        private static readonly Dictionary<string, ulong> s_registrations = new Dictionary<string, ulong>();
+        /// <summary>Native call service to its registered address.</summary>
+        private static readonly Dictionary<ulong, string> s_addresses = new Dictionary<ulong, string>();
+        /// <summary>Native call service to its calls that have not ended, oldest first.</summary>
+        private static readonly Dictionary<ulong, List<ulong>> s_calls = new Dictionary<ulong, List<ulong>>();
+
+        /// <summary>Registers user@domain for the native call service (a new registration replaces an old one).</summary>
+        public static void Register(string user, string domain, void* service)
+        {
+            string address = AddressOf(user, domain);
+            lock (s_lock)
+            {
+                Unregister(service);
+                s_registrations[address.ToLowerInvariant()] = (ulong)service;
+                s_addresses[(ulong)service] = address;
+            }
+        }
+
+        /// <summary>Removes the registration of the native call service.</summary>
+        public static void Unregister(void* service)
+        {
+            lock (s_lock)
+            {
+                string address;
+                if (s_addresses.TryGetValue((ulong)service, out address))
+                {
+                    s_addresses.Remove((ulong)service);
+                    s_registrations.Remove(address.ToLowerInvariant());
+                }
+            }
+        }
+
+        /// <summary>The address the native call service registered, or null.</summary>
+        public static string AddressOf(void* service)
+        {
+            lock (s_lock)
+            {
+                string address;
+                return s_addresses.TryGetValue((ulong)service, out address) ? address : null;
+            }
+        }
+
+        private static string AddressOf(string user, string domain)
+        {
+            return string.IsNullOrEmpty(domain) ? user : user + "@" + domain;
+        }
+
+        /// <summary>The user part of an address (before '@', without a "sip:" scheme).</summary>
+        public static string UserOf(string address)
+        {
+            string a = address ?? string.Empty;
+            if (a.StartsWith("sip:", StringComparison.OrdinalIgnoreCase))
+            {
+                a = a.Substring(4);
+            }
+            int at = a.IndexOf('@');
+            return at < 0 ? a : a.Substring(0, at);
+        }
+
+        /// <summary>
+        /// The native call service registered for the address: user@domain exactly, or a bare
+        /// user name that one registration has; 0 when none.
+        /// </summary>
+        private static ulong Find(string address)
+        {
+            string a = (address ?? string.Empty).Trim();
+            if (a.StartsWith("sip:", StringComparison.OrdinalIgnoreCase))
+            {
+                a = a.Substring(4);
+            }
+            ulong service;
+            if (s_registrations.TryGetValue(a.ToLowerInvariant(), out service))
+            {
+                return service;
+            }
+            if (a.IndexOf('@') < 0)
+            {
+                foreach (KeyValuePair<string, ulong> entry in s_registrations)
+                {
+                    if (string.Equals(UserOf(entry.Key), a, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return entry.Value;
+                    }
+                }
+            }
+            return 0;
+        }
+
+        private static bool IsBridge(string address)
+        {
+            return string.Equals(UserOf(address).Trim(), CallServerSettings.BridgeAddress, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The state of a native call.</summary>
+        public static CallState StateOf(void* call)
+        {
+            return CallState.For(call);
+        }
+
+        /// <summary>
+        /// A new native call of the service, with its own native conference; returns the server's
+        /// 8-byte shared block of the call (the wrapper takes its own share of it).
+        /// </summary>
+        public static void* CreateCall(void* service)
+        {
+            void* call = NativeArena.Allocate(4u);
+            *(int*)call = 0;
+            void* shared = NativeShared.NewBlock(call, block =>
+            {
+                NativeObjects.Remove((void*)block);
+                NativeArena.Free((void*)block);
+            });
+            CallState state = CallState.For(call);
+            void* conference = NativeArena.Allocate(4u);
+            *(int*)conference = 0;
+            lock (s_lock)
+            {
+                state.Service = (ulong)service;
+                state.Shared = (ulong)shared;
+                state.Conference = (ulong)NativeShared.NewBlock(conference, block =>
+                {
+                    NativeObjects.Remove((void*)block);
+                    NativeArena.Free((void*)block);
+                });
+                List<ulong> calls;
+                if (!s_calls.TryGetValue((ulong)service, out calls))
+                {
+                    calls = new List<ulong>();
+                    s_calls.Add((ulong)service, calls);
+                }
+                calls.Add((ulong)call);
+            }
+            return shared;
+        }
+
+        /// <summary>
+        /// Starts an outgoing call: to the bridge it joins the conference; to a registered user it
+        /// alerts that user (a new incoming call of theirs) and the caller hears ringing; to an
+        /// unknown address, or from a service that has not registered, it fails and ends.
+        /// </summary>
+        public static void Start(void* call)
+        {
+            CallState state = CallState.For(call);
+            void* incoming = null;
+            int failure = -1;
+            bool bridge = false;
+            lock (s_lock)
+            {
+                if (state.Phase != CallState.Idle || state.Incoming)
+                {
+                    return;
+                }
+                state.StartTime = DateTime.Now;
+                string caller;
+                s_addresses.TryGetValue(state.Service, out caller);
+                ulong callee = Find(state.RemoteAddress);
+                if (caller == null)
+                {
+                    failure = (int)clientsdk.etCallErrorCode.CALLERR_NotRegistered;
+                }
+                else if (IsBridge(state.RemoteAddress))
+                {
+                    bridge = true;
+                }
+                else if (callee == 0 || callee == state.Service)
+                {
+                    failure = (int)clientsdk.etCallErrorCode.CALLERR_UserNotFound;
+                }
+                if (failure >= 0)
+                {
+                    state.Phase = CallState.Ended;
+                }
+                else if (!bridge)
+                {
+                    state.Phase = CallState.Alerting;
+                    void* sharedIncoming = CreateCall((void*)callee);
+                    incoming = (void*)(ulong)(uint)*(int*)sharedIncoming;
+                    CallState other = CallState.For(incoming);
+                    other.Incoming = true;
+                    other.Phase = CallState.Alerting;
+                    other.RemoteAddress = caller;
+                    other.StartTime = state.StartTime;
+                    other.Peer = (ulong)call;
+                    state.Peer = (ulong)incoming;
+                }
+            }
+            Post(call, wrapper => wrapper.OnCallStarted());
+            if (failure >= 0)
+            {
+                Fail(call, failure);
+                Finish(call);
+                return;
+            }
+            CallState incomingState = CallState.For(incoming);
+            void* incomingShared = (void*)incomingState.Shared;
+            void* calleeService = (void*)incomingState.Service;
+            Dispatch(calleeService, () =>
+            {
+                foreach (CallService service in NativeListeners.TargetsOf<CallService>(calleeService))
+                {
+                    service.OnIncomingCallReceived(incomingShared);
+                }
+            });
+            Post(call, wrapper => wrapper.OnCallRemoteAlerting(false));
+        }
+
+        /// <summary>Answers an alerting incoming call: both sides are established.</summary>
+        public static void Accept(void* call)
+        {
+            CallState state = CallState.For(call);
+            void* peer;
+            lock (s_lock)
+            {
+                if (!state.Incoming || (state.Phase != CallState.Alerting && state.Phase != CallState.Ignored))
+                {
+                    return;
+                }
+                peer = (void*)state.Peer;
+                state.Phase = CallState.Established;
+                if (peer != null)
+                {
+                    CallState.For(peer).Phase = CallState.Established;
+                }
+            }
+            Post(call, wrapper => wrapper.OnCallEstablished());
+            if (peer != null)
+            {
+                Post(peer, wrapper => wrapper.OnCallEstablished());
+            }
+        }
+
+        /// <summary>Silences an alerting incoming call; the caller keeps ringing until it ends.</summary>
+        public static void Ignore(void* call)
+        {
+            CallState state = CallState.For(call);
+            lock (s_lock)
+            {
+                if (!state.Incoming || state.Phase != CallState.Alerting)
+                {
+                    return;
+                }
+                state.Phase = CallState.Ignored;
+            }
+            Post(call, wrapper => wrapper.OnCallIgnored());
+        }
+
+        /// <summary>Ends the call locally; its far end ends remotely (a bridge call leaves the conference).</summary>
+        public static void End(void* call)
+        {
+            CallState state = CallState.For(call);
+            void* peer;
+            bool bridge;
+            lock (s_lock)
+            {
+                if (state.Phase == CallState.Ended)
+                {
+                    return;
+                }
+                peer = (void*)state.Peer;
+                if (peer != null && CallState.For(peer).Phase == CallState.Ended)
+                {
+                    peer = null;
+                }
+                bridge = state.OnBridge;
+            }
+            CallState peerState = peer != null ? CallState.For(peer) : null;
+            lock (s_lock)
+            {
+                state.Phase = CallState.Ended;
+                if (peerState != null)
+                {
+                    peerState.Phase = CallState.Ended;
+                }
+            }
+            Post(call, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_LOCAL));
+            if (peer != null)
+            {
+                Post(peer, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_REMOTE));
+                Finish(peer);
+            }
+            Finish(call);
+        }
+
+        /// <summary>Mutes or unmutes the call's microphone and reports the new state.</summary>
+        public static void MuteAudio(void* call, bool mute)
+        {
+            CallState state = CallState.For(call);
+            lock (s_lock)
+            {
+                state.Muted = mute;
+            }
+            Post(call, wrapper => wrapper.OnCallAudioMuteStatusChanged(mute));
+        }
+
+        /// <summary>
+        /// Sets the call's video mode (etVideoMode value): any mode but none enables video on this
+        /// side; the request completes at once.
+        /// </summary>
+        public static void SetVideoMode(void* call, int mode)
+        {
+            CallState state = CallState.For(call);
+            lock (s_lock)
+            {
+                state.VideoEnabled = mode != (int)clientsdk.etVideoMode.VIDEO_MODE_NONE;
+            }
+            Post(call, wrapper => wrapper.OnCallVideoModeSet((clientsdk.etVideoMode)mode));
+        }
+
+        /// <summary>Sends a DTMF tone (DtmfTone value) on an established call; the far end receives it.</summary>
+        public static void SendDtmf(void* call, int tone)
+        {
+            CallState state = CallState.For(call);
+            lock (s_lock)
+            {
+                if (state.Phase != CallState.Established)
+                {
+                    return;
+                }
+                state.DtmfSent.Add(tone);
+                if (state.Peer != 0)
+                {
+                    CallState.For((void*)state.Peer).DtmfReceived.Add(tone);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The service's active call: its latest established call, else its latest outgoing call
+        /// still ringing; null when none.
+        /// </summary>
+        public static void* ActiveCall(void* service)
+        {
+            lock (s_lock)
+            {
+                List<ulong> calls;
+                if (!s_calls.TryGetValue((ulong)service, out calls))
+                {
+                    return null;
+                }
+                for (int i = calls.Count - 1; i >= 0; i--)
+                {
+                    if (CallState.For((void*)calls[i]).Phase == CallState.Established)
+                    {
+                        return (void*)calls[i];
+                    }
+                }
+                for (int i = calls.Count - 1; i >= 0; i--)
+                {
+                    CallState state = CallState.For((void*)calls[i]);
+                    if (state.Phase == CallState.Alerting && !state.Incoming)
+                    {
+                        return (void*)calls[i];
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Raises a callback on every wrapper of the native call, through its client's dispatcher.</summary>
+        public static void Post(void* call, Action<Call> callback)
+        {
+            Dispatch(call, () =>
+            {
+                foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
+                {
+                    callback(wrapper);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a callback of the native object.
+        /// </summary>
+        private static void Dispatch(void* nativeObject, Action callback)
+        {
+            callback();
+        }
+
+        /// <summary>Reports a failure (etCallErrorCode) and the end of the call to its wrappers.</summary>
+        private static void Fail(void* call, int errorCode)
+        {
+            Dispatch(call, () =>
+            {
+                void* failure = NativeArena.Allocate(32u);
+                try
+                {
+                    *(int*)failure = errorCode;
+                    foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
+                    {
+                        wrapper.OnCallFailed((clientsdk.CallFailure*)failure);
+                        wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_REMOTE);
+                    }
+                }
+                finally
+                {
+                    NativeArena.Free(failure);
+                }
+            });
+        }
+
+        /// <summary>Forgets an ended call: drops it from its service's calls and releases the server's share.</summary>
+        private static void Finish(void* call)
+        {
+            CallState state = CallState.For(call);
+            ulong shared;
+            lock (s_lock)
+            {
+                List<ulong> calls;
+                if (s_calls.TryGetValue(state.Service, out calls))
+                {
+                    calls.Remove((ulong)call);
+                }
+                shared = state.Shared;
+                state.Shared = 0;
+            }
+            void* service = (void*)state.Service;
+            Dispatch(service, () =>
+            {
+                foreach (CallService wrapper in NativeListeners.TargetsOf<CallService>(service))
+                {
+                    wrapper.OnCallRemoved(call);
+                }
+            });
+            if (shared != 0)
+            {
+                Dispatch(call, () =>
+                {
+                    NativeShared.Release((uint)*((int*)shared + 1));
+                    NativeArena.Free((void*)shared);
+                });
+            }
+        }
+    }
+}
