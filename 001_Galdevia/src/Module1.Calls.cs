@@ -198,6 +198,12 @@ internal static partial class Module1
         NativeClientSdk.CallServer.SendDtmf(call, tone);
     }
 
+    /// <summary>Resynchronises the native call log service; it answers with the whole log.</summary>
+    internal static unsafe void CallLogResynchronize(clientsdk.ICallLogService* service, void* context)
+    {
+        NativeClientSdk.CallLogStandIn.Resynchronize(service, context);
+    }
+
     /// <summary>A new native call of the service: the server's 8-byte shared block of it.</summary>
     internal static unsafe void* CallServiceCreateCall(void* service)
     {

@@ -239,7 +239,7 @@ namespace CommunicationSampleApp.Classes
             {
                 // Video is enabled before Accept when the caller offers it, so the answer includes
                 // video.
-                if (IncomingCall.IncomingVideoStatus == IncomingVideoStatus.Enabled)
+                if (IncomingCall.IncomingVideoStatus == IncomingVideoStatus.Supported)
                 {
                     AddVideo(IncomingCall);
                 }
@@ -300,7 +300,7 @@ namespace CommunicationSampleApp.Classes
                 UpdateVideoUIEvent(this, EventArgs.Empty);
             }
             //Set video mode
-            call.SetVideoMode(VideoMode.Enabled, error =>
+            call.SetVideoMode(VideoMode.SendReceive, error =>
             {
                 if (error != null)
                 {
@@ -415,39 +415,39 @@ namespace CommunicationSampleApp.Classes
         /// <param name="tone"></param>
         public void SendDTMF(char tone)
         {
-            // Tone0 is the fallback, so any character not listed sends a 0 tone after the console
+            // Zero is the fallback, so any character not listed sends a 0 tone after the console
             // message.
-            Galdevia.ClientServices.DtmfTone toneToSend = Galdevia.ClientServices.DtmfTone.Tone0;
+            Galdevia.ClientServices.DtmfTone toneToSend = Galdevia.ClientServices.DtmfTone.Zero;
             if (tone == '0')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone0;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Zero;
             else if (tone == '1')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone1;
+                toneToSend = Galdevia.ClientServices.DtmfTone.One;
             else if (tone == '2')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone2;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Two;
             else if (tone == '3')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone3;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Three;
             else if (tone == '4')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone4;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Four;
             else if (tone == '5')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone5;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Five;
             else if (tone == '6')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone6;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Six;
             else if (tone == '7')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone7;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Seven;
             else if (tone == '8')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone8;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Eight;
             else if (tone == '9')
-                toneToSend = Galdevia.ClientServices.DtmfTone.Tone9;
+                toneToSend = Galdevia.ClientServices.DtmfTone.Nine;
             else if (tone == '*')
                 toneToSend = Galdevia.ClientServices.DtmfTone.Star;
             else if (tone == 'A')
-                toneToSend = Galdevia.ClientServices.DtmfTone.ToneA;
+                toneToSend = Galdevia.ClientServices.DtmfTone.A;
             else if (tone == 'B')
-                toneToSend = Galdevia.ClientServices.DtmfTone.ToneB;
+                toneToSend = Galdevia.ClientServices.DtmfTone.B;
             else if (tone == 'C')
-                toneToSend = Galdevia.ClientServices.DtmfTone.ToneC;
+                toneToSend = Galdevia.ClientServices.DtmfTone.C;
             else if (tone == 'D')
-                toneToSend = Galdevia.ClientServices.DtmfTone.ToneD;
+                toneToSend = Galdevia.ClientServices.DtmfTone.D;
             else if (tone == '#')
                 toneToSend = Galdevia.ClientServices.DtmfTone.Pound;
             else

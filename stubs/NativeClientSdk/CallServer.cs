@@ -45,6 +45,8 @@ namespace NativeClientSdk
         public bool Muted;
         public bool OnBridge;
         public bool VideoEnabled;
+        /// <summary>The call's open video channel (0 when none).</summary>
+        public int VideoChannel;
         public readonly List<int> DtmfSent = new List<int>();
         public readonly List<int> DtmfReceived = new List<int>();
         public DateTime StartTime;
@@ -54,47 +56,22 @@ namespace NativeClientSdk
     internal static unsafe class CallServer
     {
         private static readonly object s_lock = new object();
-        /// <summary>Registered address (lower case user@domain) to native call service.</summary>
-        private static readonly Dictionary<string, ulong> s_registrations = new Dictionary<string, ulong>();
-        /// <summary>Native call service to its registered address.</summary>
-        private static readonly Dictionary<ulong, string> s_addresses = new Dictionary<ulong, string>();
         /// <summary>Native call service to its calls that have not ended, oldest first.</summary>
         private static readonly Dictionary<ulong, List<ulong>> s_calls = new Dictionary<ulong, List<ulong>>();
 
-        /// <summary>Registers user@domain for the native call service (a new registration replaces an old one).</summary>
-        public static void Register(string user, string domain, void* service)
+        /// <summary>
+        /// The address user@domain a native object's user registers: the SIP user id and domain
+        /// of its UserConfiguration; null for a user without a SIP user id (not registered).
+        /// </summary>
+        public static string AddressOf(void* nativeObject)
         {
-            string address = AddressOf(user, domain);
-            lock (s_lock)
+            UserConfiguration configuration = NativeClients.ConfigurationOf(nativeObject);
+            SipUserConfiguration sip = configuration == null ? null : configuration.SipUserConfiguration;
+            if (sip == null || string.IsNullOrEmpty(sip.UserId))
             {
-                Unregister(service);
-                s_registrations[address.ToLowerInvariant()] = (ulong)service;
-                s_addresses[(ulong)service] = address;
+                return null;
             }
-        }
-
-        /// <summary>Removes the registration of the native call service.</summary>
-        public static void Unregister(void* service)
-        {
-            lock (s_lock)
-            {
-                string address;
-                if (s_addresses.TryGetValue((ulong)service, out address))
-                {
-                    s_addresses.Remove((ulong)service);
-                    s_registrations.Remove(address.ToLowerInvariant());
-                }
-            }
-        }
-
-        /// <summary>The address the native call service registered, or null.</summary>
-        public static string AddressOf(void* service)
-        {
-            lock (s_lock)
-            {
-                string address;
-                return s_addresses.TryGetValue((ulong)service, out address) ? address : null;
-            }
+            return AddressOf(sip.UserId, sip.Domain);
         }
 
         private static string AddressOf(string user, string domain)
@@ -115,8 +92,8 @@ namespace NativeClientSdk
         }
 
         /// <summary>
-        /// The native call service registered for the address: user@domain exactly, or a bare
-        /// user name that one registration has; 0 when none.
+        /// The native call service of the user registered with the address: user@domain exactly,
+        /// or a bare user name one registered user has; 0 when none.
         /// </summary>
         private static ulong Find(string address)
         {
@@ -125,19 +102,17 @@ namespace NativeClientSdk
             {
                 a = a.Substring(4);
             }
-            ulong service;
-            if (s_registrations.TryGetValue(a.ToLowerInvariant(), out service))
+            foreach (IntPtr user in NativeClients.Users())
             {
-                return service;
-            }
-            if (a.IndexOf('@') < 0)
-            {
-                foreach (KeyValuePair<string, ulong> entry in s_registrations)
+                string registered = AddressOf(user.ToPointer());
+                if (registered == null)
                 {
-                    if (string.Equals(UserOf(entry.Key), a, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return entry.Value;
-                    }
+                    continue;
+                }
+                if (string.Equals(registered, a, StringComparison.OrdinalIgnoreCase)
+                    || (a.IndexOf('@') < 0 && string.Equals(UserOf(registered), a, StringComparison.OrdinalIgnoreCase)))
+                {
+                    return (ulong)(uint)*(int*)clientsdk.Identity.ServiceSlot((clientsdk.Identity*)user.ToPointer(), clientsdk.etUserService.CallService);
                 }
             }
             return 0;
@@ -162,14 +137,17 @@ namespace NativeClientSdk
         {
             void* call = NativeArena.Allocate(4u);
             *(int*)call = 0;
+            NativeDispatch.Attach(call, service);
             void* shared = NativeShared.NewBlock(call, block =>
             {
                 NativeObjects.Remove((void*)block);
+                NativeDispatch.Detach((void*)block);
                 NativeArena.Free((void*)block);
             });
             CallState state = CallState.For(call);
             void* conference = NativeArena.Allocate(4u);
             *(int*)conference = 0;
+            NativeDispatch.Attach(conference, call);
             lock (s_lock)
             {
                 state.Service = (ulong)service;
@@ -177,6 +155,7 @@ namespace NativeClientSdk
                 state.Conference = (ulong)NativeShared.NewBlock(conference, block =>
                 {
                     NativeObjects.Remove((void*)block);
+                    NativeDispatch.Detach((void*)block);
                     NativeArena.Free((void*)block);
                 });
                 List<ulong> calls;
@@ -208,8 +187,7 @@ namespace NativeClientSdk
                     return;
                 }
                 state.StartTime = DateTime.Now;
-                string caller;
-                s_addresses.TryGetValue(state.Service, out caller);
+                string caller = AddressOf((void*)state.Service);
                 ulong callee = Find(state.RemoteAddress);
                 if (caller == null)
                 {
@@ -245,13 +223,14 @@ namespace NativeClientSdk
             if (failure >= 0)
             {
                 Fail(call, failure);
+                CallLogStandIn.Record(state);
                 Finish(call);
                 return;
             }
             CallState incomingState = CallState.For(incoming);
             void* incomingShared = (void*)incomingState.Shared;
             void* calleeService = (void*)incomingState.Service;
-            Dispatch(calleeService, () =>
+            NativeDispatch.Post(calleeService, () =>
             {
                 foreach (CallService service in NativeListeners.TargetsOf<CallService>(calleeService))
                 {
@@ -283,6 +262,10 @@ namespace NativeClientSdk
             if (peer != null)
             {
                 Post(peer, wrapper => wrapper.OnCallEstablished());
+                if (state.VideoEnabled && CallState.For(peer).VideoEnabled)
+                {
+                    VideoStandIn.OpenChannels(call, peer);
+                }
             }
         }
 
@@ -321,6 +304,11 @@ namespace NativeClientSdk
                 bridge = state.OnBridge;
             }
             CallState peerState = peer != null ? CallState.For(peer) : null;
+            CallLogStandIn.Record(state);
+            if (peerState != null)
+            {
+                CallLogStandIn.Record(peerState);
+            }
             lock (s_lock)
             {
                 state.Phase = CallState.Ended;
@@ -329,9 +317,11 @@ namespace NativeClientSdk
                     peerState.Phase = CallState.Ended;
                 }
             }
+            VideoStandIn.CloseChannel(call);
             Post(call, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_LOCAL));
             if (peer != null)
             {
+                VideoStandIn.CloseChannel(peer);
                 Post(peer, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_REMOTE));
                 Finish(peer);
             }
@@ -361,6 +351,11 @@ namespace NativeClientSdk
                 state.VideoEnabled = mode != (int)clientsdk.etVideoMode.VIDEO_MODE_NONE;
             }
             Post(call, wrapper => wrapper.OnCallVideoModeSet((clientsdk.etVideoMode)mode));
+            void* peer = (void*)state.Peer;
+            if (state.VideoEnabled && peer != null && state.Phase == CallState.Established && CallState.For(peer).VideoEnabled)
+            {
+                VideoStandIn.OpenChannels(call, peer);
+            }
         }
 
         /// <summary>Sends a DTMF tone (DtmfTone value) on an established call; the far end receives it.</summary>
@@ -416,7 +411,7 @@ namespace NativeClientSdk
         /// <summary>Raises a callback on every wrapper of the native call, through its client's dispatcher.</summary>
         public static void Post(void* call, Action<Call> callback)
         {
-            Dispatch(call, () =>
+            NativeDispatch.Post(call, () =>
             {
                 foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
                 {
@@ -425,18 +420,10 @@ namespace NativeClientSdk
             });
         }
 
-        /// <summary>
-        /// Runs a callback of the native object.
-        /// </summary>
-        private static void Dispatch(void* nativeObject, Action callback)
-        {
-            callback();
-        }
-
         /// <summary>Reports a failure (etCallErrorCode) and the end of the call to its wrappers.</summary>
         private static void Fail(void* call, int errorCode)
         {
-            Dispatch(call, () =>
+            NativeDispatch.Post(call, () =>
             {
                 void* failure = NativeArena.Allocate(32u);
                 try
@@ -471,7 +458,7 @@ namespace NativeClientSdk
                 state.Shared = 0;
             }
             void* service = (void*)state.Service;
-            Dispatch(service, () =>
+            NativeDispatch.Post(service, () =>
             {
                 foreach (CallService wrapper in NativeListeners.TargetsOf<CallService>(service))
                 {
@@ -480,7 +467,7 @@ namespace NativeClientSdk
             });
             if (shared != 0)
             {
-                Dispatch(call, () =>
+                NativeDispatch.Post(call, () =>
                 {
                     NativeShared.Release((uint)*((int*)shared + 1));
                     NativeArena.Free((void*)shared);

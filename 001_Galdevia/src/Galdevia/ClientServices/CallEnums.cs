@@ -180,6 +180,14 @@ namespace Galdevia.ClientServices
         Conference
     }
 
+    /// <summary>What a call in the call log was for the user.</summary>
+    public enum CallLogAction
+    {
+        Missed,
+        Incoming,
+        Outgoing
+    }
+
     /// <summary>Outcome of a call log operation.</summary>
     public enum CallLogOperationStatus
     {

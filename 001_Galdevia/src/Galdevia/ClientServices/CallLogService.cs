@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Galdevia.ClientServices
 {
-    public class CallLogService
+    public partial class CallLogService
     {
         private EventHandler<CallLogServiceEventArgs> CallLogsAddedEvent;
         private EventHandler<CallLogServiceEventArgs> CallLogsRemovedEvent;

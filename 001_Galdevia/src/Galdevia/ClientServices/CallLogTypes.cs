@@ -8,6 +8,55 @@ namespace Galdevia.ClientServices
     /// </summary>
     public class CallLogItem
     {
+        private readonly ulong m_pItem;
+        private readonly string m_RemoteAddress;
+        private readonly CallLogAction m_Action;
+        private readonly DateTime m_StartTime;
+        private readonly TimeSpan m_Duration;
+
+        /// <summary>A copy of the native call log item.</summary>
+        internal unsafe CallLogItem(clientsdk.CCallLogItem* pItem)
+        {
+            m_pItem = (ulong)pItem;
+            NativeClientSdk.CallLogEntry entry = NativeClientSdk.CallLogStandIn.EntryOf(pItem);
+            m_RemoteAddress = entry.RemoteAddress;
+            m_Action = entry.Action;
+            m_StartTime = entry.StartTime;
+            m_Duration = entry.Duration;
+        }
+
+        /// <summary>The native item this is a copy of.</summary>
+        internal ulong NativeItem
+        {
+            get { return m_pItem; }
+        }
+
+        /// <summary>The address of the other party.</summary>
+        public string RemoteAddress
+        {
+            get { return m_RemoteAddress; }
+        }
+
+        /// <summary>Whether the call was outgoing, answered or missed.</summary>
+        public CallLogAction CallLogAction
+        {
+            get { return m_Action; }
+        }
+
+        public DateTime StartTime
+        {
+            get { return m_StartTime; }
+        }
+
+        public TimeSpan Duration
+        {
+            get { return m_Duration; }
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} ({3:0}s)", m_StartTime, m_Action, m_RemoteAddress, m_Duration.TotalSeconds);
+        }
     }
 
     /// <summary>

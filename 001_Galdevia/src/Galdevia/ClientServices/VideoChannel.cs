@@ -149,7 +149,7 @@ namespace Galdevia.ClientServices {
             m_nChannelId = channel->m_channelId;
             // The native field means "disabled", so it is inverted: zero means enabled, and any
             // nonzero value means disabled.
-            m_bEnabled = !(channel->m_bIsDisabled == 0);
+            m_bEnabled = channel->m_bIsDisabled == 0;
             m_eDisabledReason = channel->m_eDisabledReason;
             m_eRequestedMediaDirection = channel->m_eRequestedDirection;
             m_eNegotiatedMediaDirection = channel->m_eNegotiatedDirection;
@@ -167,7 +167,7 @@ namespace Galdevia.ClientServices {
         internal unsafe void Update(clientsdk.media.CVideoChannel* channel)
         {
             m_nChannelId = channel->m_channelId;
-            m_bEnabled = !(channel->m_bIsDisabled == 0);
+            m_bEnabled = channel->m_bIsDisabled == 0;
             m_eDisabledReason = channel->m_eDisabledReason;
             m_eRequestedMediaDirection = channel->m_eRequestedDirection;
             m_eNegotiatedMediaDirection = channel->m_eNegotiatedDirection;
