@@ -58,8 +58,9 @@ namespace CommunicationSampleApp
 
             s_MainFrame = new DispatcherFrame();
             Dispatcher.PushFrame(s_MainFrame);
+            bool loggedIn = Configuration.Isloginsuccess;
             SDKManager.Logout();
-            return Configuration.Isloginsuccess ? 0 : 1;
+            return loggedIn ? 0 : 1;
         }
 
         /// <summary>Reads commands from the console and runs each on the main thread's Dispatcher.</summary>
@@ -69,7 +70,15 @@ namespace CommunicationSampleApp
             while ((line = Console.ReadLine()) != null)
             {
                 string command = line;
-                dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => Run(command)));
+                using (ManualResetEvent done = new ManualResetEvent(false))
+                {
+                    dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                    {
+                        Run(command);
+                        done.Set();
+                    }));
+                    done.WaitOne();
+                }
                 if (line.Trim() == "quit")
                 {
                     return;

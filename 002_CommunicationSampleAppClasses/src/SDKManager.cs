@@ -85,6 +85,7 @@ namespace CommunicationSampleApp.Classes
             CallLogManager.CallLogServiceInstance = null;
             CallFeatureManager.CallFeatureServiceInstance = null;
             ClientInstance.RemoveUser(user, true);
+            ClientInstance = null;
             UserInstance = null;
             Configuration.Isloginsuccess = false;
         }

@@ -1,0 +1,148 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Threading;
+using CommunicationSampleApp.Classes;
+using Galdevia.ClientServices;
+using Xunit;
+
+namespace Tests.SampleApp
+{
+    /// <summary>
+    /// The sample application as its start joins it: Configuration's SIP settings, SDKManager's
+    /// login on this thread's Dispatcher, the managers holding the user's services. A second user
+    /// ("bob") is created in the same process on its own Client, as a far end to call. Dispose
+    /// logs out, removes bob and clears the managers' static state.
+    /// </summary>
+    internal sealed class SampleAppSession : IDisposable
+    {
+        public const string AppUser = "alice";
+        public const string SecondUser = "bob";
+        public const string Domain = "sample.local";
+
+        private readonly Client m_SecondClient;
+        public readonly User Second;
+
+        public SampleAppSession(string appUser = AppUser)
+        {
+            Configuration.SipUserName = appUser;
+            Configuration.SipPassword = "secret";
+            Configuration.SipDomain = Domain;
+            Configuration.SipServerAddress = "localhost";
+            UserCreatedException failure = null;
+            bool loggedIn = false;
+            SDKManager.Login(error =>
+            {
+                failure = error;
+                loggedIn = true;
+            });
+            PumpUntil(() => loggedIn);
+            Assert.True(loggedIn);
+            Assert.Null(failure);
+
+            m_SecondClient = new Client(new ClientConfiguration("."), Dispatcher.CurrentDispatcher);
+            UserConfiguration configuration = new UserConfiguration();
+            configuration.SipUserConfiguration.Enabled = true;
+            configuration.SipUserConfiguration.UserId = SecondUser;
+            configuration.SipUserConfiguration.Domain = Domain;
+            User second = null;
+            m_SecondClient.CreateUser(configuration, (user, error) => second = user);
+            PumpUntil(() => second != null);
+            Assert.NotNull(second);
+            Second = second;
+        }
+
+        /// <summary>Pumps this thread's Dispatcher until done() holds (at most 5 s).</summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 5000)
+            {
+                DispatcherFrame frame = new DispatcherFrame();
+                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+                Dispatcher.PushFrame(frame);
+                if (!done())
+                {
+                    Thread.Sleep(5);
+                }
+            }
+        }
+
+        /// <summary>Runs the Dispatcher's pending callbacks.</summary>
+        public static void Pump()
+        {
+            DispatcherFrame frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+            Dispatcher.PushFrame(frame);
+        }
+
+        /// <summary>The second user calls the application's user; returns bob's call.</summary>
+        public Call SecondCallsApp()
+        {
+            Call call = Second.CallService.CreateCall();
+            call.RemoteAddress = AppUser + "@" + Domain;
+            call.Start();
+            return call;
+        }
+
+        /// <summary>
+        /// The application calls the second user through CallManager and the second user answers;
+        /// returns bob's call once both sides are established.
+        /// </summary>
+        public Call AppCallsSecondAndIsAnswered()
+        {
+            Call incoming = null;
+            EventHandler<CallEventArgs> received = (s, e) => incoming = e.Call;
+            Second.CallService.IncomingCallReceived += received;
+            bool established = false;
+            EventHandler onEstablished = (s, e) => established = true;
+            CallManager calls = CallManager.GetInstance();
+            calls.CallEstablishedEvent += onEstablished;
+            try
+            {
+                calls.CreateAudioCall(SecondUser);
+                calls.StartCall(CallManager.OutgoingCall);
+                PumpUntil(() => incoming != null);
+                Assert.NotNull(incoming);
+                incoming.Accept();
+                PumpUntil(() => established);
+                Assert.True(established);
+                return incoming;
+            }
+            finally
+            {
+                Second.CallService.IncomingCallReceived -= received;
+                calls.CallEstablishedEvent -= onEstablished;
+            }
+        }
+
+        public void Dispose()
+        {
+            Call active = CallManager.CallServiceInstance != null ? CallManager.CallServiceInstance.ActiveCall : null;
+            if (active != null)
+            {
+                active.End();
+            }
+            Call secondActive = Second != null ? Second.CallService.ActiveCall : null;
+            if (secondActive != null)
+            {
+                secondActive.End();
+            }
+            Pump();
+            SDKManager.Logout();
+            if (Second != null)
+            {
+                m_SecondClient.RemoveUser(Second, true);
+            }
+            Pump();
+            CallManager.OutgoingCall = null;
+            CallManager.CurrentCall = null;
+            CallManager.ConferenceInstance = null;
+            CallManager.ParticipantsList.Clear();
+            CallManager.CallManagerInstance = null;
+            CallLogManager.CallLogManagerInstance = null;
+            CallLogManager.CallLogItem = null;
+            CallFeatureManager.CallFeatureManagerInstance = null;
+        }
+    }
+}
