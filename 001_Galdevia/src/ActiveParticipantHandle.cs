@@ -8,6 +8,13 @@ internal sealed unsafe class ActiveParticipantHandle : IDisposable
 	private NativeStd.SharedBlock* m_pShared;
 	private NativeStd.NativeDeleter* m_pDeleter;
 
+	/// <summary>Takes a share of the native active participant in the 8-byte shared block pShared.</summary>
+	internal ActiveParticipantHandle(void* pShared)
+	{
+		m_pShared = (NativeStd.SharedBlock*)NativeClientSdk.NativeShared.CopyBlock(pShared);
+		m_pDeleter = null;
+	}
+
 	~ActiveParticipantHandle()
 	{
 		Dispose(false);

@@ -96,6 +96,7 @@ internal static unsafe partial class Module1
         {
             state.AllMuted = muted;
         }
+        BridgeStandIn.SetAllMuted(state, muted);
         CompleteConferenceAction(conference, context);
     }
 

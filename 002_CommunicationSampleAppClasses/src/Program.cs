@@ -136,9 +136,21 @@ namespace CommunicationSampleApp
             };
             Commands["video"] = _ => calls.AddVideo(CallManager.CurrentCall);
             Commands["stopvideo"] = _ => calls.StopLocalVideo();
-            Commands["muteall"] = _ => calls.MuteAll();
-            Commands["unmuteall"] = _ => calls.UnmuteAll();
-            Commands["lock"] = _ => calls.LockConference();
+            Commands["muteall"] = _ =>
+            {
+                calls.MuteAll();
+                AfterCallbacks(PrintConference);
+            };
+            Commands["unmuteall"] = _ =>
+            {
+                calls.UnmuteAll();
+                AfterCallbacks(PrintConference);
+            };
+            Commands["lock"] = _ =>
+            {
+                calls.LockConference();
+                AfterCallbacks(PrintConference);
+            };
             Commands["sac"] = _ => CallFeatureManager.GetInstance().SendAllCalls();
             Commands["log"] = _ =>
             {
@@ -173,6 +185,28 @@ namespace CommunicationSampleApp
             CallFeatureManager.GetInstance().UpdateSACUIEvent += (s, e) => Console.WriteLine("Send all calls: " + (CallFeatureManager.CallFeatureServiceInstance.SendAllCallsEnabled ? "on" : "off"));
         }
 
+        /// <summary>Runs the action once the SDK's callbacks queued so far have run.</summary>
+        private static void AfterCallbacks(Action action)
+        {
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, action);
+        }
+
+        private static void PrintConference()
+        {
+            Conference conference = CallManager.ConferenceInstance;
+            if (conference == null)
+            {
+                Console.WriteLine("Conference: none");
+                return;
+            }
+            List<string> participants = new List<string>();
+            foreach (ActiveParticipant participant in conference.Participants)
+            {
+                participants.Add(participant.Id + (participant.IsAudioMutedByServer ? " (muted)" : ""));
+            }
+            Console.WriteLine("Conference" + (conference.IsLocked ? " (locked)" : "") + ": " + string.Join(", ", participants));
+        }
+
         private static void PrintCallLog()
         {
             if (CallLogManager.CallLogItem == null)
@@ -192,6 +226,10 @@ namespace CommunicationSampleApp
             Call active = CallManager.CallServiceInstance.ActiveCall;
             Console.WriteLine("Active call: " + (active == null ? "none" : active.RemoteAddress + (active.AudioMuted ? " (muted)" : "") + (active.IsConference ? " (conference)" : "")));
             Console.WriteLine("Send all calls: " + (CallFeatureManager.CallFeatureServiceInstance.SendAllCallsEnabled ? "on" : "off") + (CallFeatureManager.CallFeatureServiceInstance.SendAllCallsCapability.Allowed ? "" : " (not allowed)"));
+            if (active != null && active.IsConference)
+            {
+                PrintConference();
+            }
         }
     }
 }

@@ -227,6 +227,11 @@ namespace NativeClientSdk
                 Finish(call);
                 return;
             }
+            if (bridge)
+            {
+                BridgeStandIn.Join(call);
+                return;
+            }
             CallState incomingState = CallState.For(incoming);
             void* incomingShared = (void*)incomingState.Shared;
             void* calleeService = (void*)incomingState.Service;
@@ -304,7 +309,10 @@ namespace NativeClientSdk
                 bridge = state.OnBridge;
             }
             CallState peerState = peer != null ? CallState.For(peer) : null;
-            CallLogStandIn.Record(state);
+            if (state.Phase != CallState.Idle)
+            {
+                CallLogStandIn.Record(state);
+            }
             if (peerState != null)
             {
                 CallLogStandIn.Record(peerState);
@@ -316,6 +324,10 @@ namespace NativeClientSdk
                 {
                     peerState.Phase = CallState.Ended;
                 }
+            }
+            if (bridge)
+            {
+                BridgeStandIn.Leave(call);
             }
             VideoStandIn.CloseChannel(call);
             Post(call, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_LOCAL));
@@ -421,7 +433,7 @@ namespace NativeClientSdk
         }
 
         /// <summary>Reports a failure (etCallErrorCode) and the end of the call to its wrappers.</summary>
-        private static void Fail(void* call, int errorCode)
+        internal static void Fail(void* call, int errorCode)
         {
             NativeDispatch.Post(call, () =>
             {
@@ -443,7 +455,7 @@ namespace NativeClientSdk
         }
 
         /// <summary>Forgets an ended call: drops it from its service's calls and releases the server's share.</summary>
-        private static void Finish(void* call)
+        internal static void Finish(void* call)
         {
             CallState state = CallState.For(call);
             ulong shared;

@@ -819,6 +819,15 @@ namespace Galdevia.ClientServices
         private readonly ActiveParticipantHandle m_pParticipant;
 
         /// <summary>
+        /// Wraps the native active participant held by the 8-byte shared block pParticipant (one
+        /// more share is taken); id is the participant's id in the conference.
+        /// </summary>
+        internal unsafe ActiveParticipant(void* pParticipant, string id) : base(id)
+        {
+            m_pParticipant = new ActiveParticipantHandle(pParticipant);
+        }
+
+        /// <summary>
         /// Null whenever no action with a handler is pending. It owns the native block and the
         /// GCHandle inside it.
         /// </summary>

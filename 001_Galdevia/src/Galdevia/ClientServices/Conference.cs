@@ -13,7 +13,7 @@ namespace Galdevia.ClientServices
 	/// conference state.
 	/// 
 	/// </summary>
-	public class Conference
+	public partial class Conference
 	{
        /// <summary>
        /// Events in this class fall into two groups. The events below are stored in private

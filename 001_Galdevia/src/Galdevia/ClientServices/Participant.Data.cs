@@ -13,6 +13,14 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
+        /// For the derived participants whose id the native conference reports with them.
+        /// </summary>
+        internal Participant(string id)
+        {
+            m_Id = id;
+        }
+
+        /// <summary>
         /// A participant read from a native participant record; the id is the string at offset 0.
         /// </summary>
         internal unsafe Participant(clientsdk.CParticipantData* data)

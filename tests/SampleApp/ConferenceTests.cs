@@ -1,0 +1,60 @@
+using System;
+using CommunicationSampleApp.Classes;
+using Galdevia.ClientServices;
+using Xunit;
+
+namespace Tests.SampleApp
+{
+    /// <summary>The conference jobs of CallManager, on calls to the stand-in's meet-me bridge.</summary>
+    public class ConferenceTests
+    {
+        [Fact]
+        public void BridgeConferenceIsMutedUnmutedLockedAndUnlocked()
+        {
+            using (SampleAppSession session = new SampleAppSession())
+            {
+                CallManager calls = CallManager.GetInstance();
+                int participantEvents = 0;
+                calls.ParticipantsChangedEvent += (s, e) => participantEvents++;
+                calls.CreateAudioCall("meetme");
+                calls.StartCall(CallManager.OutgoingCall);
+                SampleAppSession.PumpUntil(() => participantEvents > 0);
+                Assert.True(CallManager.CurrentCall.IsConference);
+                Conference conference = CallManager.ConferenceInstance;
+                Assert.Same(CallManager.CurrentCall.Conference, conference);
+
+                Call second = session.Second.CallService.CreateCall();
+                second.RemoteAddress = "meetme";
+                second.Start();
+                SampleAppSession.PumpUntil(() => conference.Participants.Count == 2);
+                Assert.Equal(2, conference.Participants.Count);
+
+                calls.MuteAll();
+                SampleAppSession.Pump();
+                Assert.All(conference.Participants, p => Assert.True(p.IsAudioMutedByServer));
+                calls.UnmuteAll();
+                SampleAppSession.Pump();
+                Assert.All(conference.Participants, p => Assert.False(p.IsAudioMutedByServer));
+
+                calls.LockConference();
+                SampleAppSession.Pump();
+                Assert.True(conference.IsLocked);
+                second.End();
+                SampleAppSession.PumpUntil(() => conference.Participants.Count == 1);
+                Assert.Single(conference.Participants);
+                Call refused = session.Second.CallService.CreateCall();
+                refused.RemoteAddress = "meetme";
+                CallError? reason = null;
+                refused.Failed += (s, e) => reason = e.Reason;
+                refused.Start();
+                SampleAppSession.PumpUntil(() => reason != null);
+                Assert.Equal(CallError.Rejected, reason);
+                Assert.Single(conference.Participants);
+
+                calls.LockConference();
+                SampleAppSession.Pump();
+                Assert.False(conference.IsLocked);
+            }
+        }
+    }
+}
