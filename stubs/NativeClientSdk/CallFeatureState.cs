@@ -54,6 +54,10 @@ namespace NativeClientSdk
                 if (state == null)
                 {
                     state = new CallFeatureServiceState();
+                    if (CallServer.SendAllCallsDenied(service))
+                    {
+                        state.DeniedFeatures.Add((int)Galdevia.ClientServices.FeatureType.SendAllCalls);
+                    }
                     NativeObjects.Register(service, state);
                 }
                 return state;

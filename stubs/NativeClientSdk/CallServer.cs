@@ -1,11 +1,12 @@
 // Stand-in for the native client SDK's call signalling and the SIP server behind it (the
-// originals are not available): an in-process call server. Users register the address
-// user@domain of their call service; a call to a registered address alerts that user, Accept
-// establishes both sides, End ends both; a call to an address nobody registered fails. Hold, mute
-// and DTMF change the state of the native call. A call to the meet-me bridge address of the
-// settings below joins the bridge's one conference. Every call is written to the call log of the
-// users it concerns. Native calls are 4-byte blocks (a vtable word) in the arena, their state is
-// the CallState kept in the NativeObjects table. No socket is opened.
+// originals are not available): an in-process call server. The users of the process are
+// registered with the address user@domain of their SIP settings; a call to a registered address
+// alerts that user, Accept establishes both sides, End ends both; a call to an address nobody
+// registered fails. Mute and DTMF change the state of the native call. A call to the meet-me
+// bridge address of the settings below joins the bridge's one conference; the users the settings
+// name have no send all calls. Every call is written to the call log of the users it concerns.
+// Native calls are 4-byte blocks (a vtable word) in the arena, their state is the CallState kept
+// in the NativeObjects table. No socket is opened.
 using System;
 using System.Collections.Generic;
 using Galdevia.ClientServices;
@@ -72,6 +73,14 @@ namespace NativeClientSdk
                 return null;
             }
             return AddressOf(sip.UserId, sip.Domain);
+        }
+
+        /// <summary>Whether the server refuses send all calls to the user of the native object (CallServerSettings).</summary>
+        public static bool SendAllCallsDenied(void* nativeObject)
+        {
+            UserConfiguration configuration = NativeClients.ConfigurationOf(nativeObject);
+            SipUserConfiguration sip = configuration == null ? null : configuration.SipUserConfiguration;
+            return sip != null && Array.IndexOf(CallServerSettings.SendAllCallsDenied, sip.UserId) >= 0;
         }
 
         private static string AddressOf(string user, string domain)

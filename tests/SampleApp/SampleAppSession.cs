@@ -39,6 +39,9 @@ namespace Tests.SampleApp
             PumpUntil(() => loggedIn);
             Assert.True(loggedIn);
             Assert.Null(failure);
+            // The view's part: CallManager raises these two without a null check.
+            CallManager.GetInstance().IncomingCallEvent += (s, e) => { };
+            CallManager.GetInstance().MuteEvent += (s, e) => { };
 
             m_SecondClient = new Client(new ClientConfiguration("."), Dispatcher.CurrentDispatcher);
             UserConfiguration configuration = new UserConfiguration();
@@ -142,6 +145,7 @@ namespace Tests.SampleApp
             CallManager.CallManagerInstance = null;
             CallLogManager.CallLogManagerInstance = null;
             CallLogManager.CallLogItem = null;
+            CallLogManager.CallLogStatus = null;
             CallFeatureManager.CallFeatureManagerInstance = null;
         }
     }
