@@ -158,8 +158,49 @@ namespace CommunicationSampleApp
                 PrintCallLog();
             };
             Commands["status"] = _ => PrintStatus();
+            Commands["peer"] = CreatePeer;
+            Commands["peercall"] = _ =>
+            {
+                s_PeerCall = s_Peer.CallService.CreateCall();
+                s_PeerCall.RemoteAddress = Configuration.SipUserName + "@" + Configuration.SipDomain;
+                s_PeerCall.Start();
+            };
+            Commands["peeranswer"] = _ => s_PeerCall.Accept();
+            Commands["peerend"] = _ => s_PeerCall.End();
             Commands["quit"] = _ => s_MainFrame.Continue = false;
         }
+
+        /// <summary>
+        /// A second user of the process (on a Client of its own), so that the application's user
+        /// has someone to call and to be called by: "peer bob", then "call bob" and "peeranswer",
+        /// or "peercall" and "accept" / "ignore", and "peerend".
+        /// </summary>
+        private static void CreatePeer(string name)
+        {
+            Client client = new Client(new ClientConfiguration(Configuration.DataDirectory), Dispatcher.CurrentDispatcher);
+            UserConfiguration configuration = new UserConfiguration();
+            configuration.SipUserConfiguration.Enabled = true;
+            configuration.SipUserConfiguration.UserId = name;
+            configuration.SipUserConfiguration.Domain = Configuration.SipDomain;
+            client.CreateUser(configuration, (user, error) =>
+            {
+                if (user == null)
+                {
+                    Console.WriteLine("Peer not created: " + error.Message);
+                    return;
+                }
+                s_Peer = user;
+                user.CallService.IncomingCallReceived += (sender, e) =>
+                {
+                    s_PeerCall = e.Call;
+                    Console.WriteLine("Peer " + name + ": incoming call from " + e.Call.RemoteAddress + " (peeranswer / peerend)");
+                };
+                Console.WriteLine("Peer " + name + "@" + Configuration.SipDomain + " registered");
+            });
+        }
+
+        private static User s_Peer;
+        private static Call s_PeerCall;
 
         /// <summary>The view's part: renderers for the video grid, and a line for each manager event.</summary>
         private static void PrintManagerEvents()

@@ -468,6 +468,7 @@ namespace NativeClientSdk
         {
             CallState state = CallState.For(call);
             ulong shared;
+            ulong conference;
             lock (s_lock)
             {
                 List<ulong> calls;
@@ -477,6 +478,14 @@ namespace NativeClientSdk
                 }
                 shared = state.Shared;
                 state.Shared = 0;
+                conference = state.Conference;
+                state.Conference = 0;
+                CallState peer = state.Peer != 0 ? NativeObjects.Get<CallState>((void*)state.Peer) : null;
+                if (peer != null && peer.Peer == (ulong)call)
+                {
+                    peer.Peer = 0;
+                }
+                state.Peer = 0;
             }
             void* service = (void*)state.Service;
             NativeDispatch.Post(service, () =>
@@ -490,6 +499,8 @@ namespace NativeClientSdk
             {
                 NativeDispatch.Post(call, () =>
                 {
+                    NativeShared.Release((uint)*((int*)conference + 1));
+                    NativeArena.Free((void*)conference);
                     NativeShared.Release((uint)*((int*)shared + 1));
                     NativeArena.Free((void*)shared);
                 });

@@ -23,6 +23,15 @@ namespace Galdevia.ClientServices
             m_Conference = new Conference(Module1.CallGetConference(m_pCall.op_MemberSelection()));
         }
 
+        ~Call()
+        {
+            unsafe
+            {
+                NativeClientSdk.NativeListeners.Destroy(m_pListener);
+                m_pListener = null;
+            }
+        }
+
         /// <summary>
         /// The address the call goes to (set before Start), or, for an incoming call, the caller's
         /// address.
