@@ -159,6 +159,11 @@ internal static partial class Module1
         NativeClientSdk.CallServer.Ignore(call);
     }
 
+    internal static unsafe void CallSetHeld(clientsdk.ICall* call, bool held)
+    {
+        NativeClientSdk.CallServer.SetHeld(call, held);
+    }
+
     internal static unsafe bool CallIsAudioMuted(clientsdk.ICall* call)
     {
         return NativeClientSdk.CallState.For(call).Muted;

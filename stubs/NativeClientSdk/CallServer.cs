@@ -2,7 +2,7 @@
 // originals are not available): an in-process call server. The users of the process are
 // registered with the address user@domain of their SIP settings; a call to a registered address
 // alerts that user, Accept establishes both sides, End ends both; a call to an address nobody
-// registered fails. Mute and DTMF change the state of the native call. A call to the meet-me
+// registered fails. Hold, mute and DTMF change the state of the native call. A call to the meet-me
 // bridge address of the settings below joins the bridge's one conference; the users the settings
 // name have no send all calls. Every call is written to the call log of the users it concerns.
 // Native calls are 4-byte blocks (a vtable word) in the arena, their state is the CallState kept
@@ -44,6 +44,7 @@ namespace NativeClientSdk
         /// <summary>The far end's native call (0 for a bridge call or none).</summary>
         public ulong Peer;
         public bool Muted;
+        public bool Held;
         public bool OnBridge;
         public bool VideoEnabled;
         /// <summary>The call's open video channel (0 when none).</summary>
@@ -349,6 +350,73 @@ namespace NativeClientSdk
             Finish(call);
         }
 
+        /// <summary>
+        /// Holds or retrieves an established call: the call reports Held (Unheld), its far end
+        /// HeldRemotely (UnheldRemotely); a call that is not established fails the request
+        /// (StateMismatch).
+        /// </summary>
+        public static void SetHeld(void* call, bool held)
+        {
+            CallState state = CallState.For(call);
+            void* peer;
+            bool established;
+            lock (s_lock)
+            {
+                established = state.Phase == CallState.Established;
+                if (established)
+                {
+                    state.Held = held;
+                }
+                peer = (void*)state.Peer;
+            }
+            if (!established)
+            {
+                NativeDispatch.Post(call, () =>
+                {
+                    void* failure = NativeArena.Allocate(32u);
+                    try
+                    {
+                        *(int*)failure = (int)clientsdk.etCallErrorCode.CALLERR_StateMismatch;
+                        foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
+                        {
+                            if (held)
+                            {
+                                wrapper.OnCallHoldFailed((clientsdk.CallFailure*)failure);
+                            }
+                            else
+                            {
+                                wrapper.OnCallUnholdFailed((clientsdk.CallFailure*)failure);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        NativeArena.Free(failure);
+                    }
+                });
+                return;
+            }
+            if (held)
+            {
+                Post(call, wrapper => wrapper.OnCallHeld());
+            }
+            else
+            {
+                Post(call, wrapper => wrapper.OnCallUnheld());
+            }
+            if (peer != null)
+            {
+                if (held)
+                {
+                    Post(peer, wrapper => wrapper.OnCallHeldRemotely());
+                }
+                else
+                {
+                    Post(peer, wrapper => wrapper.OnCallUnheldRemotely());
+                }
+            }
+        }
+
         /// <summary>Mutes or unmutes the call's microphone and reports the new state.</summary>
         public static void MuteAudio(void* call, bool mute)
         {
@@ -398,8 +466,8 @@ namespace NativeClientSdk
         }
 
         /// <summary>
-        /// The service's active call: its latest established call, else its latest outgoing call
-        /// still ringing; null when none.
+        /// The service's active call: its latest established call not on hold, else its latest
+        /// outgoing call still ringing; null when none.
         /// </summary>
         public static void* ActiveCall(void* service)
         {
@@ -412,7 +480,8 @@ namespace NativeClientSdk
                 }
                 for (int i = calls.Count - 1; i >= 0; i--)
                 {
-                    if (CallState.For((void*)calls[i]).Phase == CallState.Established)
+                    CallState established = CallState.For((void*)calls[i]);
+                    if (established.Phase == CallState.Established && !established.Held)
                     {
                         return (void*)calls[i];
                     }

@@ -130,5 +130,32 @@ namespace Tests.SampleApp
                 Assert.Equal(new[] { (int)DtmfTone.Five, (int)DtmfTone.Pound }, FarEnd.DtmfReceived(far));
             }
         }
+
+        [Fact]
+        public void HoldIsReportedToBothSidesAndLeavesNoActiveCall()
+        {
+            using (SampleAppSession session = new SampleAppSession())
+            {
+                Call far = session.AppCallsSecondAndIsAnswered();
+                CallManager calls = CallManager.GetInstance();
+                int stateChanges = 0;
+                calls.CallStateChangedEvent += (s, e) => stateChanges++;
+                bool farHeld = false;
+                bool farUnheld = false;
+                far.HeldRemotely += (s, e) => farHeld = true;
+                far.UnheldRemotely += (s, e) => farUnheld = true;
+                CallFailureException holdError = new CallFailureException();
+
+                CallManager.CurrentCall.Hold(error => holdError = error);
+                SampleAppSession.PumpUntil(() => farHeld);
+                Assert.Null(holdError);
+                Assert.Equal(1, stateChanges);
+                Assert.Null(CallManager.CallServiceInstance.ActiveCall);
+
+                CallManager.CurrentCall.Unhold(null);
+                SampleAppSession.PumpUntil(() => farUnheld);
+                Assert.Same(CallManager.CurrentCall, CallManager.CallServiceInstance.ActiveCall);
+            }
+        }
     }
 }

@@ -140,6 +140,38 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
+        /// Holds the established call; Held reports it (the far end gets HeldRemotely) and the
+        /// handler is called when the request completes.
+        /// </summary>
+        public void Hold(CallCompletionHandler completionHandler)
+        {
+            System.Threading.Monitor.Enter(m_SyncLock);
+            m_HoldHandler = completionHandler ?? m_DefaultCallCompletionHandler;
+            System.Threading.Monitor.Exit(m_SyncLock);
+            unsafe
+            {
+                Module1.CallSetHeld(m_pCall.op_MemberSelection(), true);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Takes the call off hold; Unheld reports it (the far end gets UnheldRemotely) and the
+        /// handler is called when the request completes.
+        /// </summary>
+        public void Unhold(CallCompletionHandler completionHandler)
+        {
+            System.Threading.Monitor.Enter(m_SyncLock);
+            m_UnholdHandler = completionHandler ?? m_DefaultCallCompletionHandler;
+            System.Threading.Monitor.Exit(m_SyncLock);
+            unsafe
+            {
+                Module1.CallSetHeld(m_pCall.op_MemberSelection(), false);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
         /// Mutes or unmutes the microphone. AudioMuteStatusChanged reports the new state and the
         /// handler is called when the request completes.
         /// </summary>
