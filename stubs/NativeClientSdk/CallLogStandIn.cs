@@ -18,12 +18,30 @@ namespace NativeClientSdk
         public TimeSpan Duration;
     }
 
+    /// <summary>A native call log service (ICallLogService block): its items (native blocks), oldest first.</summary>
+    internal sealed class CallLogServiceState
+    {
+        public readonly List<ulong> Items = new List<ulong>();
+
+        /// <summary>The state of the service block, made on first use.</summary>
+        public static unsafe CallLogServiceState For(void* service)
+        {
+            lock (typeof(CallLogServiceState))
+            {
+                CallLogServiceState state = NativeObjects.Get<CallLogServiceState>(service);
+                if (state == null)
+                {
+                    state = new CallLogServiceState();
+                    NativeObjects.Register(service, state);
+                }
+                return state;
+            }
+        }
+    }
+
     /// <summary>The call logs of the native call log services.</summary>
     internal static unsafe class CallLogStandIn
     {
-        private static readonly object s_lock = new object();
-        /// <summary>Native call log service to its items (native blocks), oldest first.</summary>
-        private static readonly Dictionary<ulong, List<ulong>> s_logs = new Dictionary<ulong, List<ulong>>();
 
         /// <summary>What the call was for its user: outgoing, or incoming answered, or missed.</summary>
         public static CallLogAction ActionOf(CallState state)
@@ -60,15 +78,10 @@ namespace NativeClientSdk
                 StartTime = state.StartTime,
                 Duration = state.StartTime == default(DateTime) ? TimeSpan.Zero : DateTime.Now - state.StartTime
             });
-            lock (s_lock)
+            CallLogServiceState log = CallLogServiceState.For(service);
+            lock (log)
             {
-                List<ulong> log;
-                if (!s_logs.TryGetValue((ulong)service, out log))
-                {
-                    log = new List<ulong>();
-                    s_logs.Add((ulong)service, log);
-                }
-                log.Add((ulong)item);
+                log.Items.Add((ulong)item);
             }
             List<ulong> added = new List<ulong> { (ulong)item };
             NativeDispatch.Post(service, () =>
@@ -87,10 +100,10 @@ namespace NativeClientSdk
         public static void Resynchronize(void* service, void* context)
         {
             List<ulong> items;
-            lock (s_lock)
+            CallLogServiceState log = CallLogServiceState.For(service);
+            lock (log)
             {
-                List<ulong> log;
-                items = s_logs.TryGetValue((ulong)service, out log) ? new List<ulong>(log) : new List<ulong>();
+                items = new List<ulong>(log.Items);
             }
             IntPtr pContext = (IntPtr)context;
             NativeDispatch.Post(service, () =>

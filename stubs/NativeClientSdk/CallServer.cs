@@ -54,12 +54,31 @@ namespace NativeClientSdk
         public DateTime StartTime;
     }
 
+    /// <summary>A native call service (ICallService block): its calls that have not ended, oldest first.</summary>
+    internal sealed class CallServiceState
+    {
+        public readonly List<ulong> Calls = new List<ulong>();
+
+        /// <summary>The state of the service block, made on first use.</summary>
+        public static unsafe CallServiceState For(void* service)
+        {
+            lock (typeof(CallServiceState))
+            {
+                CallServiceState state = NativeObjects.Get<CallServiceState>(service);
+                if (state == null)
+                {
+                    state = new CallServiceState();
+                    NativeObjects.Register(service, state);
+                }
+                return state;
+            }
+        }
+    }
+
     /// <summary>The in-process call server.</summary>
     internal static unsafe class CallServer
     {
         private static readonly object s_lock = new object();
-        /// <summary>Native call service to its calls that have not ended, oldest first.</summary>
-        private static readonly Dictionary<ulong, List<ulong>> s_calls = new Dictionary<ulong, List<ulong>>();
 
         /// <summary>
         /// The address user@domain a native object's user registers: the SIP user id and domain
@@ -168,13 +187,7 @@ namespace NativeClientSdk
                     NativeDispatch.Detach((void*)block);
                     NativeArena.Free((void*)block);
                 });
-                List<ulong> calls;
-                if (!s_calls.TryGetValue((ulong)service, out calls))
-                {
-                    calls = new List<ulong>();
-                    s_calls.Add((ulong)service, calls);
-                }
-                calls.Add((ulong)call);
+                CallServiceState.For(service).Calls.Add((ulong)call);
             }
             return shared;
         }
@@ -473,11 +486,7 @@ namespace NativeClientSdk
         {
             lock (s_lock)
             {
-                List<ulong> calls;
-                if (!s_calls.TryGetValue((ulong)service, out calls))
-                {
-                    return null;
-                }
+                List<ulong> calls = CallServiceState.For(service).Calls;
                 for (int i = calls.Count - 1; i >= 0; i--)
                 {
                     CallState established = CallState.For((void*)calls[i]);
@@ -540,11 +549,7 @@ namespace NativeClientSdk
             ulong conference;
             lock (s_lock)
             {
-                List<ulong> calls;
-                if (s_calls.TryGetValue(state.Service, out calls))
-                {
-                    calls.Remove((ulong)call);
-                }
+                CallServiceState.For((void*)state.Service).Calls.Remove((ulong)call);
                 shared = state.Shared;
                 state.Shared = 0;
                 conference = state.Conference;
