@@ -54,6 +54,10 @@ namespace NativeClientSdk
                 if (state == null)
                 {
                     state = new CallFeatureServiceState();
+                    if (CallServer.SendAllCallsDenied(service))
+                    {
+                        state.DeniedFeatures.Add((int)Galdevia.ClientServices.FeatureType.SendAllCalls);
+                    }
                     NativeObjects.Register(service, state);
                 }
                 return state;
@@ -65,7 +69,7 @@ namespace NativeClientSdk
     /// A native call (clientsdk.ICall block): the transfer requested on it, kept until the call's
     /// far end answers the transfer through the call's listeners.
     /// </summary>
-    internal sealed class CallState
+    internal sealed partial class CallState
     {
         public bool TransferRequested;
         public bool TransferToVoicemail;
