@@ -46,7 +46,7 @@ namespace CommunicationSampleApp
             {
                 if (error != null)
                 {
-                    Console.WriteLine("Login failed: " + error.Message);
+                    Console.WriteLine("Login failed: " + error);
                     s_MainFrame.Continue = false;
                     return;
                 }
@@ -72,7 +72,9 @@ namespace CommunicationSampleApp
                 string command = line;
                 using (ManualResetEvent done = new ManualResetEvent(false))
                 {
-                    dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                    // Below the SDK's callbacks: a command runs once those that earlier commands
+                    // caused have run (a peer is registered before it is called).
+                    dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() =>
                     {
                         Run(command);
                         done.Set();
@@ -182,6 +184,7 @@ namespace CommunicationSampleApp
             configuration.SipUserConfiguration.Enabled = true;
             configuration.SipUserConfiguration.UserId = name;
             configuration.SipUserConfiguration.Domain = Configuration.SipDomain;
+            configuration.SipUserConfiguration.CredentialProvider = new SDKManager.SipCredentialProvider(name, Configuration.SipPassword);
             client.CreateUser(configuration, (user, error) =>
             {
                 if (user == null)
@@ -195,7 +198,9 @@ namespace CommunicationSampleApp
                     s_PeerCall = e.Call;
                     Console.WriteLine("Peer " + name + ": incoming call from " + e.Call.RemoteAddress + " (peeranswer / peerend)");
                 };
-                Console.WriteLine("Peer " + name + "@" + Configuration.SipDomain + " registered");
+                user.AllRegistrationsSuccessful += (sender, e) => Console.WriteLine("Peer " + name + "@" + Configuration.SipDomain + " registered");
+                user.RegistrationFailed += (sender, e) => Console.WriteLine("Peer " + name + " not registered: " + e.Error);
+                user.Start();
             });
         }
 

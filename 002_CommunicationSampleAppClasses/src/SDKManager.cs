@@ -36,9 +36,10 @@ namespace CommunicationSampleApp.Classes
         /// <summary>
         /// Creates the Client (its callbacks come through the calling thread's Dispatcher) and the
         /// User from Configuration's SIP settings; when the user is created, the managers get its
-        /// services and their events are registered. completion gets the failure, or null.
+        /// services and their events are registered, and the user is started, which registers it
+        /// with the SIP server. completion gets null once registered, else what failed.
         /// </summary>
-        public static void Login(Action<UserCreatedException> completion)
+        public static void Login(Action<string> completion)
         {
             if (ClientInstance == null)
             {
@@ -56,17 +57,33 @@ namespace CommunicationSampleApp.Classes
 
             ClientInstance.CreateUser(userConfiguration, (user, error) =>
             {
-                if (user != null)
+                if (user == null)
                 {
-                    UserInstance = user;
-                    VideoInterfaceInstance = new VideoInterface();
-                    RegisterManagers(user);
+                    if (completion != null)
+                    {
+                        completion(error.Message);
+                    }
+                    return;
+                }
+                UserInstance = user;
+                VideoInterfaceInstance = new VideoInterface();
+                RegisterManagers(user);
+                user.AllRegistrationsSuccessful += (sender, e) =>
+                {
                     Configuration.Isloginsuccess = true;
-                }
-                if (completion != null)
+                    if (completion != null)
+                    {
+                        completion(null);
+                    }
+                };
+                user.RegistrationFailed += (sender, e) =>
                 {
-                    completion(error);
-                }
+                    if (completion != null)
+                    {
+                        completion("Registration failed: " + e.Error);
+                    }
+                };
+                user.Start();
             });
         }
 
@@ -84,6 +101,7 @@ namespace CommunicationSampleApp.Classes
             CallManager.CallServiceInstance = null;
             CallLogManager.CallLogServiceInstance = null;
             CallFeatureManager.CallFeatureServiceInstance = null;
+            user.Stop();
             ClientInstance.RemoveUser(user, true);
             ClientInstance = null;
             UserInstance = null;
@@ -103,7 +121,7 @@ namespace CommunicationSampleApp.Classes
         }
 
         /// <summary>Answers the SIP server's challenges with the configured user name and password.</summary>
-        private sealed class SipCredentialProvider : ICredentialProvider
+        internal sealed class SipCredentialProvider : ICredentialProvider
         {
             private readonly string m_UserName;
             private readonly string m_Password;

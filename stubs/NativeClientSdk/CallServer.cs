@@ -82,10 +82,14 @@ namespace NativeClientSdk
 
         /// <summary>
         /// The address user@domain a native object's user registers: the SIP user id and domain
-        /// of its UserConfiguration; null for a user without a SIP user id (not registered).
+        /// of its UserConfiguration; null while the user is not registered (SipRegistrar).
         /// </summary>
         public static string AddressOf(void* nativeObject)
         {
+            if (!SipRegistrar.IsRegistered(NativeClients.UserOf(nativeObject)))
+            {
+                return null;
+            }
             UserConfiguration configuration = NativeClients.ConfigurationOf(nativeObject);
             SipUserConfiguration sip = configuration == null ? null : configuration.SipUserConfiguration;
             if (sip == null || string.IsNullOrEmpty(sip.UserId))

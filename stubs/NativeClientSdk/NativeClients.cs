@@ -267,6 +267,7 @@ namespace NativeClientSdk
             NativeObjects.Remove(block);
             NativeListeners.RemoveObject(block);
             NativeDispatch.Detach(block);
+            SipRegistrar.Forget(block);
             lock (s_lock)
             {
                 s_users.Remove((ulong)block);

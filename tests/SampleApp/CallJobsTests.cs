@@ -9,6 +9,32 @@ namespace Tests.SampleApp
     public class CallJobsTests
     {
         [Fact]
+        public void LoginWithAnEmptyPasswordIsNotRegistered()
+        {
+            Configuration.SipUserName = SampleAppSession.AppUser;
+            Configuration.SipPassword = "";
+            Configuration.SipDomain = SampleAppSession.Domain;
+            string failure = null;
+            bool answered = false;
+            SDKManager.Login(error =>
+            {
+                failure = error;
+                answered = true;
+            });
+            try
+            {
+                SampleAppSession.PumpUntil(() => answered);
+                Assert.Equal("Registration failed: AuthenticationFailure", failure);
+                Assert.False(Configuration.Isloginsuccess);
+            }
+            finally
+            {
+                SDKManager.Logout();
+                SampleAppSession.ResetApplication();
+            }
+        }
+
+        [Fact]
         public void OutgoingCallIsEstablishedAndEnded()
         {
             using (SampleAppSession session = new SampleAppSession())

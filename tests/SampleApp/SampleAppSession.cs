@@ -29,7 +29,7 @@ namespace Tests.SampleApp
             Configuration.SipPassword = "secret";
             Configuration.SipDomain = Domain;
             Configuration.SipServerAddress = "localhost";
-            UserCreatedException failure = null;
+            string failure = null;
             bool loggedIn = false;
             SDKManager.Login(error =>
             {
@@ -48,10 +48,17 @@ namespace Tests.SampleApp
             configuration.SipUserConfiguration.Enabled = true;
             configuration.SipUserConfiguration.UserId = SecondUser;
             configuration.SipUserConfiguration.Domain = Domain;
+            configuration.SipUserConfiguration.CredentialProvider = new SDKManager.SipCredentialProvider(SecondUser, "secret");
             User second = null;
-            m_SecondClient.CreateUser(configuration, (user, error) => second = user);
-            PumpUntil(() => second != null);
-            Assert.NotNull(second);
+            bool registered = false;
+            m_SecondClient.CreateUser(configuration, (user, error) =>
+            {
+                second = user;
+                user.AllRegistrationsSuccessful += (s, e) => registered = true;
+                user.Start();
+            });
+            PumpUntil(() => registered);
+            Assert.True(registered);
             Second = second;
         }
 
@@ -135,9 +142,16 @@ namespace Tests.SampleApp
             SDKManager.Logout();
             if (Second != null)
             {
+                Second.Stop();
                 m_SecondClient.RemoveUser(Second, true);
             }
             Pump();
+            ResetApplication();
+        }
+
+        /// <summary>The application's static state back to before login.</summary>
+        public static void ResetApplication()
+        {
             CallManager.OutgoingCall = null;
             CallManager.CurrentCall = null;
             CallManager.ConferenceInstance = null;
