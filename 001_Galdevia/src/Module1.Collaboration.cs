@@ -11,40 +11,30 @@ using NativeClientSdk;
 /// </summary>
 internal static unsafe partial class Module1
 {
-    /// <summary>
-    /// Accepts a pending participant into the conference: records the decision on the native
-    /// participant and completes the request.
-    /// </summary>
+    /// <summary>Accepts a pending participant into the conference.</summary>
     internal static void aehi(void* participant, void* context)
     {
-        PendingParticipantState state = PendingParticipantState.For(participant);
-        lock (state)
-        {
-            state.Decision = PendingParticipantState.Accepted;
-        }
-        CompletePendingParticipantAction(context);
+        DecidePendingParticipant(participant, PendingParticipantState.Accepted, context);
     }
 
-    /// <summary>
-    /// Denies a pending participant entry to the conference: records the decision on the native
-    /// participant and completes the request.
-    /// </summary>
+    /// <summary>Denies a pending participant entry to the conference.</summary>
     internal static void aehh(void* participant, void* context)
     {
-        PendingParticipantState state = PendingParticipantState.For(participant);
-        lock (state)
-        {
-            state.Decision = PendingParticipantState.Denied;
-        }
-        CompletePendingParticipantAction(context);
+        DecidePendingParticipant(participant, PendingParticipantState.Denied, context);
     }
 
     /// <summary>
-    /// Completes a PendingParticipant request: takes the handler out of the 4-byte context cell,
-    /// frees its GCHandle and the cell, and calls the handler with no error.
+    /// Records the moderator's decision on the native participant and completes the request:
+    /// takes the handler out of the 4-byte context cell, frees its GCHandle and the cell, and
+    /// calls the handler with no error.
     /// </summary>
-    private static void CompletePendingParticipantAction(void* context)
+    private static void DecidePendingParticipant(void* participant, int decision, void* context)
     {
+        PendingParticipantState state = PendingParticipantState.For(participant);
+        lock (state)
+        {
+            state.Decision = decision;
+        }
         PendingParticipant.ParticipantActionCompletionHandler handler = yli(context);
         DeleteContextCell(context);
         if (handler != null)

@@ -79,16 +79,7 @@ namespace NativeClientSdk
         /// <summary>The state of the call block, made on first use.</summary>
         public static unsafe CallState For(void* call)
         {
-            lock (typeof(CallState))
-            {
-                CallState state = NativeObjects.Get<CallState>(call);
-                if (state == null)
-                {
-                    state = new CallState();
-                    NativeObjects.Register(call, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<CallState>(call);
         }
     }
 }

@@ -26,16 +26,7 @@ namespace NativeClientSdk
         /// <summary>The state of the service block, made on first use.</summary>
         public static unsafe CallLogServiceState For(void* service)
         {
-            lock (typeof(CallLogServiceState))
-            {
-                CallLogServiceState state = NativeObjects.Get<CallLogServiceState>(service);
-                if (state == null)
-                {
-                    state = new CallLogServiceState();
-                    NativeObjects.Register(service, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<CallLogServiceState>(service);
         }
     }
 

@@ -62,16 +62,7 @@ namespace NativeClientSdk
         /// <summary>The state of the service block, made on first use.</summary>
         public static unsafe CallServiceState For(void* service)
         {
-            lock (typeof(CallServiceState))
-            {
-                CallServiceState state = NativeObjects.Get<CallServiceState>(service);
-                if (state == null)
-                {
-                    state = new CallServiceState();
-                    NativeObjects.Register(service, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<CallServiceState>(service);
         }
     }
 

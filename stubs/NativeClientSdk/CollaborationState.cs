@@ -19,16 +19,7 @@ namespace NativeClientSdk
         /// <summary>The state of the participant block, made on first use.</summary>
         public static unsafe PendingParticipantState For(void* participant)
         {
-            lock (typeof(PendingParticipantState))
-            {
-                PendingParticipantState state = NativeObjects.Get<PendingParticipantState>(participant);
-                if (state == null)
-                {
-                    state = new PendingParticipantState();
-                    NativeObjects.Register(participant, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<PendingParticipantState>(participant);
         }
     }
 
@@ -43,16 +34,7 @@ namespace NativeClientSdk
         /// <summary>The state of the participant block, made on first use.</summary>
         public static unsafe DroppedParticipantState For(void* participant)
         {
-            lock (typeof(DroppedParticipantState))
-            {
-                DroppedParticipantState state = NativeObjects.Get<DroppedParticipantState>(participant);
-                if (state == null)
-                {
-                    state = new DroppedParticipantState();
-                    NativeObjects.Register(participant, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<DroppedParticipantState>(participant);
         }
     }
 
@@ -74,16 +56,7 @@ namespace NativeClientSdk
         /// <summary>The state of the session block, made on first use.</summary>
         public static unsafe ContentSharingState For(void* contentSharing)
         {
-            lock (typeof(ContentSharingState))
-            {
-                ContentSharingState state = NativeObjects.Get<ContentSharingState>(contentSharing);
-                if (state == null)
-                {
-                    state = new ContentSharingState();
-                    NativeObjects.Register(contentSharing, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<ContentSharingState>(contentSharing);
         }
     }
 }
@@ -102,16 +75,7 @@ namespace NativeClientSdk
         /// <summary>The state of the conference block, made on first use.</summary>
         public static unsafe ConferenceState For(void* conference)
         {
-            lock (typeof(ConferenceState))
-            {
-                ConferenceState state = NativeObjects.Get<ConferenceState>(conference);
-                if (state == null)
-                {
-                    state = new ConferenceState();
-                    NativeObjects.Register(conference, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<ConferenceState>(conference);
         }
     }
 }

@@ -23,6 +23,21 @@ namespace NativeClientSdk
             return s_state.TryGetValue((ulong)block, out state) ? state as T : null;
         }
 
+        /// <summary>The state of type T registered for a block, made and registered on first use.</summary>
+        public static T For<T>(void* block) where T : class, new()
+        {
+            lock (typeof(T))
+            {
+                T state = Get<T>(block);
+                if (state == null)
+                {
+                    state = new T();
+                    Register(block, state);
+                }
+                return state;
+            }
+        }
+
         /// <summary>Drops the state of a block; true when there was any.</summary>
         public static bool Remove(void* block)
         {

@@ -21,16 +21,7 @@ namespace NativeClientSdk
         /// <summary>The state of the service block, made on first use.</summary>
         public static unsafe SpacesServiceState For(void* service)
         {
-            lock (typeof(SpacesServiceState))
-            {
-                SpacesServiceState state = NativeObjects.Get<SpacesServiceState>(service);
-                if (state == null)
-                {
-                    state = new SpacesServiceState();
-                    NativeObjects.Register(service, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<SpacesServiceState>(service);
         }
 
         /// <summary>
@@ -77,16 +68,7 @@ namespace NativeClientSdk
         /// <summary>The state of the service block, made on first use.</summary>
         public static unsafe PresenceServiceState For(void* service)
         {
-            lock (typeof(PresenceServiceState))
-            {
-                PresenceServiceState state = NativeObjects.Get<PresenceServiceState>(service);
-                if (state == null)
-                {
-                    state = new PresenceServiceState();
-                    NativeObjects.Register(service, state);
-                }
-                return state;
-            }
+            return NativeObjects.For<PresenceServiceState>(service);
         }
     }
 }
