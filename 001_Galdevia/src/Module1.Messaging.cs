@@ -91,4 +91,17 @@ internal static unsafe partial class Module1
             state.PictureCached = false;
         }
     }
+
+    /// <summary>
+    /// Caches the picture of the contact (or editable contact); false when it has none.
+    /// </summary>
+    internal static bool ContactCachePicture(void* contact)
+    {
+        ContactState state = ContactState.For(contact);
+        lock (state)
+        {
+            state.PictureCached = state.Picture != null;
+            return state.PictureCached;
+        }
+    }
 }

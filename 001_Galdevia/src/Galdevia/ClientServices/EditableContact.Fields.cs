@@ -155,13 +155,7 @@ namespace Galdevia.ClientServices
         /// </summary>
         private static unsafe void RetrievePictureImpl(EditableContact contact, RetrievePictureCompletionHandler completionHandler)
         {
-            ContactState state = ContactState.For(contact.m_pNativeEditableContact.op_MemberSelection());
-            bool found;
-            lock (state)
-            {
-                found = state.Picture != null;
-                state.PictureCached = found;
-            }
+            bool found = Module1.ContactCachePicture(contact.m_pNativeEditableContact.op_MemberSelection());
             GC.KeepAlive(contact);
             if (completionHandler != null)
             {
