@@ -157,20 +157,11 @@ namespace Galdevia.ClientServices
         /// </summary>
         private unsafe Conversation GetConversationBinding(int element)
         {
-            uint pObject = *(uint*)(uint)element;
-            uint controlBlock = *(uint*)((uint)element + 4u);
-            string key = pObject.ToString("X8");
-            Conversation conversation;
-            lock (m_Conversations)
+            return NativeBindings.Get(m_Conversations, element, (pObject, controlBlock) =>
             {
-                if (!m_Conversations.TryGetValue(key, out conversation))
-                {
-                    NativeShared.AddRef(controlBlock);
-                    conversation = new Conversation((void*)pObject, controlBlock);
-                    m_Conversations.Add(key, conversation);
-                }
-            }
-            return conversation;
+                NativeShared.AddRef(controlBlock);
+                return new Conversation((void*)pObject, controlBlock);
+            });
         }
     }
 }

@@ -13,19 +13,7 @@ namespace Galdevia.ClientServices
         /// </summary>
         private unsafe MessagingParticipant GetBindingForNative(int element)
         {
-            uint pObject = *(uint*)(uint)element;
-            uint controlBlock = *(uint*)((uint)element + 4u);
-            string key = pObject.ToString("X8");
-            MessagingParticipant participant;
-            lock (m_Participants)
-            {
-                if (!m_Participants.TryGetValue(key, out participant))
-                {
-                    participant = new MessagingParticipant(new ParticipantNativeWrapper((clientsdk.IMessagingParticipant*)pObject, controlBlock));
-                    m_Participants.Add(key, participant);
-                }
-            }
-            return participant;
+            return NativeBindings.Get(m_Participants, element, (pObject, controlBlock) => new MessagingParticipant(new ParticipantNativeWrapper((clientsdk.IMessagingParticipant*)pObject, controlBlock)));
         }
     }
 
@@ -38,19 +26,7 @@ namespace Galdevia.ClientServices
         /// </summary>
         private unsafe Attachment GetBindingForNative(int element)
         {
-            uint pObject = *(uint*)(uint)element;
-            uint controlBlock = *(uint*)((uint)element + 4u);
-            string key = pObject.ToString("X8");
-            Attachment attachment;
-            lock (m_Attachments)
-            {
-                if (!m_Attachments.TryGetValue(key, out attachment))
-                {
-                    attachment = new Attachment((void*)pObject, controlBlock);
-                    m_Attachments.Add(key, attachment);
-                }
-            }
-            return attachment;
+            return NativeBindings.Get(m_Attachments, element, (pObject, controlBlock) => new Attachment((void*)pObject, controlBlock));
         }
     }
 
@@ -73,20 +49,40 @@ namespace Galdevia.ClientServices
         /// </summary>
         internal unsafe Message GetBindingForNative(int element)
         {
+            return NativeBindings.Get(m_Messages, element, (pObject, controlBlock) =>
+            {
+                NativeClientSdk.NativeShared.AddRef(controlBlock);
+                return new Message((void*)pObject, controlBlock);
+            });
+        }
+    }
+
+    /// <summary>
+    /// The wrappers of native objects held in vectors of 8-byte shared pointers (+0 the object,
+    /// +4 its control block), one wrapper per native object.
+    /// </summary>
+    internal static class NativeBindings
+    {
+        /// <summary>
+        /// The wrapper bound to the native object of one vector element (at the given address),
+        /// made by create(object, control block) on first sight and reused afterwards; keyed by
+        /// the native object's address.
+        /// </summary>
+        internal static unsafe T Get<T>(Dictionary<string, T> bindings, int element, Func<uint, uint, T> create)
+        {
             uint pObject = *(uint*)(uint)element;
             uint controlBlock = *(uint*)((uint)element + 4u);
             string key = pObject.ToString("X8");
-            Message message;
-            lock (m_Messages)
+            T binding;
+            lock (bindings)
             {
-                if (!m_Messages.TryGetValue(key, out message))
+                if (!bindings.TryGetValue(key, out binding))
                 {
-                    NativeClientSdk.NativeShared.AddRef(controlBlock);
-                    message = new Message((void*)pObject, controlBlock);
-                    m_Messages.Add(key, message);
+                    binding = create(pObject, controlBlock);
+                    bindings.Add(key, binding);
                 }
             }
-            return message;
+            return binding;
         }
     }
 
