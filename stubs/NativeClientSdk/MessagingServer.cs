@@ -476,7 +476,7 @@ namespace NativeClientSdk
         private static void Date(byte* message, long unixSeconds, void* conversation)
         {
             *(long*)(message + 32 + 8) = unixSeconds;
-            ReleaseParticipants(message + 88);
+            ReleaseSharedSlots(message + 88);
             byte* participants = (byte*)conversation + 4;
             int count = VectorCount(participants, 8u);
             WriteVector(message + 88, count, 8u);
@@ -608,6 +608,13 @@ namespace NativeClientSdk
         /// <summary>Releases each 8-byte shared slot of a vector, then frees the vector's storage and the 12-byte block.</summary>
         private static void ReleaseSharedVector(byte* vector)
         {
+            ReleaseSharedSlots(vector);
+            NativeArena.Free(vector);
+        }
+
+        /// <summary>Releases each 8-byte shared slot of a vector and frees its storage; the vector is left empty.</summary>
+        private static void ReleaseSharedSlots(byte* vector)
+        {
             byte* slots = (byte*)(long)*(int*)vector;
             int count = VectorCount(vector, 8u);
             for (int i = 0; i < count; i++)
@@ -615,7 +622,6 @@ namespace NativeClientSdk
                 NativeShared.Reset(slots + 8 * i);
             }
             DestroyVector(vector);
-            NativeArena.Free(vector);
         }
 
         /// <summary>Fills a 12-byte std::vector of std::string with the values.</summary>
@@ -659,7 +665,7 @@ namespace NativeClientSdk
                 }
                 NativeObjects.Remove(conversation);
             }
-            ReleaseParticipants(conversation + 4);
+            ReleaseSharedSlots(conversation + 4);
             NativeDispatch.Detach(conversation);
             NativeArena.Free(conversation);
         }
@@ -668,7 +674,7 @@ namespace NativeClientSdk
         {
             byte* message = (byte*)block;
             StdString.Destroy(message + 4);
-            ReleaseParticipants(message + 88);
+            ReleaseSharedSlots(message + 88);
             NativeObjects.Remove(message);
             NativeDispatch.Detach(message);
             NativeArena.Free(message);
@@ -678,17 +684,6 @@ namespace NativeClientSdk
         {
             StdString.Destroy((byte*)block + 4);
             NativeArena.Free((void*)block);
-        }
-
-        private static void ReleaseParticipants(byte* vector)
-        {
-            byte* slots = (byte*)(long)*(int*)vector;
-            int count = VectorCount(vector, 8u);
-            for (int i = 0; i < count; i++)
-            {
-                NativeShared.Reset(slots + 8 * i);
-            }
-            DestroyVector(vector);
         }
     }
 }
