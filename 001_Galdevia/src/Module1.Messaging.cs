@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using NativeClientSdk;
 
 /// <summary>
@@ -49,14 +50,7 @@ internal static unsafe partial class Module1
         ContactState state = ContactState.For(editableContact);
         lock (state)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, int> phone in state.PhoneNumbers)
-            {
-                if (phone.Value == (int)type)
-                {
-                    return false;
-                }
-            }
-            return true;
+            return NoValueOfType(state.PhoneNumbers, (int)type);
         }
     }
 
@@ -69,15 +63,21 @@ internal static unsafe partial class Module1
         ContactState state = ContactState.For(editableContact);
         lock (state)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, int> email in state.EmailAddresses)
-            {
-                if (email.Value == (int)type)
-                {
-                    return false;
-                }
-            }
-            return true;
+            return NoValueOfType(state.EmailAddresses, (int)type);
         }
+    }
+
+    /// <summary>Whether none of the values (value, native type) has the type.</summary>
+    private static bool NoValueOfType(List<KeyValuePair<string, int>> values, int type)
+    {
+        foreach (KeyValuePair<string, int> value in values)
+        {
+            if (value.Value == type)
+            {
+                return false;
+            }
+        }
+        return true;
     }
 
     /// <summary>
