@@ -6,9 +6,10 @@ using System.Runtime.CompilerServices;
 /// 8-byte shared block {obj*, ctrl*} copied from the caller's shared pointer (one more use of
 /// its control block) and, when the wrapper listens to the object, a 40-byte deleter block that
 /// destroys the listener. Released on finalization in the holders' order: deleter first, then
-/// the shared block.
+/// the shared block. The typed holders of the call, messaging and collaboration areas are thin
+/// wrappers over it.
 /// </summary>
-internal sealed unsafe class NativeObjectHolder
+internal unsafe class NativeObjectHolder
 {
     private NativeStd.SharedBlock* m_pShared;
 
@@ -18,6 +19,18 @@ internal sealed unsafe class NativeObjectHolder
     {
         m_pShared = Module1.CopySharedBlock(pShared);
         m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
+    /// <summary>
+    /// Holds the native object with the control block word the caller hands over (its use is
+    /// taken over, not added; 0 when the object has none), without a listener.
+    /// </summary>
+    internal NativeObjectHolder(void* pObject, uint controlBlock)
+    {
+        m_pShared = (NativeStd.SharedBlock*)Module1.@new(8u);
+        m_pShared->m_pObject = (int)pObject;
+        m_pShared->m_pRep = controlBlock;
+        m_pDeleter = null;
     }
 
     ~NativeObjectHolder()

@@ -1,204 +1,60 @@
-using System;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-
 namespace Galdevia.ClientServices
 {
-    // Holders of the call area, in the shape of the other holders: an 8-byte shared block
+    // Holders of the call area: typed wrappers over NativeObjectHolder (an 8-byte shared block
     // {object pointer, control block} and an optional 40-byte deleter block, released on the
-    // finalizer path only. The constructor takes the native object and the control block word
+    // finalizer path only). The constructor takes the native object and the control block word
     // (0 when the object has none).
 
     /// <summary>
     /// Holds the native call object of a Call.
     /// </summary>
-    internal sealed class NativeCall
+    internal sealed unsafe class NativeCall : NativeObjectHolder
     {
-        private unsafe NativeStd.SharedBlock* m_pShared;
-        private unsafe NativeStd.NativeDeleter* m_pDeleter;
-
-        internal unsafe NativeCall(clientsdk.ICall* pCall, uint controlBlock)
+        internal NativeCall(clientsdk.ICall* pCall, uint controlBlock) : base(pCall, controlBlock)
         {
-            m_pShared = (NativeStd.SharedBlock*)Module1.@new(8u);
-            *(int*)m_pShared = (int)pCall;
-            *((uint*)m_pShared + 1) = controlBlock;
-            m_pDeleter = null;
         }
 
-        ~NativeCall()
+        internal new clientsdk.ICall* op_MemberSelection()
         {
-            Dispose(false);
-        }
-
-        private unsafe void Release()
-        {
-            NativeStd.NativeDeleter* deleter = m_pDeleter;
-            if (deleter != null)
-            {
-                Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
-                Module1.delete(deleter, 40u);
-                m_pDeleter = null;
-            }
-            NativeStd.SharedBlock* shared = m_pShared;
-            if (shared != null)
-            {
-                uint controlBlock = *((uint*)shared + 1);
-                if (controlBlock != 0)
-                {
-                    Module1.jxo(controlBlock);
-                }
-                Module1.delete(shared, 8u);
-            }
-            m_pShared = null;
-        }
-
-        internal unsafe clientsdk.ICall* op_MemberSelection()
-        {
-            clientsdk.ICall* result = (clientsdk.ICall*)(*(int*)m_pShared);
-            GC.KeepAlive(this);
-            return result;
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (!disposing)
-            {
-                Release();
-            }
+            return (clientsdk.ICall*)base.op_MemberSelection();
         }
     }
 
     /// <summary>
     /// Holds the native agent service of an AgentService.
     /// </summary>
-    internal sealed class NativeAgentService
+    internal sealed unsafe class NativeAgentService : NativeObjectHolder
     {
-        private unsafe NativeStd.SharedBlock* m_pShared;
-        private unsafe NativeStd.NativeDeleter* m_pDeleter;
-
-        internal unsafe NativeAgentService(clientsdk.IAgentService* pAgentService, uint controlBlock)
+        internal NativeAgentService(clientsdk.IAgentService* pAgentService, uint controlBlock) : base(pAgentService, controlBlock)
         {
-            m_pShared = (NativeStd.SharedBlock*)Module1.@new(8u);
-            *(int*)m_pShared = (int)pAgentService;
-            *((uint*)m_pShared + 1) = controlBlock;
-            m_pDeleter = null;
         }
 
         /// <summary>
         /// Holds a share of the service in the caller's 8-byte shared slot and the listener block
         /// through which the service calls its wrapper back (destroyed when the holder lets go).
         /// </summary>
-internal unsafe NativeAgentService(void* pShared, void* pListener)
+        internal NativeAgentService(void* pShared, void* pListener) : base(pShared, pListener)
         {
-            m_pShared = Module1.CopySharedBlock(pShared);
-            m_pDeleter = Module1.NewListenerDeleter(pListener);
         }
 
-        ~NativeAgentService()
+        internal new clientsdk.IAgentService* op_MemberSelection()
         {
-            Dispose(false);
-        }
-
-        private unsafe void Release()
-        {
-            NativeStd.NativeDeleter* deleter = m_pDeleter;
-            if (deleter != null)
-            {
-                Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
-                Module1.delete(deleter, 40u);
-                m_pDeleter = null;
-            }
-            NativeStd.SharedBlock* shared = m_pShared;
-            if (shared != null)
-            {
-                uint controlBlock = *((uint*)shared + 1);
-                if (controlBlock != 0)
-                {
-                    Module1.jxo(controlBlock);
-                }
-                Module1.delete(shared, 8u);
-            }
-            m_pShared = null;
-        }
-
-        internal unsafe clientsdk.IAgentService* op_MemberSelection()
-        {
-            clientsdk.IAgentService* result = (clientsdk.IAgentService*)(*(int*)m_pShared);
-            GC.KeepAlive(this);
-            return result;
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (!disposing)
-            {
-                Release();
-            }
+            return (clientsdk.IAgentService*)base.op_MemberSelection();
         }
     }
 
     /// <summary>
     /// Holds the native remote participant of a CallLogParticipant.
     /// </summary>
-    internal sealed class RemoteParticipantPointer
+    internal sealed unsafe class RemoteParticipantPointer : NativeObjectHolder
     {
-        private unsafe NativeStd.SharedBlock* m_pShared;
-        private unsafe NativeStd.NativeDeleter* m_pDeleter;
-
-        internal unsafe RemoteParticipantPointer(clientsdk.CCallLogRemoteParticipant* pParticipant, uint controlBlock)
+        internal RemoteParticipantPointer(clientsdk.CCallLogRemoteParticipant* pParticipant, uint controlBlock) : base(pParticipant, controlBlock)
         {
-            m_pShared = (NativeStd.SharedBlock*)Module1.@new(8u);
-            *(int*)m_pShared = (int)pParticipant;
-            *((uint*)m_pShared + 1) = controlBlock;
-            m_pDeleter = null;
         }
 
-        ~RemoteParticipantPointer()
+        internal new clientsdk.CCallLogRemoteParticipant* op_MemberSelection()
         {
-            Dispose(false);
-        }
-
-        private unsafe void Release()
-        {
-            NativeStd.NativeDeleter* deleter = m_pDeleter;
-            if (deleter != null)
-            {
-                Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
-                Module1.delete(deleter, 40u);
-                m_pDeleter = null;
-            }
-            NativeStd.SharedBlock* shared = m_pShared;
-            if (shared != null)
-            {
-                uint controlBlock = *((uint*)shared + 1);
-                if (controlBlock != 0)
-                {
-                    Module1.jxo(controlBlock);
-                }
-                Module1.delete(shared, 8u);
-            }
-            m_pShared = null;
-        }
-
-        internal unsafe clientsdk.CCallLogRemoteParticipant* op_MemberSelection()
-        {
-            clientsdk.CCallLogRemoteParticipant* result = (clientsdk.CCallLogRemoteParticipant*)(*(int*)m_pShared);
-            GC.KeepAlive(this);
-            return result;
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (!disposing)
-            {
-                Release();
-            }
+            return (clientsdk.CCallLogRemoteParticipant*)base.op_MemberSelection();
         }
     }
 }
