@@ -33,6 +33,23 @@ internal unsafe class NativeObjectHolder
         m_pDeleter = null;
     }
 
+    /// <summary>
+    /// Holds the native object with the control block word the caller hands over, and the
+    /// listener block through which it calls its wrapper back (destroyed when the holder lets go).
+    /// </summary>
+    internal NativeObjectHolder(void* pObject, uint controlBlock, void* pListener) : this(pObject, controlBlock)
+    {
+        m_pDeleter = Module1.NewListenerDeleter(pListener);
+    }
+
+    /// <summary>A new listener block for the wrapper, registered with the native object.</summary>
+    protected static void* Listen<T>(void* pObject, T wrapper) where T : class
+    {
+        void* listener = NativeClientSdk.NativeListeners.Create(wrapper);
+        NativeClientSdk.NativeListeners.Add(pObject, listener);
+        return listener;
+    }
+
     ~NativeObjectHolder()
     {
         Release();
