@@ -42,11 +42,17 @@ internal unsafe class NativeObjectHolder
         m_pDeleter = Module1.NewListenerDeleter(pListener);
     }
 
-    /// <summary>A new listener block for the wrapper, registered with the native object.</summary>
+    /// <summary>
+    /// A new listener block for the wrapper, registered with the native object (when there is
+    /// one).
+    /// </summary>
     protected static void* Listen<T>(void* pObject, T wrapper) where T : class
     {
         void* listener = NativeClientSdk.NativeListeners.Create(wrapper);
-        NativeClientSdk.NativeListeners.Add(pObject, listener);
+        if (pObject != null)
+        {
+            NativeClientSdk.NativeListeners.Add(pObject, listener);
+        }
         return listener;
     }
 

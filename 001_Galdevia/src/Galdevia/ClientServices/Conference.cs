@@ -971,7 +971,7 @@ namespace Galdevia.ClientServices
             {
                 unsafe
                 {
-                    bool locked = Module1.ConferenceIsLocked(m_pConference.NativeObject);
+                    bool locked = Module1.ConferenceIsLocked(m_pConference.op_MemberSelection());
                     GC.KeepAlive(this);
                     return locked;
                 }
@@ -986,7 +986,7 @@ namespace Galdevia.ClientServices
         {
             unsafe
             {
-                Module1.ConferenceSetLocked(m_pConference.NativeObject, locked, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                Module1.ConferenceSetLocked(m_pConference.op_MemberSelection(), locked, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
                 GC.KeepAlive(this);
             }
         }
@@ -998,7 +998,7 @@ namespace Galdevia.ClientServices
         {
             unsafe
             {
-                Module1.ConferenceSetAllMuted(m_pConference.NativeObject, true, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                Module1.ConferenceSetAllMuted(m_pConference.op_MemberSelection(), true, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
                 GC.KeepAlive(this);
             }
         }
@@ -1011,7 +1011,7 @@ namespace Galdevia.ClientServices
         {
             unsafe
             {
-                Module1.ConferenceSetAllMuted(m_pConference.NativeObject, false, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
+                Module1.ConferenceSetAllMuted(m_pConference.op_MemberSelection(), false, ConferenceActionCompletionHandlerToContextPointer(completionHandler));
                 GC.KeepAlive(this);
             }
         }
