@@ -62,66 +62,24 @@ namespace Galdevia.ClientServices
     }
 
     /// <summary>
-    /// A data transfer service's share of its native service: an 8-byte shared block {service*,
-    /// control block}, released when the holder is finalized.
+    /// A data transfer service's share of its native service (NativeObjectHolder: an 8-byte
+    /// shared block {service*, control block}, released when the holder is finalized).
     /// </summary>
-    internal sealed unsafe class DataTransferServicePointer
+    internal sealed unsafe class DataTransferServicePointer : NativeObjectHolder
     {
-        private void* m_pShared;
-
-        internal DataTransferServicePointer(void* pServiceSlot)
+        internal DataTransferServicePointer(void* pServiceSlot) : base(pServiceSlot, null)
         {
-            m_pShared = NativeArena.Allocate(8u);
-            NativeShared.Copy(m_pShared, pServiceSlot);
-        }
-
-        ~DataTransferServicePointer()
-        {
-            if (m_pShared != null)
-            {
-                NativeShared.Reset(m_pShared);
-                NativeArena.Free(m_pShared);
-                m_pShared = null;
-            }
-        }
-
-        internal void* op_MemberSelection()
-        {
-            void* service = (void*)(*(int*)m_pShared);
-            GC.KeepAlive(this);
-            return service;
         }
     }
 
     /// <summary>
-    /// A download service's share of its native service: an 8-byte shared block {service*,
-    /// control block}, released when the holder is finalized.
+    /// A download service's share of its native service (NativeObjectHolder: an 8-byte shared
+    /// block {service*, control block}, released when the holder is finalized).
     /// </summary>
-    internal sealed unsafe class DownloadServicePointer
+    internal sealed unsafe class DownloadServicePointer : NativeObjectHolder
     {
-        private void* m_pShared;
-
-        internal DownloadServicePointer(void* pServiceSlot)
+        internal DownloadServicePointer(void* pServiceSlot) : base(pServiceSlot, null)
         {
-            m_pShared = NativeArena.Allocate(8u);
-            NativeShared.Copy(m_pShared, pServiceSlot);
-        }
-
-        ~DownloadServicePointer()
-        {
-            if (m_pShared != null)
-            {
-                NativeShared.Reset(m_pShared);
-                NativeArena.Free(m_pShared);
-                m_pShared = null;
-            }
-        }
-
-        internal void* op_MemberSelection()
-        {
-            void* service = (void*)(*(int*)m_pShared);
-            GC.KeepAlive(this);
-            return service;
         }
     }
 }
