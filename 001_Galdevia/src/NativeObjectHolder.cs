@@ -2,12 +2,13 @@ using System;
 using System.Runtime.CompilerServices;
 
 /// <summary>
-/// Holds one share of a native object for a wrapper whose holder has no typed accessor: an
-/// 8-byte shared block {obj*, ctrl*} copied from the caller's shared pointer (one more use of
-/// its control block) and, when the wrapper listens to the object, a 40-byte deleter block that
-/// destroys the listener. Released on finalization in the holders' order: deleter first, then
-/// the shared block. The typed holders of the call, messaging and collaboration areas are thin
-/// wrappers over it.
+/// Holds one share of a native object for a wrapper: an 8-byte shared block {obj*, ctrl*},
+/// copied from the caller's shared pointer (one more use of its control block) or filled with
+/// the object and control block the caller hands over, and, when the wrapper listens to the
+/// object, a 40-byte deleter block that destroys the listener. Released on finalization in the
+/// holders' order: deleter first, then the shared block. Used directly where the wrapper needs
+/// no typed accessor; the typed holders of the call, messaging, collaboration and transfer areas
+/// are thin wrappers over it.
 /// </summary>
 internal unsafe class NativeObjectHolder
 {
