@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Threading;
 using System.Windows.Threading;
 using CommunicationSampleApp.Classes;
 using Galdevia.ClientServices;
@@ -65,25 +63,13 @@ namespace Tests.SampleApp
         /// <summary>Pumps this thread's Dispatcher until done() holds (at most 5 s).</summary>
         public static void PumpUntil(Func<bool> done)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                DispatcherFrame frame = new DispatcherFrame();
-                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
-                Dispatcher.PushFrame(frame);
-                if (!done())
-                {
-                    Thread.Sleep(5);
-                }
-            }
+            DispatcherPump.Until(done);
         }
 
         /// <summary>Runs the Dispatcher's pending callbacks.</summary>
         public static void Pump()
         {
-            DispatcherFrame frame = new DispatcherFrame();
-            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
-            Dispatcher.PushFrame(frame);
+            DispatcherPump.Idle();
         }
 
         /// <summary>The second user calls the application's user; returns bob's call.</summary>

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Threading;
 using System.Windows.Threading;
 using Galdevia.ClientServices;
 using Xunit;
@@ -13,22 +11,6 @@ namespace Tests.SdkLibrary
     /// </summary>
     public class UserServicesTests
     {
-        /// <summary>Pumps the thread's Dispatcher until done() holds (at most 5 s).</summary>
-        private static void PumpUntil(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                DispatcherFrame frame = new DispatcherFrame();
-                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
-                Dispatcher.PushFrame(frame);
-                if (!done())
-                {
-                    Thread.Sleep(10);
-                }
-            }
-        }
-
         private static User CreateUser(Client client, UserConfiguration configuration, out UserCreatedException failure)
         {
             User created = null;
@@ -41,7 +23,7 @@ namespace Tests.SdkLibrary
                 answered = true;
             });
             Assert.False(answered);
-            PumpUntil(() => answered);
+            DispatcherPump.Until(() => answered);
             Assert.True(answered);
             failure = error;
             return created;
@@ -117,7 +99,7 @@ namespace Tests.SdkLibrary
                     completed = true;
                 });
                 Assert.Null(status);
-                PumpUntil(() => completed && status != null);
+                DispatcherPump.Until(() => completed && status != null);
                 Assert.True(completed);
                 Assert.Null(error);
                 Assert.NotNull(status);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using System.Windows.Threading;
 using ServerConnector;
 using Xunit;
@@ -33,35 +31,13 @@ namespace Tests.ServerConnector
             public void OnMessagingServiceUnavailable() { Events.Add("OnMessagingServiceUnavailable"); }
         }
 
-        /// <summary>Pumps the thread's Dispatcher until done() holds (at most 5 s).</summary>
-        private static void PumpUntil(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                PumpIdle();
-                if (!done())
-                {
-                    Thread.Sleep(10);
-                }
-            }
-        }
-
-        /// <summary>Runs what the thread's Dispatcher has to run, and what that posts in turn.</summary>
-        private static void PumpIdle()
-        {
-            DispatcherFrame frame = new DispatcherFrame();
-            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
-            Dispatcher.PushFrame(frame);
-        }
-
         private ISpacesAdapter Start(string address, Listener listener, params string[] emailsToValidate)
         {
             ISpacesAdapter adapter = new CSDKSpacesAdapter();
             adapter.AddListener(listener);
             adapter.Initialize(address, address, emailsToValidate);
             _initialized.Add(adapter, listener);
-            PumpUntil(() => listener.Events.Contains("OnInitializationComplete True 0"));
+            DispatcherPump.Until(() => listener.Events.Contains("OnInitializationComplete True 0"));
             Assert.Contains("OnInitializationComplete True 0", listener.Events);
             return adapter;
         }
@@ -73,7 +49,7 @@ namespace Tests.ServerConnector
             {
                 adapter.Deintialize();
             }
-            PumpUntil(() => _initialized.Values.All(l => l.Events.Contains("OnMessagingServiceUnavailable")));
+            DispatcherPump.Until(() => _initialized.Values.All(l => l.Events.Contains("OnMessagingServiceUnavailable")));
         }
 
         [Fact]
@@ -104,9 +80,9 @@ namespace Tests.ServerConnector
             ISpacesAdapter alice = Start("alice.chat@example.com", aliceEvents, "bob.chat@example.com");
 
             alice.SendMessage("bob.chat@example.com", "hello bob");
-            PumpUntil(() => bobEvents.Messages.Count == 1);
+            DispatcherPump.Until(() => bobEvents.Messages.Count == 1);
             alice.SendMessage("bob.chat@example.com", "still there?");
-            PumpUntil(() => bobEvents.Messages.Count == 2);
+            DispatcherPump.Until(() => bobEvents.Messages.Count == 2);
 
             Assert.Equal(new[] { "alice.chat@example.com", "hello bob" }, bobEvents.Messages[0].Take(2));
             Assert.Equal(new[] { "alice.chat@example.com", "still there?" }, bobEvents.Messages[1].Take(2));
@@ -123,7 +99,7 @@ namespace Tests.ServerConnector
             adapter.AddListener(listener);
 
             adapter.Initialize("", "erin.tokenless@example.com", new string[0]);
-            PumpIdle();
+            DispatcherPump.Idle();
 
             Assert.Empty(listener.Events);
         }
@@ -136,7 +112,7 @@ namespace Tests.ServerConnector
             _initialized.Remove(adapter);
 
             adapter.Deintialize();
-            PumpUntil(() => listener.Events.Contains("OnMessagingServiceUnavailable"));
+            DispatcherPump.Until(() => listener.Events.Contains("OnMessagingServiceUnavailable"));
 
             Assert.Contains("OnMessagingServiceUnavailable", listener.Events);
         }
