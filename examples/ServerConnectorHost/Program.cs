@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Threading;
+using DesktopIntegration.Adapter;
 using ServerConnector;
 
 namespace ServerConnectorHost
@@ -27,6 +28,7 @@ im <fromJid> <toJid> <text>
 presence <jid> <mode> <type> <shared> <text>
 spacesinit <accessToken> <selfEmail> [email ...]   Spaces: Initialize (the stand-in signs a user in as its token)
 spacessend <email> <text> | spacesvalidate <email> ... | spacesvalid <email> | spacesdeinit
+serverdown | serverup                   the stand-in server goes out of service, or comes back (every session hears it)
 quit";
 
         private static readonly Dictionary<string, IHehServer> Sessions = new Dictionary<string, IHehServer>();
@@ -63,6 +65,14 @@ quit";
                             SpacesSessions.Add(current, spaces);
                         }
                         Console.WriteLine("[{0}] current session", current);
+                    }
+                    else if (words[0] == "serverdown")
+                    {
+                        ServerOutage.TakeOutOfService();
+                    }
+                    else if (words[0] == "serverup")
+                    {
+                        ServerOutage.BringBack();
                     }
                     else if (current == null)
                     {

@@ -46,6 +46,7 @@ namespace DesktopIntegration.Adapter
         private static readonly Dictionary<string, ServerCall> Calls = new Dictionary<string, ServerCall>();
         private static readonly Dictionary<string, PresenceState> Presence = new Dictionary<string, PresenceState>(StringComparer.OrdinalIgnoreCase);
         private static int _lastCallId;
+        private static bool _outOfService;
 
         private static List<DirectoryUser> Directory
         {
@@ -97,6 +98,33 @@ namespace DesktopIntegration.Adapter
                     Sessions.Remove(adapter.User.Extension);
                 }
                 adapter.User = null;
+            }
+        }
+
+        /// <summary>
+        /// Takes the server out of service or brings it back: each logged-in session hears, once
+        /// per change, that its link is down, or that the primary server is active again.
+        /// </summary>
+        public static void SetInService(bool inService)
+        {
+            lock (Sync)
+            {
+                if (_outOfService != inService)
+                {
+                    return;
+                }
+                _outOfService = !inService;
+                foreach (OnexPAdapter session in Sessions.Values.ToList())
+                {
+                    if (inService)
+                    {
+                        session.ClientApplication.PrimaryServerStateChanged(true);
+                    }
+                    else
+                    {
+                        session.ClientApplication.ServerLinkDown();
+                    }
+                }
             }
         }
 

@@ -33,6 +33,8 @@ namespace DesktopIntegration.Adapter
         void DeviceOnHook();
         void SystemOutOfService(EventCause cause);
         void SystemBackInService(EventCause cause);
+        void ServerLinkDown();
+        void PrimaryServerStateChanged(bool hasPrimaryServerBecomeActive);
         void VoiceMessageSnapshotReceived(List<AVMsnapshotData> avmList);
         void VoiceMessageStateChanged(long messageId, voicemailStates newState);
         void ReceivedCallLog(CallLogEvent eventEntry);

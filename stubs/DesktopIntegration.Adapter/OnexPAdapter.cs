@@ -12,7 +12,7 @@ namespace DesktopIntegration.Adapter
         /// <summary>The user this adapter is logged in as; null before login and after logout.</summary>
         internal DirectoryUser User;
 
-        /// <param name="autoReconnect">Not used by the stand-in, which never loses its server.</param>
+        /// <param name="autoReconnect">Not used by the stand-in: its sessions stay logged in while the server is out of service (ServerOutage).</param>
         public OnexPAdapter(INotification clientApplication, bool autoReconnect)
         {
             ClientApplication = clientApplication;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using DesktopIntegration.Adapter;
 using ServerConnector;
 using Xunit;
 
@@ -318,6 +319,20 @@ namespace Tests.ServerConnector
             int a = Array.IndexOf(jids, "alice@example.com");
             Assert.Equal("5d2b1a60-0c1e-4e53-9f0e-2f6f5b1c0201", uids[a]);
             Assert.Equal(new object[] { 3, 2, true }, new object[] { modes[a], types[a], shared[a] });
+        }
+
+        [Fact]
+        public void ServerOutage_EachSessionHearsTheLinkDownOnceAndThePrimaryServerUp()
+        {
+            Session alice = Open("alice", "201");
+            Session bob = Open("bob", "202");
+
+            ServerOutage.TakeOutOfService();
+            ServerOutage.TakeOutOfService();
+            ServerOutage.BringBack();
+
+            Assert.Equal(new[] { "ServerLinkDown", "OnPrimaryServerUp" }, alice.Listener.Events);
+            Assert.Equal(new[] { "ServerLinkDown", "OnPrimaryServerUp" }, bob.Listener.Events);
         }
 
         [Fact]
