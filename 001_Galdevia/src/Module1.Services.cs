@@ -55,27 +55,40 @@ internal static unsafe partial class Module1
 
     /// <summary>
     /// Retrieves the user's active spaces and completes through the service's wrappers
-    /// (OnRetrieveActiveSpacesCompleted with the context): InvalidState while the service is
-    /// unavailable, else done.
+    /// (OnRetrieveActiveSpacesCompleted with the context and a vector of native spaces):
+    /// InvalidState while the service is unavailable, else done with the spaces of the user's
+    /// address on the messaging server.
     /// </summary>
     internal static void RetrieveActiveSpaces(void* service, void* context)
     {
         SpacesServiceState state = SpacesServiceState.For(service);
         bool available;
+        string address;
         lock (state)
         {
             available = state.Available;
+            address = state.SelfAddress;
         }
         Galdevia.ClientServices.Spaces.SpacesError error = available ? Galdevia.ClientServices.Spaces.SpacesError.None : Galdevia.ClientServices.Spaces.SpacesError.InvalidState;
         IntPtr pContext = (IntPtr)context;
         NativeDispatch.Post(service, () =>
         {
-            foreach (Galdevia.ClientServices.Spaces.SpacesService wrapper in NativeListeners.TargetsOf<Galdevia.ClientServices.Spaces.SpacesService>(service))
+            void* spaces = NativeArena.Allocate(12u);
+            MessagingServer.WriteSpaces(spaces, available ? address : null);
+            try
             {
-                wrapper.OnRetrieveActiveSpacesCompleted((void*)pContext, error);
-                return;
+                foreach (Galdevia.ClientServices.Spaces.SpacesService wrapper in NativeListeners.TargetsOf<Galdevia.ClientServices.Spaces.SpacesService>(service))
+                {
+                    wrapper.OnRetrieveActiveSpacesCompleted((void*)pContext, (Galdevia.ClientServices.Spaces.NativeSpaceArray*)spaces, error);
+                    return;
+                }
+                DeleteContextCell((void*)pContext);
             }
-            DeleteContextCell((void*)pContext);
+            finally
+            {
+                MessagingServer.DestroySpaces(spaces);
+                NativeArena.Free(spaces);
+            }
         });
     }
 }

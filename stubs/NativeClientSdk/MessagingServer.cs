@@ -3,8 +3,10 @@
 // messaging objects (conversations, participants, messages) and the in-process messaging server
 // behind them: users started in the process register their addresses, a conversation started or
 // sent in is kept on the server with one local copy per participant, a message sent is added to
-// the sender's copy and delivered to the copies of the other participants, and an address
-// validates when a started user has it.
+// the sender's copy and delivered to the copies of the other participants, a writer who sets a
+// body with typing reported composes (to the copies of the other participants) until it sends,
+// the conversations a user takes part in are its active spaces, and an address validates when a
+// started user has it.
 // A user's address is the identity its credential names: the user name of a user name and
 // password credential, else the token (Spaces identifies a user by its access token).
 // Native blocks, laid out as the messaging wrappers read them (32-bit words):
@@ -14,6 +16,8 @@
 //   message 100 bytes: +0 vtable word, +4 body (std::string), +28 from-me flag (byte),
 //     +32 received date (CDateTime, 56 bytes, Unix seconds at +8), +88 recipients (participant
 //     vector: the participants of the conversation when it was sent, the sender among them)
+//   space 128 bytes (by value in a vector): +0 id, +24 name, +48 description (std::string),
+//     +72 creation time (CDateTime, 56 bytes, Unix seconds at +8)
 // Callbacks are posted with NativeDispatch.Post to the Dispatcher of the client that owns the
 // object, and look their wrappers up (NativeListeners) when they run.
 using System;
@@ -27,6 +31,7 @@ namespace NativeClientSdk
         private const uint ConversationSize = 16;
         private const uint ParticipantSize = 28;
         private const uint MessageSize = 100;
+        private const uint SpaceSize = 128;
         private const int MessagingServiceSlot = 4;
         private const int SpacesServiceSlot = 11;
 
@@ -38,11 +43,18 @@ namespace NativeClientSdk
             public string Address;
         }
 
-        /// <summary>A conversation on the server: its participants and each one's local copy.</summary>
+        /// <summary>
+        /// A conversation on the server: its id, creation time (Unix seconds), participants, each
+        /// one's local copy, the addresses composing in it and the body of its last message.
+        /// </summary>
         private sealed class ServerConversation
         {
+            public readonly string Id = Guid.NewGuid().ToString();
+            public readonly long Created = UnixNow();
             public readonly List<string> Participants = new List<string>();
             public readonly Dictionary<string, ulong> Copies = new Dictionary<string, ulong>(StringComparer.OrdinalIgnoreCase);
+            public readonly HashSet<string> Composing = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            public string PreviewText = string.Empty;
         }
 
         /// <summary>
@@ -66,6 +78,7 @@ namespace NativeClientSdk
 
         private static readonly object s_lock = new object();
         private static readonly Dictionary<ulong, SpacesUser> s_users = new Dictionary<ulong, SpacesUser>();
+        private static readonly List<ServerConversation> s_conversations = new List<ServerConversation>();
 
         // ---- Sign-in ----
 
@@ -278,14 +291,7 @@ namespace NativeClientSdk
             }
             NativeDispatch.Post(conversation, () =>
             {
-                byte* vector = (byte*)NativeArena.Allocate(12u);
-                WriteVector(vector, added.Count, 8u);
-                byte* slots = (byte*)(long)*(int*)vector;
-                byte* participants = (byte*)(long)*(int*)((byte*)conversation + 4);
-                for (int i = 0; i < added.Count; i++)
-                {
-                    NativeShared.Copy(slots + 8 * i, participants + 8 * added[i]);
-                }
+                byte* vector = ParticipantVector(conversation, added);
                 try
                 {
                     foreach (Conversation wrapper in NativeListeners.TargetsOf<Conversation>(conversation))
@@ -330,6 +336,7 @@ namespace NativeClientSdk
                 return;
             }
             state.Server = new ServerConversation();
+            s_conversations.Add(state.Server);
             state.Server.Participants.AddRange(ParticipantAddresses(conversation));
             SpacesUser owner = UserOfService(state.Service);
             if (owner != null)
@@ -386,12 +393,24 @@ namespace NativeClientSdk
             return message;
         }
 
-        /// <summary>Sets the body of a message (a std::string) and answers.</summary>
-        public static void SetBody(void* message, void* body, void* context)
+        /// <summary>
+        /// Sets the body of a message (a std::string), answers, and reports its writer as
+        /// composing in the conversation, if the conversation is on the server.
+        /// </summary>
+        public static void SetBodyAndReportTyping(void* message, void* body, void* context)
         {
+            void* conversation;
+            bool composing = false;
             lock (s_lock)
             {
                 StdString.Copy((byte*)message + 4, body);
+                conversation = (void*)NativeObjects.Get<MessageState>(message).Conversation;
+                ConversationState state = NativeObjects.Get<ConversationState>(conversation);
+                SpacesUser writer = UserOfService(state.Service);
+                if (state.Server != null && writer != null)
+                {
+                    composing = state.Server.Composing.Add(writer.Address);
+                }
             }
             NativeDispatch.Post(message, () =>
             {
@@ -400,51 +419,37 @@ namespace NativeClientSdk
                     wrapper.OnSetBodySuccess(context);
                 }
             });
+            if (composing)
+            {
+                ReportComposing(conversation);
+            }
         }
 
         /// <summary>
         /// Sends a message: it is dated, addressed to the conversation's participants, answered,
         /// added to the sender's conversation and delivered to the copy of the conversation of
         /// each other participant that is a started user (a copy made for the recipient is first
-        /// reported among its service's conversations).
+        /// reported among its service's conversations); a sender who was composing no longer is.
         /// </summary>
         public static void Send(void* message, void* context)
         {
             List<KeyValuePair<ulong, ulong>> deliveries = new List<KeyValuePair<ulong, ulong>>();
             List<ulong> newCopies = new List<ulong>();
             void* conversation;
+            bool stoppedComposing;
             lock (s_lock)
             {
                 conversation = (void*)NativeObjects.Get<MessageState>(message).Conversation;
                 ConversationState state = NativeObjects.Get<ConversationState>(conversation);
                 EnsureOnServer(conversation, state);
-                long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+                long now = UnixNow();
                 Date((byte*)message, now, conversation);
                 SpacesUser sender = UserOfService(state.Service);
-                foreach (string address in state.Server.Participants)
+                stoppedComposing = sender != null && state.Server.Composing.Remove(sender.Address);
+                state.Server.PreviewText = StdString.Read((byte*)message + 4);
+                foreach (ulong copy in OtherCopies(state, newCopies))
                 {
-                    SpacesUser recipient = UserWithAddress(address);
-                    if (recipient == null || recipient == sender)
-                    {
-                        continue;
-                    }
-                    ulong copy;
-                    ConversationState copyState = null;
-                    if (state.Server.Copies.TryGetValue(address, out copy))
-                    {
-                        copyState = NativeObjects.Get<ConversationState>((void*)copy);
-                    }
-                    if (copyState == null || copyState.Service != recipient.Service)
-                    {
-                        void* share = NewConversation(recipient.Service, state.ProviderType, state.Server.Participants);
-                        copy = (ulong)*(int*)share;
-                        NativeShared.Reset(share);
-                        NativeArena.Free(share);
-                        copyState = NativeObjects.Get<ConversationState>((void*)copy);
-                        copyState.Server = state.Server;
-                        state.Server.Copies[address] = copy;
-                        newCopies.Add(copy);
-                    }
+                    ConversationState copyState = NativeObjects.Get<ConversationState>((void*)copy);
                     byte* delivered = NewMessage((void*)copy, false);
                     StdString.Copy(delivered + 4, (byte*)message + 4);
                     Date(delivered, now, (void*)copy);
@@ -461,14 +466,114 @@ namespace NativeClientSdk
                 }
             });
             ReportMessageAdded(conversation, MessageShareOf(conversation, message));
+            ReportCopiesAdded(newCopies);
             foreach (KeyValuePair<ulong, ulong> delivery in deliveries)
             {
-                if (newCopies.Contains(delivery.Key))
-                {
-                    ConversationState copyState = NativeObjects.Get<ConversationState>((void*)delivery.Key);
-                    ReportConversationAdded((void*)copyState.Service, (void*)delivery.Key, copyState.ProviderType);
-                }
                 ReportMessageAdded((void*)delivery.Key, (void*)delivery.Value);
+            }
+            if (stoppedComposing)
+            {
+                ReportComposing(conversation);
+            }
+        }
+
+        private static long UnixNow()
+        {
+            return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+        }
+
+        /// <summary>
+        /// The copies of a server conversation of its other participants that are started users;
+        /// a participant without a copy on its service gets one, listed in newCopies.
+        /// </summary>
+        private static List<ulong> OtherCopies(ConversationState state, List<ulong> newCopies)
+        {
+            List<ulong> copies = new List<ulong>();
+            SpacesUser sender = UserOfService(state.Service);
+            foreach (string address in state.Server.Participants)
+            {
+                SpacesUser recipient = UserWithAddress(address);
+                if (recipient == null || recipient == sender)
+                {
+                    continue;
+                }
+                ulong copy;
+                ConversationState copyState = null;
+                if (state.Server.Copies.TryGetValue(address, out copy))
+                {
+                    copyState = NativeObjects.Get<ConversationState>((void*)copy);
+                }
+                if (copyState == null || copyState.Service != recipient.Service)
+                {
+                    void* share = NewConversation(recipient.Service, state.ProviderType, state.Server.Participants);
+                    copy = (ulong)*(int*)share;
+                    NativeShared.Reset(share);
+                    NativeArena.Free(share);
+                    NativeObjects.Get<ConversationState>((void*)copy).Server = state.Server;
+                    state.Server.Copies[address] = copy;
+                    newCopies.Add(copy);
+                }
+                copies.Add(copy);
+            }
+            return copies;
+        }
+
+        /// <summary>Reports each new copy among the conversations of its service.</summary>
+        private static void ReportCopiesAdded(List<ulong> newCopies)
+        {
+            foreach (ulong copy in newCopies)
+            {
+                ConversationState copyState = NativeObjects.Get<ConversationState>((void*)copy);
+                ReportConversationAdded((void*)copyState.Service, (void*)copy, copyState.ProviderType);
+            }
+        }
+
+        /// <summary>
+        /// Reports who composes in the conversation to the copy of each other participant that is
+        /// a started user (a copy made for it is first reported among its service's
+        /// conversations): the participants of that copy who compose, its own user left out.
+        /// </summary>
+        private static void ReportComposing(void* conversation)
+        {
+            List<ulong> newCopies = new List<ulong>();
+            Dictionary<ulong, List<int>> reports = new Dictionary<ulong, List<int>>();
+            lock (s_lock)
+            {
+                ConversationState state = NativeObjects.Get<ConversationState>(conversation);
+                foreach (ulong copy in OtherCopies(state, newCopies))
+                {
+                    string self = UserOfService(NativeObjects.Get<ConversationState>((void*)copy).Service).Address;
+                    List<string> addresses = ParticipantAddresses((void*)copy);
+                    List<int> composing = new List<int>();
+                    for (int i = 0; i < addresses.Count; i++)
+                    {
+                        if (state.Server.Composing.Contains(addresses[i]) && !string.Equals(addresses[i], self, StringComparison.OrdinalIgnoreCase))
+                        {
+                            composing.Add(i);
+                        }
+                    }
+                    reports[copy] = composing;
+                }
+            }
+            ReportCopiesAdded(newCopies);
+            foreach (KeyValuePair<ulong, List<int>> report in reports)
+            {
+                void* copy = (void*)report.Key;
+                NativeDispatch.Post(copy, () =>
+                {
+                    byte* vector = ParticipantVector(copy, report.Value);
+                    try
+                    {
+                        foreach (Conversation wrapper in NativeListeners.TargetsOf<Conversation>(copy))
+                        {
+                            wrapper.OnMessagingConversationComposingParticipantsChanged((NativeParticipantArray*)vector);
+                        }
+                    }
+                    finally
+                    {
+                        ReleaseSharedVector(vector);
+                    }
+                });
             }
         }
 
@@ -549,6 +654,20 @@ namespace NativeClientSdk
             return count;
         }
 
+        /// <summary>A new 12-byte vector of shares of the conversation's participants at the indices.</summary>
+        private static byte* ParticipantVector(void* conversation, List<int> indices)
+        {
+            byte* vector = (byte*)NativeArena.Allocate(12u);
+            WriteVector(vector, indices.Count, 8u);
+            byte* slots = (byte*)(long)*(int*)vector;
+            byte* participants = (byte*)(long)*(int*)((byte*)conversation + 4);
+            for (int i = 0; i < indices.Count; i++)
+            {
+                NativeShared.Copy(slots + 8 * i, participants + 8 * indices[i]);
+            }
+            return vector;
+        }
+
         private static int IndexOfParticipant(void* conversation, string address)
         {
             List<string> addresses = ParticipantAddresses(conversation);
@@ -572,6 +691,45 @@ namespace NativeClientSdk
                 addresses.Add(StdString.Read((byte*)(long)*(int*)(slots + 8 * i) + 4));
             }
             return addresses;
+        }
+
+        // ---- Spaces ----
+
+        /// <summary>
+        /// Fills a 12-byte vector with one native space for each conversation on the server that
+        /// the address takes part in: its id, its participants' addresses as name, the body of its
+        /// last message as description, and when it came to the server.
+        /// </summary>
+        internal static void WriteSpaces(void* vector, string address)
+        {
+            lock (s_lock)
+            {
+                List<ServerConversation> spaces = s_conversations.FindAll(c => c.Participants.Exists(p => string.Equals(p, address, StringComparison.OrdinalIgnoreCase)));
+                WriteVector(vector, spaces.Count, SpaceSize);
+                byte* space = (byte*)(long)*(int*)vector;
+                foreach (ServerConversation conversation in spaces)
+                {
+                    StdString.Write(space, conversation.Id);
+                    StdString.Write(space + 24, string.Join(", ", conversation.Participants));
+                    StdString.Write(space + 48, conversation.PreviewText);
+                    *(long*)(space + 72 + 8) = conversation.Created;
+                    space += SpaceSize;
+                }
+            }
+        }
+
+        /// <summary>Destroys the strings of a vector of native spaces and frees its storage.</summary>
+        internal static void DestroySpaces(void* vector)
+        {
+            byte* first = (byte*)(long)*(int*)vector;
+            for (int i = 0; i < VectorCount(vector, SpaceSize); i++)
+            {
+                for (int field = 0; field < 3; field++)
+                {
+                    StdString.Destroy(first + SpaceSize * i + StdString.Size * field);
+                }
+            }
+            DestroyVector(vector);
         }
 
         // ---- Native vectors {first, last, end} ----

@@ -2,21 +2,19 @@
 // spaces service and of the presence service's access control list, which the wrappers reach
 // through operations rather than through fields. Kept in the NativeObjects table, keyed by the
 // native service block's address.
-using System.Collections.Generic;
 using Galdevia.ClientServices.Spaces;
 
 namespace NativeClientSdk
 {
     /// <summary>
     /// A native spaces service: available once the user's spaces account is signed in, with the
-    /// user's address on the spaces server, and the spaces the user takes part in (native space
-    /// blocks; none until the stand-in can create spaces).
+    /// user's address on the spaces server (its active spaces are the conversations that address
+    /// takes part in on the messaging server, MessagingServer.WriteSpaces).
     /// </summary>
     internal sealed class SpacesServiceState
     {
         public bool Available;
         public string SelfAddress = string.Empty;
-        public readonly List<ulong> ActiveSpaces = new List<ulong>();
 
         /// <summary>The state of the service block, made on first use.</summary>
         public static unsafe SpacesServiceState For(void* service)

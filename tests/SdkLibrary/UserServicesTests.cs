@@ -11,7 +11,7 @@ namespace Tests.SdkLibrary
     /// </summary>
     public class UserServicesTests
     {
-        private static User CreateUser(Client client, UserConfiguration configuration, out UserCreatedException failure)
+        internal static User CreateUser(Client client, UserConfiguration configuration, out UserCreatedException failure)
         {
             User created = null;
             UserCreatedException error = null;

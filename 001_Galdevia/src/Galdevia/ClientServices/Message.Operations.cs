@@ -56,8 +56,9 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
-        /// Sets the text of the message and reports typing to the conversation; the completion
-        /// handler is called back when the body is set (OnSetBodySuccess).
+        /// Sets the text of the message and reports typing to the conversation (the local user
+        /// composes until the message is sent); the completion handler is called back when the
+        /// body is set (OnSetBodySuccess).
         /// </summary>
         public unsafe void SetBodyAndReportTyping(string body, CompletionHandler completionHandler)
         {
@@ -65,7 +66,7 @@ namespace Galdevia.ClientServices
             try
             {
                 void* pContext = Module1.HandleToContextCell(completionHandler);
-                MessagingServer.SetBody(m_pMessage.op_MemberSelection(), pBody, pContext);
+                MessagingServer.SetBodyAndReportTyping(m_pMessage.op_MemberSelection(), pBody, pContext);
             }
             finally
             {

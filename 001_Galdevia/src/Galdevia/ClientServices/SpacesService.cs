@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Galdevia.ClientServices.Spaces
@@ -75,9 +76,10 @@ namespace Galdevia.ClientServices.Spaces
 
         /// <summary>
         /// The end of a retrieval started by RetrieveActiveSpaces: error is SpacesError.None when
-        /// it succeeded. The context is consumed here.
+        /// it succeeded, and each native space of vSpaces then becomes a Space reported to the
+        /// watcher. The context is consumed here.
         /// </summary>
-        internal unsafe void OnRetrieveActiveSpacesCompleted(void* pContext, SpacesError error)
+        internal unsafe void OnRetrieveActiveSpacesCompleted(void* pContext, NativeSpaceArray* vSpaces, SpacesError error)
         {
             DataRetrievalImpl<ISpace, SpacesError> retrieval = Module1.ContextCellTarget(pContext) as DataRetrievalImpl<ISpace, SpacesError>;
             Module1.DeleteContextCell(pContext);
@@ -87,6 +89,15 @@ namespace Galdevia.ClientServices.Spaces
             }
             if (error == SpacesError.None)
             {
+                List<ISpace> spaces = new List<ISpace>();
+                for (int element = vSpaces->_Myfirst; element != vSpaces->_Mylast; element += Space.NativeSize)
+                {
+                    spaces.Add(new Space((byte*)(long)element));
+                }
+                if (spaces.Count > 0)
+                {
+                    retrieval.OnDataRetrievalProgress(spaces);
+                }
                 retrieval.OnDataRetrievalDone();
             }
             else
