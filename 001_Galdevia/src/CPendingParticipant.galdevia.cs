@@ -13,6 +13,19 @@ internal sealed unsafe class PendingParticipantHandle
 
     //-----------------------------------------------------------------
     /// <summary>
+    /// Takes a share of the native pending participant in the 8-byte shared block pShared; the
+    /// share is released when the handle is finalized.
+    /// </summary>
+    internal PendingParticipantHandle(void* pShared) {
+        this.m_pShared = (NativeStd.SharedBlock*)NativeClientSdk.NativeShared.CopyBlock(pShared);
+    }
+
+    ~PendingParticipantHandle() {
+        this.Dispose(false);
+    }
+
+    //-----------------------------------------------------------------
+    /// <summary>
     /// Releases the native deleter and shared state.
     /// </summary>
     private void i_m_release() {

@@ -7,6 +7,13 @@ using System.Runtime.InteropServices;
 internal sealed unsafe class DroppedParticipantHandle {
     private NativeStd.SharedBlock* m_pShared;
     private NativeStd.NativeDeleter* m_pDeleter;
+    /// <summary>Shares the native dropped participant of the 8-byte shared block pShared until finalized.</summary>
+    internal DroppedParticipantHandle(void* pShared) {
+        this.m_pShared = (NativeStd.SharedBlock*)NativeClientSdk.NativeShared.CopyBlock(pShared);
+    }
+    ~DroppedParticipantHandle() {
+        this.Dispose(false);
+    }
     private void i_m_release() {
         NativeStd.NativeDeleter* pD0;
         pD0 = this.m_pDeleter;

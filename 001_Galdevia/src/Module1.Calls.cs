@@ -94,22 +94,16 @@ internal static partial class Module1
     #region Native call operations (stand-in)
 
     /// <summary>
-    /// Native transfer of a call: records the request on the native call; the call's far end
-    /// answers it through the call's listeners (OnCallTransferProgressUpdate, then
-    /// OnCallTransferSuccessful or OnCallTransferFailed).
+    /// Native transfer of a call: the call server (NativeClientSdk.CallServer.Transfer) connects
+    /// the call's far end to the address, or hands it to that address's voice mail, and answers
+    /// through the call's listeners (OnCallTransferProgressUpdate, then OnCallTransferSuccessful
+    /// or OnCallTransferFailed). The server always completes the transfer; completeTransfer is
+    /// not used.
     /// </summary>
     internal static unsafe void CallTransfer(clientsdk.ICall* call, string remoteAddress, bool toVoicemail, bool completeTransfer)
     {
-        NativeClientSdk.CallState state = NativeClientSdk.CallState.For(call);
-        lock (state)
-        {
-            state.TransferRequested = true;
-            state.TransferToVoicemail = toVoicemail;
-            state.TransferAddress = remoteAddress ?? string.Empty;
-            state.CompleteTransfer = completeTransfer;
-        }
+        NativeClientSdk.CallServer.Transfer(call, remoteAddress, toVoicemail);
     }
-
 
     // The operations of a native call and of the native call service go to the in-process call
     // server of the stand-in (NativeClientSdk.CallServer), which answers through the listeners of

@@ -24,9 +24,10 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>
-    /// Records the moderator's decision on the native participant and completes the request:
-    /// takes the handler out of the 4-byte context cell, frees its GCHandle and the cell, and
-    /// calls the handler with no error.
+    /// Records the moderator's decision on the native participant, which the bridge carries out
+    /// (BridgeStandIn.Decide: the caller joins, or its call ends as rejected), and completes the
+    /// request: takes the handler out of the 4-byte context cell, frees its GCHandle and the
+    /// cell, and calls the handler with no error.
     /// </summary>
     private static void DecidePendingParticipant(void* participant, int decision, void* context)
     {
@@ -35,6 +36,7 @@ internal static unsafe partial class Module1
         {
             state.Decision = decision;
         }
+        BridgeStandIn.Decide(participant, decision == PendingParticipantState.Accepted);
         PendingParticipant.ParticipantActionCompletionHandler handler = yli(context);
         DeleteContextCell(context);
         if (handler != null)

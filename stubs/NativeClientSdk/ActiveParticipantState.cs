@@ -1,5 +1,6 @@
 // Stand-in for the native client SDK (the original is not available): the state of a native
-// active participant of a conference, read and changed by the participant operations.
+// active participant of a conference, read and changed by the participant operations (which the
+// bridge, BridgeStandIn.cs, reports to the conferences).
 using System.Collections.Generic;
 
 namespace NativeClientSdk
@@ -13,6 +14,11 @@ namespace NativeClientSdk
     /// </summary>
     internal sealed class ActiveParticipantState
     {
+        /// <summary>Native media statuses: no media, send and receive, send blocked by the server.</summary>
+        public const int NoMedia = 0;
+        public const int SendReceive = 3;
+        public const int SendBlockedByServer = 4;
+
         private static readonly object s_lock = new object();
         private static readonly Dictionary<ulong, ActiveParticipantState> s_states = new Dictionary<ulong, ActiveParticipantState>();
 
@@ -34,6 +40,20 @@ namespace NativeClientSdk
         public int LastCameraControl;
         public float PinnedX;
         public float PinnedY;
+
+        /// <summary>The server mutes (unmutes) the audio: the audio status is blocked by the server (sent and received).</summary>
+        public void SetAudioMutedByServer(bool muted)
+        {
+            AudioMutedByServer = muted;
+            AudioStatus = muted ? SendBlockedByServer : SendReceive;
+        }
+
+        /// <summary>The server blocks (unblocks) the video: the video status is blocked by the server (else its media).</summary>
+        public void SetVideoBlockedByServer(bool blocked)
+        {
+            VideoBlockedByServer = blocked;
+            VideoStatus = blocked ? SendBlockedByServer : ActiveVideo ? SendReceive : NoMedia;
+        }
 
         /// <summary>The state of the participant block, made empty on first use.</summary>
         public static unsafe ActiveParticipantState For(void* participant)

@@ -65,17 +65,9 @@ namespace NativeClientSdk
         }
     }
 
-    /// <summary>
-    /// A native call (clientsdk.ICall block): the transfer requested on it, kept until the call's
-    /// far end answers the transfer through the call's listeners.
-    /// </summary>
+    /// <summary>A native call (clientsdk.ICall block): its state is the call server's (CallServer.cs).</summary>
     internal sealed partial class CallState
     {
-        public bool TransferRequested;
-        public bool TransferToVoicemail;
-        public string TransferAddress;
-        public bool CompleteTransfer;
-
         /// <summary>The state of the call block, made on first use.</summary>
         public static unsafe CallState For(void* call)
         {

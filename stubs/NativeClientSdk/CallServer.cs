@@ -2,9 +2,12 @@
 // originals are not available): an in-process call server. The users of the process are
 // registered with the address user@domain of their SIP settings; a call to a registered address
 // alerts that user, Accept establishes both sides, End ends both; a call to an address nobody
-// registered fails. Hold, mute and DTMF change the state of the native call. A call to the meet-me
-// bridge address of the settings below joins the bridge's one conference; the users the settings
-// name have no send all calls. Every call is written to the call log of the users it concerns.
+// registered fails. Hold, mute and DTMF change the state of the native call. A transfer has the
+// call's far end call the address given and ends the transferring call; there is no voice mail
+// server, so a transfer to a registered user's voice mail ends the far end's call as delivered. A
+// call to the meet-me bridge address of the settings below joins the bridge's one conference (the
+// bridge also calls a reinvited participant); the users the settings name have no send all calls.
+// Every call is written to the call log of the users it concerns.
 // Native calls are 4-byte blocks (a vtable word) in the arena, their state is the CallState kept
 // in the NativeObjects table. No socket is opened.
 using System;
@@ -219,30 +222,16 @@ namespace NativeClientSdk
                 {
                     failure = (int)clientsdk.etCallErrorCode.CALLERR_UserNotFound;
                 }
-                if (failure >= 0)
-                {
-                    state.Phase = CallState.Ended;
-                }
-                else if (!bridge)
+                else
                 {
                     state.Phase = CallState.Alerting;
-                    void* sharedIncoming = CreateCall((void*)callee);
-                    incoming = (void*)(ulong)(uint)*(int*)sharedIncoming;
-                    CallState other = CallState.For(incoming);
-                    other.Incoming = true;
-                    other.Phase = CallState.Alerting;
-                    other.RemoteAddress = caller;
-                    other.StartTime = state.StartTime;
-                    other.Peer = (ulong)call;
-                    state.Peer = (ulong)incoming;
+                    incoming = Ring(callee, call, caller);
                 }
             }
             Post(call, wrapper => wrapper.OnCallStarted());
             if (failure >= 0)
             {
-                Fail(call, failure);
-                CallLogStandIn.Record(state);
-                Finish(call);
+                Reject(call, failure);
                 return;
             }
             if (bridge)
@@ -250,20 +239,132 @@ namespace NativeClientSdk
                 BridgeStandIn.Join(call);
                 return;
             }
-            CallState incomingState = CallState.For(incoming);
-            void* incomingShared = (void*)incomingState.Shared;
-            void* calleeService = (void*)incomingState.Service;
-            NativeDispatch.Post(calleeService, () =>
-            {
-                foreach (CallService service in NativeListeners.TargetsOf<CallService>(calleeService))
-                {
-                    service.OnIncomingCallReceived(incomingShared);
-                }
-            });
-            Post(call, wrapper => wrapper.OnCallRemoteAlerting(false));
+            Alert(incoming);
         }
 
-        /// <summary>Answers an alerting incoming call: both sides are established.</summary>
+        /// <summary>
+        /// A new incoming call at the callee's call service, ringing from the caller's call (none
+        /// when the bridge calls) with the caller's address; Alert then tells the callee. Called
+        /// under the server's lock.
+        /// </summary>
+        private static void* Ring(ulong callee, void* caller, string callerAddress)
+        {
+            void* incoming = (void*)(ulong)(uint)*(int*)CreateCall((void*)callee);
+            CallState state = CallState.For(incoming);
+            state.Incoming = true;
+            state.Phase = CallState.Alerting;
+            state.RemoteAddress = callerAddress;
+            state.StartTime = DateTime.Now;
+            state.Peer = (ulong)caller;
+            if (caller != null)
+            {
+                CallState.For(caller).Peer = (ulong)incoming;
+            }
+            return incoming;
+        }
+
+        /// <summary>The callee's call service receives the incoming call; its caller hears it ring.</summary>
+        private static void Alert(void* incoming)
+        {
+            CallState state = CallState.For(incoming);
+            void* shared = (void*)state.Shared;
+            void* service = (void*)state.Service;
+            void* caller = (void*)state.Peer;
+            NativeDispatch.Post(service, () =>
+            {
+                foreach (CallService wrapper in NativeListeners.TargetsOf<CallService>(service))
+                {
+                    wrapper.OnIncomingCallReceived(shared);
+                }
+            });
+            if (caller != null)
+            {
+                Post(caller, wrapper => wrapper.OnCallRemoteAlerting(false));
+            }
+        }
+
+        /// <summary>
+        /// The bridge calls the registered user with the address again (a dropped participant
+        /// reinvited): a new incoming call from the bridge address, which joins the conference when
+        /// accepted; nothing when no registered user has the address.
+        /// </summary>
+        public static void CallFromBridge(string address)
+        {
+            void* incoming;
+            lock (s_lock)
+            {
+                ulong callee = Find(address);
+                if (callee == 0)
+                {
+                    return;
+                }
+                incoming = Ring(callee, null, CallServerSettings.BridgeAddress);
+            }
+            Alert(incoming);
+        }
+
+        /// <summary>
+        /// Transfers an established call's far end to the address: the far end calls it as any
+        /// call of the server does (its call rings at that user, or joins the bridge's conference)
+        /// and the transferring call ends. To the voice mail of the address: the stand-in has no
+        /// voice mail server, so for a registered user's address the far end's call ends as
+        /// delivered, with the transferring call. The transfer is reported started, then
+        /// successful, or failed: for an address no registered user has with the failure a call
+        /// to it gets (UserNotFound), for a call that is not established with StateMismatch.
+        /// </summary>
+        public static void Transfer(void* call, string address, bool toVoicemail)
+        {
+            CallState state = CallState.For(call);
+            void* far;
+            void* incoming = null;
+            bool bridge = !toVoicemail && IsBridge(address);
+            int failure = -1;
+            lock (s_lock)
+            {
+                far = (void*)state.Peer;
+                ulong target = Find(address);
+                if (state.Phase != CallState.Established || far == null)
+                {
+                    failure = (int)clientsdk.etCallErrorCode.CALLERR_StateMismatch;
+                }
+                else if (!bridge && (target == 0 || (!toVoicemail && target == CallState.For(far).Service)))
+                {
+                    failure = (int)clientsdk.etCallErrorCode.CALLERR_UserNotFound;
+                }
+                else if (!toVoicemail)
+                {
+                    CallState farState = CallState.For(far);
+                    state.Peer = 0;
+                    farState.Peer = 0;
+                    farState.RemoteAddress = address ?? string.Empty;
+                    if (!bridge)
+                    {
+                        incoming = Ring(target, far, AddressOf((void*)farState.Service));
+                    }
+                }
+            }
+            Post(call, wrapper => wrapper.OnCallTransferProgressUpdate(clientsdk.etTransferStatus.etTransferStatusStarted));
+            if (failure >= 0)
+            {
+                PostFailure(call, failure, (wrapper, record) => wrapper.OnCallTransferFailed(record));
+                return;
+            }
+            Post(call, wrapper => wrapper.OnCallTransferSuccessful());
+            End(call);
+            if (incoming != null)
+            {
+                Alert(incoming);
+            }
+            else if (bridge)
+            {
+                BridgeStandIn.Join(far);
+            }
+        }
+
+        /// <summary>
+        /// Answers an alerting incoming call: both sides are established; a call from the bridge
+        /// joins its conference.
+        /// </summary>
         public static void Accept(void* call)
         {
             CallState state = CallState.For(call);
@@ -280,6 +381,11 @@ namespace NativeClientSdk
                 {
                     CallState.For(peer).Phase = CallState.Established;
                 }
+            }
+            if (peer == null && IsBridge(state.RemoteAddress))
+            {
+                BridgeStandIn.Admit(call);
+                return;
             }
             Post(call, wrapper => wrapper.OnCallEstablished());
             if (peer != null)
@@ -307,12 +413,11 @@ namespace NativeClientSdk
             Post(call, wrapper => wrapper.OnCallIgnored());
         }
 
-        /// <summary>Ends the call locally; its far end ends remotely (a bridge call leaves the conference).</summary>
+        /// <summary>Ends the call locally; its far end ends remotely (a bridge call leaves the bridge).</summary>
         public static void End(void* call)
         {
             CallState state = CallState.For(call);
             void* peer;
-            bool bridge;
             lock (s_lock)
             {
                 if (state.Phase == CallState.Ended)
@@ -324,7 +429,6 @@ namespace NativeClientSdk
                 {
                     peer = null;
                 }
-                bridge = state.OnBridge;
             }
             CallState peerState = peer != null ? CallState.For(peer) : null;
             if (state.Phase != CallState.Idle)
@@ -343,10 +447,7 @@ namespace NativeClientSdk
                     peerState.Phase = CallState.Ended;
                 }
             }
-            if (bridge)
-            {
-                BridgeStandIn.Leave(call);
-            }
+            BridgeStandIn.Leave(call);
             VideoStandIn.CloseChannel(call);
             Post(call, wrapper => wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_LOCAL));
             if (peer != null)
@@ -379,27 +480,15 @@ namespace NativeClientSdk
             }
             if (!established)
             {
-                NativeDispatch.Post(call, () =>
+                PostFailure(call, (int)clientsdk.etCallErrorCode.CALLERR_StateMismatch, (wrapper, failure) =>
                 {
-                    void* failure = NativeArena.Allocate(32u);
-                    try
+                    if (held)
                     {
-                        *(int*)failure = (int)clientsdk.etCallErrorCode.CALLERR_StateMismatch;
-                        foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
-                        {
-                            if (held)
-                            {
-                                wrapper.OnCallHoldFailed((clientsdk.CallFailure*)failure);
-                            }
-                            else
-                            {
-                                wrapper.OnCallUnholdFailed((clientsdk.CallFailure*)failure);
-                            }
-                        }
+                        wrapper.OnCallHoldFailed(failure);
                     }
-                    finally
+                    else
                     {
-                        NativeArena.Free(failure);
+                        wrapper.OnCallUnholdFailed(failure);
                     }
                 });
                 return;
@@ -514,8 +603,14 @@ namespace NativeClientSdk
             });
         }
 
-        /// <summary>Reports a failure (etCallErrorCode) and the end of the call to its wrappers.</summary>
-        internal static void Fail(void* call, int errorCode)
+        /// <summary>A callback of a call's wrapper given a native failure record.</summary>
+        private delegate void FailureCallback(Call wrapper, clientsdk.CallFailure* failure);
+
+        /// <summary>
+        /// Raises a failure callback on every wrapper of the native call, through its client's
+        /// dispatcher, with a failure record of the error code (etCallErrorCode).
+        /// </summary>
+        private static void PostFailure(void* call, int errorCode, FailureCallback callback)
         {
             NativeDispatch.Post(call, () =>
             {
@@ -525,8 +620,7 @@ namespace NativeClientSdk
                     *(int*)failure = errorCode;
                     foreach (Call wrapper in NativeListeners.TargetsOf<Call>(call))
                     {
-                        wrapper.OnCallFailed((clientsdk.CallFailure*)failure);
-                        wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_REMOTE);
+                        callback(wrapper, (clientsdk.CallFailure*)failure);
                     }
                 }
                 finally
@@ -534,6 +628,26 @@ namespace NativeClientSdk
                     NativeArena.Free(failure);
                 }
             });
+        }
+
+        /// <summary>
+        /// Ends a call the server refuses: its wrappers hear the failure (etCallErrorCode) and the
+        /// end, the call is logged and forgotten.
+        /// </summary>
+        internal static void Reject(void* call, int errorCode)
+        {
+            CallState state = CallState.For(call);
+            lock (s_lock)
+            {
+                state.Phase = CallState.Ended;
+            }
+            PostFailure(call, errorCode, (wrapper, failure) =>
+            {
+                wrapper.OnCallFailed(failure);
+                wrapper.OnCallEnded(clientsdk.etEndCallReason.EC_END_CALL_REASON_REMOTE);
+            });
+            CallLogStandIn.Record(state);
+            Finish(call);
         }
 
         /// <summary>Forgets an ended call: drops it from its service's calls and releases the server's share.</summary>

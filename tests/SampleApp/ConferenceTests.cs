@@ -42,14 +42,14 @@ namespace Tests.SampleApp
                 second.End();
                 SampleAppSession.PumpUntil(() => conference.Participants.Count == 1);
                 Assert.Single(conference.Participants);
-                Call refused = session.Second.CallService.CreateCall();
-                refused.RemoteAddress = "meetme";
-                CallError? reason = null;
-                refused.Failed += (s, e) => reason = e.Reason;
-                refused.Start();
-                SampleAppSession.PumpUntil(() => reason != null);
-                Assert.Equal(CallError.Rejected, reason);
+                Call held = session.Second.CallService.CreateCall();
+                held.RemoteAddress = "meetme";
+                held.Start();
+                SampleAppSession.PumpUntil(() => conference.PendingParticipants.Count == 1);
                 Assert.Single(conference.Participants);
+                held.End();
+                SampleAppSession.PumpUntil(() => conference.PendingParticipants.Count == 0);
+                Assert.Empty(conference.PendingParticipants);
 
                 calls.LockConference();
                 SampleAppSession.Pump();

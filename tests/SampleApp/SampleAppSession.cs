@@ -42,22 +42,7 @@ namespace Tests.SampleApp
             CallManager.GetInstance().MuteEvent += (s, e) => { };
 
             m_SecondClient = new Client(new ClientConfiguration("."), Dispatcher.CurrentDispatcher);
-            UserConfiguration configuration = new UserConfiguration();
-            configuration.SipUserConfiguration.Enabled = true;
-            configuration.SipUserConfiguration.UserId = SecondUser;
-            configuration.SipUserConfiguration.Domain = Domain;
-            configuration.SipUserConfiguration.CredentialProvider = new SDKManager.SipCredentialProvider(SecondUser, "secret");
-            User second = null;
-            bool registered = false;
-            m_SecondClient.CreateUser(configuration, (user, error) =>
-            {
-                second = user;
-                user.AllRegistrationsSuccessful += (s, e) => registered = true;
-                user.Start();
-            });
-            PumpUntil(() => registered);
-            Assert.True(registered);
-            Second = second;
+            Second = SdkLibrary.SipUsers.Register(m_SecondClient, SecondUser, Domain);
         }
 
         /// <summary>Pumps this thread's Dispatcher until done() holds (at most 5 s).</summary>

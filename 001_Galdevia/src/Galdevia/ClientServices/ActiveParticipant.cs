@@ -827,6 +827,48 @@ namespace Galdevia.ClientServices
             m_pParticipant = new ActiveParticipantHandle(pParticipant);
         }
 
+        // Native participant callbacks, which the conference listing the participant passes on
+        // (Conference.OnParticipantChanged): each raises its event with this participant as sender.
+
+        internal void OnAudioStatusChanged()
+        {
+            raise_AudioStatusChanged(this, new ParticipantMediaEventArgs(AudioStatus));
+        }
+
+        internal void OnVideoStatusChanged()
+        {
+            raise_VideoStatusChanged(this, new ParticipantMediaEventArgs(VideoStatus));
+        }
+
+        internal void OnModeratorRoleChanged(bool assigned)
+        {
+            if (assigned)
+                raise_AssignedAsModerator(this, EventArgs.Empty);
+            else
+                raise_UnassignedAsModerator(this, EventArgs.Empty);
+        }
+
+        internal void OnPresenterRoleChanged(bool assigned)
+        {
+            if (assigned)
+                raise_AssignedAsPresenter(this, EventArgs.Empty);
+            else
+                raise_UnassignedAsPresenter(this, EventArgs.Empty);
+        }
+
+        internal void OnLecturerRoleChanged(bool assigned)
+        {
+            if (assigned)
+                raise_AssignedAsLecturer(this, EventArgs.Empty);
+            else
+                raise_UnassignedAsLecturer(this, EventArgs.Empty);
+        }
+
+        internal void OnHandLowered()
+        {
+            raise_HandLowered(this, EventArgs.Empty);
+        }
+
         /// <summary>
         /// Null whenever no action with a handler is pending. It owns the native block and the
         /// GCHandle inside it.

@@ -12,9 +12,11 @@ namespace Galdevia.ClientServices.WindowsPlatform
     {
         /// <summary>
         /// Operations on a native active participant. The getters read its state; each action
-        /// changes the state and then completes: the handler held in the context cell is taken,
-        /// its GCHandle freed and the cell zeroed (the cell stays with the wrapper, which frees it
-        /// on its next action), and the handler is called with no error.
+        /// changes the state and then completes: the bridge reports the change on the
+        /// participant's wrapper in every member's conference (BridgeStandIn.Report), the handler
+        /// held in the context cell is taken, its GCHandle freed and the cell zeroed (the cell
+        /// stays with the wrapper, which frees it on its next action), and the handler is called
+        /// with no error.
         /// </summary>
         internal static class ActiveParticipantNative
         {
@@ -23,8 +25,12 @@ namespace Galdevia.ClientServices.WindowsPlatform
                 return ActiveParticipantState.For(participant);
             }
 
-            private static void Complete(void* pContext)
+            private static void Complete(void* participant, void* pContext, Action<ActiveParticipant> report)
             {
+                if (report != null)
+                {
+                    BridgeStandIn.Report(participant, report);
+                }
                 ActiveParticipant.ParticipantActionCompletionHandler handler = Module1.ContextCellTarget(pContext) as ActiveParticipant.ParticipantActionCompletionHandler;
                 Module1.FreeContextCellHandle(pContext);
                 if (handler != null)
@@ -124,64 +130,64 @@ namespace Galdevia.ClientServices.WindowsPlatform
             /// <summary>BlockVideo.</summary>
             internal static void delegate_491140e376381b111e1aa1826e4eb745(void* participant, void* pContext)
             {
-                State(participant).VideoBlockedByServer = true;
-                Complete(pContext);
+                State(participant).SetVideoBlockedByServer(true);
+                Complete(participant, pContext, p => p.OnVideoStatusChanged());
             }
 
             /// <summary>UnblockVideo.</summary>
             internal static void delegate_90da9364febaef3f17e2c4270dff6e68(void* participant, void* pContext)
             {
-                State(participant).VideoBlockedByServer = false;
-                Complete(pContext);
+                State(participant).SetVideoBlockedByServer(false);
+                Complete(participant, pContext, p => p.OnVideoStatusChanged());
             }
 
             /// <summary>Mute.</summary>
             internal static void delegate_9c9929d2e2b410daefe4b38ec7d24f24(void* participant, void* pContext)
             {
-                State(participant).AudioMutedByServer = true;
-                Complete(pContext);
+                State(participant).SetAudioMutedByServer(true);
+                Complete(participant, pContext, p => p.OnAudioStatusChanged());
             }
 
             /// <summary>Unmute.</summary>
             internal static void delegate_5ef07fef4061fad5b281601a8aa1fec3(void* participant, void* pContext)
             {
-                State(participant).AudioMutedByServer = false;
-                Complete(pContext);
+                State(participant).SetAudioMutedByServer(false);
+                Complete(participant, pContext, p => p.OnAudioStatusChanged());
             }
 
             /// <summary>AssignAsModerator.</summary>
             internal static void delegate_55d9c88f15ab8676386669b3aff0c5a5(void* participant, void* pContext)
             {
                 State(participant).Moderator = true;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnModeratorRoleChanged(true));
             }
 
             /// <summary>UnassignAsModerator.</summary>
             internal static void delegate_2f025f78ac3b42bd287731cd7109efcb(void* participant, void* pContext)
             {
                 State(participant).Moderator = false;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnModeratorRoleChanged(false));
             }
 
             /// <summary>AssignAsPresenter.</summary>
             internal static void delegate_929fc46f096c589099075137de590166(void* participant, void* pContext)
             {
                 State(participant).Presenter = true;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnPresenterRoleChanged(true));
             }
 
             /// <summary>UnassignAsPresenter.</summary>
             internal static void delegate_fd7178d8b2419a47741c8513f5188e36(void* participant, void* pContext)
             {
                 State(participant).Presenter = false;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnPresenterRoleChanged(false));
             }
 
             /// <summary>ControlRemoteCamera.</summary>
             internal static void delegate_c709f5bc82c22ea90b11da45f78863f8(void* participant, clientsdk.etCameraControl command, void* pContext)
             {
                 State(participant).LastCameraControl = (int)command;
-                Complete(pContext);
+                Complete(participant, pContext, null);
             }
 
             /// <summary>isCameraRemoteControllable.</summary>
@@ -194,14 +200,14 @@ namespace Galdevia.ClientServices.WindowsPlatform
             internal static void delegate_cc89faa2bdb7d03d9772e00b43b95b42(void* participant, void* pContext)
             {
                 State(participant).Lecturer = true;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnLecturerRoleChanged(true));
             }
 
             /// <summary>UnassignAsLecturer.</summary>
             internal static void delegate_82a2e9ee323ed20d394c9dd43f868a00(void* participant, void* pContext)
             {
                 State(participant).Lecturer = false;
-                Complete(pContext);
+                Complete(participant, pContext, p => p.OnLecturerRoleChanged(false));
             }
 
             /// <summary>LowerHand; with unmuteAudio the server mute is lifted too.</summary>
@@ -211,9 +217,16 @@ namespace Galdevia.ClientServices.WindowsPlatform
                 state.HandRaised = false;
                 if (unmuteAudio)
                 {
-                    state.AudioMutedByServer = false;
+                    state.SetAudioMutedByServer(false);
                 }
-                Complete(pContext);
+                Complete(participant, pContext, p =>
+                {
+                    p.OnHandLowered();
+                    if (unmuteAudio)
+                    {
+                        p.OnAudioStatusChanged();
+                    }
+                });
             }
 
             /// <summary>IsHandRaised.</summary>
@@ -228,7 +241,7 @@ namespace Galdevia.ClientServices.WindowsPlatform
                 ActiveParticipantState state = State(participant);
                 state.PinnedX = x;
                 state.PinnedY = y;
-                Complete(pContext);
+                Complete(participant, pContext, null);
             }
         }
 

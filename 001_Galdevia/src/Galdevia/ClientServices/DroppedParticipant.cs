@@ -1,6 +1,14 @@
 namespace Galdevia.ClientServices {
     public class DroppedParticipant : global::Galdevia.ClientServices.Participant {
         private readonly global::DroppedParticipantHandle m_pParticipant;
+
+        /// <summary>
+        /// Wraps the native dropped participant of the 8-byte shared block pParticipant, taking a
+        /// share of its own; id is the id the participant had in the conference.
+        /// </summary>
+        internal unsafe DroppedParticipant(void* pParticipant, string id) : base(id) {
+            this.m_pParticipant = new global::DroppedParticipantHandle(pParticipant);
+        }
         
         /// <summary>
         /// A non-null handler travels to native code as a context pointer. The completion path must

@@ -11,7 +11,8 @@ namespace Ipc.Cam
     {
         /// <summary>
         /// Asks the conference to invite the dropped participant again: records the request on
-        /// the native participant and completes it. The context is the block DroppedParticipant
+        /// the native participant, has the bridge call that user (BridgeStandIn.Reinvite) and
+        /// completes it. The context is the block DroppedParticipant
         /// made (a GCHandle of the completion handler in its first slot): the handler is taken
         /// out, the handle and the block are freed, and the handler is called with no error.
         /// </summary>
@@ -22,6 +23,7 @@ namespace Ipc.Cam
             {
                 state.ReinviteRequested = true;
             }
+            BridgeStandIn.Reinvite(participant);
             if (context == null)
             {
                 return;

@@ -16,6 +16,16 @@ namespace Galdevia.ClientServices
 
         //-----------------------------------------------------------------
         /// <summary>
+        /// Wraps the native pending participant held by the 8-byte shared block pParticipant (one
+        /// more share is taken); id is the caller's id in the conference.
+        /// </summary>
+        internal unsafe PendingParticipant(void* pParticipant, string id) : base(id)
+        {
+            m_pParticipant = new PendingParticipantHandle(pParticipant);
+        }
+
+        //-----------------------------------------------------------------
+        /// <summary>
         /// The participant action completion handler.
         /// </summary>
         public delegate void ParticipantActionCompletionHandler(CallFailureException error);
