@@ -40,14 +40,11 @@ namespace Tests.SdkLibrary
             configuration.SipUserConfiguration.UserId = name;
             configuration.SipUserConfiguration.Domain = domain;
             configuration.SipUserConfiguration.CredentialProvider = new SDKManager.SipCredentialProvider(name, "secret");
-            User created = null;
+            UserCreatedException failure;
+            User created = UserServicesTests.CreateUser(client, configuration, out failure);
             bool registered = false;
-            client.CreateUser(configuration, (user, error) =>
-            {
-                created = user;
-                user.AllRegistrationsSuccessful += (s, e) => registered = true;
-                user.Start();
-            });
+            created.AllRegistrationsSuccessful += (s, e) => registered = true;
+            created.Start();
             DispatcherPump.Until(() => registered);
             Assert.True(registered);
             return created;
