@@ -68,9 +68,6 @@ internal sealed unsafe class ActiveParticipantHandle : IDisposable
 
 	private void Dispose(bool disposing)
 	{
-		if (!disposing)
-		{
-			Release();
-		}
+		Release();
 	}
 }
