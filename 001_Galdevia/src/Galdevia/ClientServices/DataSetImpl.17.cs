@@ -11,7 +11,7 @@ namespace Galdevia.ClientServices
         /// Forward-only cursor over the owning data set's list. It keeps no snapshot, so each step
         /// sees the list as it stands at that moment.
         /// </summary>
-        sealed class enumerator : System.Collections.Generic.IEnumerator<T>
+        sealed partial class enumerator : System.Collections.Generic.IEnumerator<T>
         {
             #region Member Vars
             private readonly DataSetImpl<T> coreList;
