@@ -6,7 +6,7 @@ namespace Galdevia.ClientServices
 {
     internal partial class DataSetImpl<T> : IList<T>
     {
-        private sealed class enumerator : IEnumerator<T>, IEnumerator, IDisposable
+        private sealed partial class enumerator : IEnumerator<T>, IEnumerator, IDisposable
         {
             private readonly DataSetImpl<T> coreList;
             private int currentIndex;
