@@ -5,7 +5,7 @@ namespace Galdevia.ClientServices
 {
 	internal partial class DataSetImpl<T> : IList<T>
 	{
-		sealed class enumerator : IEnumerator<T>
+		sealed partial class enumerator : IEnumerator<T>
 		{
 			private DataSetImpl<T> coreList;
 			private int currentIndex;
