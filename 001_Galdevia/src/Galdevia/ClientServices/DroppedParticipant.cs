@@ -29,7 +29,7 @@ namespace Galdevia.ClientServices {
         /// </summary>
         private unsafe void* ParticipantActionCompletionHandlerToContextPointer(global::Galdevia.ClientServices.DroppedParticipant.ParticipantActionCompletionHandler completionHandler) {
             if ((completionHandler != null)) {
-                void* pContext = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((global::System.IntPtr)4).ToPointer();
+                void* pContext = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((global::System.IntPtr)sizeof(void*)).ToPointer();
                 bool handedOver = false;
                 try {
                     if ((pContext != null)) {
