@@ -5,12 +5,12 @@ namespace Galdevia.ClientServices
     public class EditableContactBoolField : ContactBoolField
     {
         /// <summary>
-        /// A new field starts as false and not empty.
+        /// A new field starts as false and empty.
         /// </summary>
         public EditableContactBoolField()
         {
             m_bValue = false;
-            m_bEmpty = false;
+            m_bEmpty = true;
         }
 
         public bool Value
