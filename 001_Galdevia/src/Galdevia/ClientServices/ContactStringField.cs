@@ -2,7 +2,7 @@ namespace Galdevia.ClientServices
 {
 	public class ContactStringField : ContactField
 	{
-		private string m_sValue;
+		internal string m_sValue;
 
 		/// <summary>
 		/// Only this assembly can create instances, and Value starts null.

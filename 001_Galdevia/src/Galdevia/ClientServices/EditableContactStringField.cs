@@ -21,7 +21,5 @@ namespace Galdevia.ClientServices
                 }
             }
         }
-
-        private string m_sValue = null;
     }
 }
