@@ -60,7 +60,7 @@ namespace Galdevia.ClientServices
 			}
             clientsdk.CPresence* hackPointer = (clientsdk.CPresence*)((long)(ulong)presence + 96);
             m_PhoneContact = Module1.STLStringToString((NativeStd.NativeString*)hackPointer);
-			m_VideoContact = Module1.STLStringToString((NativeStd.NativeString*)hackPointer);
+			m_VideoContact = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 120));
             m_EnterpriseIMContact = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 144));
             m_LocationMode = (PresenceLocationMode)(*(int*)((long)(ulong)presence + 28));
 			m_Note = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 48));
