@@ -15,37 +15,43 @@ namespace Galdevia.ClientServices
         #region Public.Events
 
         /// <summary>
-        /// Shares one counter with PresenceWatcherRequestCancelled. The native subscribe for this
-        /// event runs only when the shared count goes from 0 to 1, so if a Cancelled handler is
-        /// added first, this event's native subscription is never made.
+        /// Shares one counter with PresenceWatcherRequestCancelled. The native subscribes for both
+        /// request events run when the shared count goes from 0 to 1.
         /// </summary>
         unsafe public event EventHandler<PresenceWatcherRequestEventArgs> PresenceWatcherRequestReceived
         {
             add
             {
+                if (value == null)
+                {
+                    return;
+                }
                 m_PresenceWatcherRequestReceived += value;
-                // No guard against a null value or a duplicate handler. Either one still bumps the
-                // count, even though adding null changes no delegate.
+                // No guard against a duplicate handler. It still bumps the count.
                 m_nPresenceWatcherRequestEventHandlersCount += 1;
 
                 if (m_nPresenceWatcherRequestEventHandlersCount == 1)
                 {
                     m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceWatcherRequestReceived();
+                    m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceWatcherRequestCancelled();
                 }
             }
             remove
             {
+                EventHandler<PresenceWatcherRequestEventArgs> previous = m_PresenceWatcherRequestReceived;
                 m_PresenceWatcherRequestReceived -= value;
-                // The count goes down even if value was never added. Removing an unknown handler
-                // can bring the count to zero and unsubscribe natively while other handlers
-                // remain, or push the count below zero.
+                // The count goes down only if value was actually removed.
+                if (m_PresenceWatcherRequestReceived == previous)
+                {
+                    return;
+                }
                 m_nPresenceWatcherRequestEventHandlersCount -= 1;
 
                 if (m_nPresenceWatcherRequestEventHandlersCount == 0)
                 {
-                    // Unsubscribes only this event, though both request events share the count.
-                    // The other event's native subscription stays in place.
+                    // Unsubscribes both request events, since they share the count.
                     m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceWatcherRequestReceived();
+                    m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceWatcherRequestCancelled();
                 }
             }
         }
@@ -63,6 +69,7 @@ namespace Galdevia.ClientServices
 
                 if (m_nPresenceWatcherRequestEventHandlersCount == 1)
                 {
+                    m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceWatcherRequestReceived();
                     m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceWatcherRequestCancelled();
                 }
             }
@@ -73,6 +80,7 @@ namespace Galdevia.ClientServices
 
                 if (m_nPresenceWatcherRequestEventHandlersCount == 0)
                 {
+                    m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceWatcherRequestReceived();
                     m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceWatcherRequestCancelled();
                 }
             }
@@ -93,6 +101,7 @@ namespace Galdevia.ClientServices
                 if (m_nPresenceAccessControlEventHandlersCount == 1)
                 {
                     m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceAccessControlRulesChanged();
+                    m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceAccessControlPolicyChanged();
                 }
             }
             remove
@@ -103,6 +112,7 @@ namespace Galdevia.ClientServices
                 if (m_nPresenceAccessControlEventHandlersCount == 0)
                 {
                     m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceAccessControlRulesChanged();
+                    m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceAccessControlPolicyChanged();
                 }
             }
         }
@@ -120,6 +130,7 @@ namespace Galdevia.ClientServices
 
                 if (m_nPresenceAccessControlEventHandlersCount == 1)
                 {
+                    m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceAccessControlRulesChanged();
                     m_pPresenceAccessControlList.op_MemberSelection()->subscribeToPresenceAccessControlPolicyChanged();
                 }
             }
@@ -130,6 +141,7 @@ namespace Galdevia.ClientServices
 
                 if (m_nPresenceAccessControlEventHandlersCount == 0)
                 {
+                    m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceAccessControlRulesChanged();
                     m_pPresenceAccessControlList.op_MemberSelection()->unsubscribeToPresenceAccessControlPolicyChanged();
                 }
             }
