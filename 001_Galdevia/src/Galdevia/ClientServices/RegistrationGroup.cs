@@ -82,9 +82,11 @@ namespace Galdevia.ClientServices
 
             RegistrationGroup other = obj as RegistrationGroup;
             SignalingServer[] otherSignalingServers = other.m_SignalingServers;
-            // Static Equals on the arrays is true only if both are null or both are the same
-            // instance; arrays with equal contents built separately compare unequal.
-            if (Equals(m_SignalingServers, otherSignalingServers) &&
+            // The arrays are equal if both are null, both are the same instance, or both hold
+            // equal servers in the same order.
+            if ((m_SignalingServers == otherSignalingServers ||
+                 (m_SignalingServers != null && otherSignalingServers != null &&
+                  m_SignalingServers.SequenceEqual(otherSignalingServers))) &&
                  m_nSimultaneousRegistrationLimit == other.m_nSimultaneousRegistrationLimit)
             {
                 System.GC.KeepAlive(this);
