@@ -189,6 +189,15 @@ namespace Galdevia.ClientServices
 
         internal unsafe void OnSharedControlSessionSetupFailed(clientsdk.CControllableEndpoint* endpoint, clientsdk.SharedControlReason *reason, void* pContext)
         {
+            SharedControlSessionEventArgs e = new SharedControlSessionEventArgs(new ControllableEndpoint(endpoint), reason);
+
+            EventHandler<SharedControlSessionEventArgs> handler = SharedControlSessionSetupFailed;
+
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+
             // Handle the completion of the connect request.
             SharedControlActionCompletionHandler completionHandler = SharedControlActionCompletionHandlerFromContextPointer(pContext);
             if (completionHandler != null)
