@@ -203,9 +203,8 @@ namespace CommunicationSampleApp.Classes
             {
                 //end the call from SDK
                 call.End();
-                // Observers are detached right after End, so this manager does not see the call's
-                // Ended event for calls ended through here.
-                RemoveCall(call);
+                // Observers stay attached so the call's Ended event reaches this manager; they are
+                // detached in CallEnded.
             }
         }
 
@@ -321,7 +320,10 @@ namespace CommunicationSampleApp.Classes
         private void StartLocalVideo()
         {
             //Set default device
-            SetCameraDevice();
+            if (cameraVideoSource == null)
+            {
+                SetCameraDevice();
+            }
             //Initialize the video source
             cameraVideoSource.setPreviewVideoSink(localVideo[0]);
 
@@ -607,13 +609,17 @@ namespace CommunicationSampleApp.Classes
 
             //Conference Events
             Call call = (Call)sender;
-            // These handlers were already attached in AddCall, so for a conference call each one
-            // now fires twice. EventConferenceStatusChanged is not added again here.
+            // These handlers were already attached in AddCall, so each is removed before being
+            // added to stay attached once. EventConferenceStatusChanged is not added again here.
             if (call.IsConference == true)
             {
+                call.ConferenceStatusChanged -= ConferenceStatusChanged;
                 call.ConferenceStatusChanged += ConferenceStatusChanged;
+                call.Conference.ParticipantsChanged -= ParticipantsChanged;
                 call.Conference.ParticipantsChanged += ParticipantsChanged;
+                call.Conference.Started -= ConferenceStarted;
                 call.Conference.Started += ConferenceStarted;
+                call.Conference.CapabilitiesChanged -= ConferenceCapabilitiesChanged;
                 call.Conference.CapabilitiesChanged += ConferenceCapabilitiesChanged;
             }
         }
@@ -643,6 +649,10 @@ namespace CommunicationSampleApp.Classes
             VideoSink videoSink = SDKManager.VideoInterfaceInstance.getLocalVideoSink(channelId);
 
             //Use this video sink as the video sink (data source) for the camera.
+            if (cameraVideoSource == null)
+            {
+                SetCameraDevice();
+            }
             cameraVideoSource.setVideoSink(videoSink);
         }
 
@@ -712,12 +722,12 @@ namespace CommunicationSampleApp.Classes
             //Stop ringing
             StopRinging();
 
-            // Only the pending incoming call is detached here; an outgoing or accepted call keeps
-            // its observers.
+            // The pending incoming call and the call that ended are detached here.
             if (IncomingCall != null)
             {
                 RemoveCall(IncomingCall);
             }
+            RemoveCall((Call)sender);
 
             if (CallStateChangedEvent != null)
             {
@@ -798,13 +808,13 @@ namespace CommunicationSampleApp.Classes
         private void ParticipantsChanged(object sender, DataCollectionChangedEventArgs<ActiveParticipant> participants)
         {
             ConferenceInstance = (Conference)sender;
+            // Stores only the items changed in this event, not the full participant list, and is
+            // set before subscribers are notified.
+            ParticipantsList = participants.ChangedItems;
             if (ParticipantsChangedEvent != null)
             {
                 ParticipantsChangedEvent(this, EventArgs.Empty);
             }
-            // Stores only the items changed in this event, not the full participant list, and is
-            // set after subscribers were notified, so handlers see the previous value.
-            ParticipantsList = participants.ChangedItems;
         }
 
         /// <summary>

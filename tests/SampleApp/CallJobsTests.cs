@@ -53,6 +53,27 @@ namespace Tests.SampleApp
         }
 
         [Fact]
+        public void OutgoingCallEndedWhileTheFarEndIsAlertedIsReportedEnded()
+        {
+            using (SampleAppSession session = new SampleAppSession())
+            {
+                CallManager calls = CallManager.GetInstance();
+                bool alerted = false;
+                bool ended = false;
+                session.Second.CallService.IncomingCallReceived += (s, e) => alerted = true;
+                calls.CallEndedEvent += (s, e) => ended = true;
+                calls.CreateAudioCall(SampleAppSession.SecondUser);
+                calls.StartCall(CallManager.OutgoingCall);
+                SampleAppSession.PumpUntil(() => alerted);
+
+                calls.EndCall(CallManager.OutgoingCall);
+                SampleAppSession.PumpUntil(() => ended);
+
+                Assert.True(ended);
+            }
+        }
+
+        [Fact]
         public void IncomingCallIsAccepted()
         {
             using (SampleAppSession session = new SampleAppSession())

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using CommunicationSampleApp.Classes;
 using Galdevia.ClientServices;
 using Xunit;
@@ -54,6 +56,33 @@ namespace Tests.SampleApp
                 calls.LockConference();
                 SampleAppSession.Pump();
                 Assert.False(conference.IsLocked);
+            }
+        }
+
+        [Fact]
+        public void AJoiningParticipantIsReportedOnceAsTheChangedParticipant()
+        {
+            using (SampleAppSession session = new SampleAppSession())
+            {
+                CallManager calls = CallManager.GetInstance();
+                List<List<ActiveParticipant>> reported = new List<List<ActiveParticipant>>();
+                calls.ParticipantsChangedEvent += (s, e) => reported.Add(CallManager.ParticipantsList);
+                calls.CreateAudioCall("meetme");
+                calls.StartCall(CallManager.OutgoingCall);
+                SampleAppSession.PumpUntil(() => reported.Count > 0 && CallManager.CurrentCall.IsConference);
+                Conference conference = CallManager.ConferenceInstance;
+                SampleAppSession.Pump();
+                List<string> present = conference.Participants.Select(p => p.Id).ToList();
+                reported.Clear();
+
+                Call second = session.Second.CallService.CreateCall();
+                second.RemoteAddress = "meetme";
+                second.Start();
+                SampleAppSession.PumpUntil(() => conference.Participants.Count == 2);
+                SampleAppSession.Pump();
+
+                string joined = conference.Participants.Select(p => p.Id).Except(present).Single();
+                Assert.Equal(joined, Assert.Single(Assert.Single(reported)).Id);
             }
         }
     }
