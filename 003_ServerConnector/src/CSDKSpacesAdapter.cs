@@ -68,9 +68,10 @@ namespace ServerConnector
         public void Deintialize()
         {
             logger.LogError("Galdevia Spaces", "Deinitialize called");
-            // _userInstance is set only in the asynchronous CreateUser callback, so this needs
-            // user creation to have finished and succeeded.
-            _userInstance.Stop();
+            // _userInstance is set only in the asynchronous CreateUser callback, so there is no
+            // user to stop until user creation has finished and succeeded.
+            if (_userInstance != null)
+                _userInstance.Stop();
         }
 
         public void AddListener(ISpacesEvents evt)
@@ -110,9 +111,9 @@ namespace ServerConnector
                     // Find returns null when every participant has the self address, and the next
                     // line then throws; the catch below logs it.
                     MessagingParticipant p = (con.ActiveParticipants.Find(x => x.Address != _selfEmailAddress));
-                    // Each contact maps to one conversation. If the address is already a key, Add
-                    // throws, and the rest of this batch is neither stored nor subscribed.
-                    _emailToConverstaionMap.Add(p.Address, con);
+                    // Each contact maps to one conversation. If the address is already a key, the
+                    // latest conversation replaces the earlier one.
+                    _emailToConverstaionMap[p.Address] = con;
                 }
             }
             catch (Exception ex)
@@ -140,8 +141,23 @@ namespace ServerConnector
                     else
                     {
                         // For an incoming message, the other party is taken from the recipients
-                        // whose address differs from the self address.
-                        emailAdd = (msg.Recipients.Find(x => x.Address != _selfEmailAddress)).Address;
+                        // whose address differs from the self address, or else from the other
+                        // active participant of the conversation.
+                        var recipient = msg.Recipients.Find(x => x.Address != _selfEmailAddress);
+                        if (recipient != null)
+                        {
+                            emailAdd = recipient.Address;
+                        }
+                        else
+                        {
+                            Conversation con = sender as Conversation;
+                            if (con != null)
+                            {
+                                MessagingParticipant p = con.ActiveParticipants.Find(x => x.Address != _selfEmailAddress);
+                                if (p != null)
+                                    emailAdd = p.Address;
+                            }
+                        }
                     }
 
                     // Messages with no resolved address are not passed to listeners.
@@ -238,9 +254,9 @@ namespace ServerConnector
             logger.LogError("Galdevia Spaces", "AddressValidationWatcher_DataRetrievalCollectionChanged called");
             foreach (AddressValidationResponse resp in e.ChangedItems)
             {
-                // Only the first valid address of each response is kept. Repeats are not filtered,
+                // Every valid address of each response is kept. Repeats are not filtered,
                 // so the same address can appear more than once.
-                _validEmailAddresses.Add(resp.ValidAddresses[0]);
+                _validEmailAddresses.AddRange(resp.ValidAddresses);
             }
             logger.LogError("Galdevia Spaces", string.Format("Total {0} valid emails.", _validEmailAddresses.Count));
             // Listeners are told initialisation is complete on every change in the collection, so

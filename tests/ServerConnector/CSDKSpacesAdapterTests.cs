@@ -105,6 +105,20 @@ namespace Tests.ServerConnector
         }
 
         [Fact]
+        public void DeintializeBeforeTheUserIsCreatedDoesNothing()
+        {
+            Listener listener = new Listener();
+            ISpacesAdapter adapter = new CSDKSpacesAdapter();
+            adapter.AddListener(listener);
+            adapter.Initialize("", "frank.early@example.com", new string[0]);
+
+            adapter.Deintialize();
+            DispatcherPump.Idle();
+
+            Assert.Empty(listener.Events);
+        }
+
+        [Fact]
         public void DeintializeStopsTheUser()
         {
             Listener listener = new Listener();
