@@ -516,10 +516,12 @@ namespace ServerConnector
         public void Logout()
         {
             // Runs on its own STA thread and returns at once. LogoutSucceeded is raised whether or
-            // not the adapter logout worked, unless Logout throws, which ends the thread before
-            // any event is raised.
+            // not the adapter logout worked, unless Logout throws, in which case the exception is
+            // logged and no event is raised.
             Thread thread = new Thread(new ParameterizedThreadStart((obj) =>
             {
+                try
+                {
                 logger.LogError("Logout", "In Logout.");
                 _adapter.Logout(true);
 
@@ -529,6 +531,11 @@ namespace ServerConnector
                 }
 
                 logger.LogError("Logout", "Done Logout.");
+                }
+                catch (System.Exception ex)
+                {
+                    logger.LogError("Logout", ex.ToString());
+                }
             }));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

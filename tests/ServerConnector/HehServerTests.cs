@@ -153,6 +153,30 @@ namespace Tests.ServerConnector
         }
 
         [Fact]
+        public void Logout_BeforeALoginRaisesNothingAndLeavesTheProcessRunning()
+        {
+            IHehServer server = new HehServer();
+            Listener listener = new Listener();
+            server.AddListener(listener);
+
+            object unhandled = null;
+            UnhandledExceptionEventHandler onUnhandled = (s, e) => unhandled = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += onUnhandled;
+            try
+            {
+                server.Logout();
+                Thread.Sleep(200);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= onUnhandled;
+            }
+
+            Assert.Null(unhandled);
+            Assert.Empty(listener.Events);
+        }
+
+        [Fact]
         public void LogoutAndLogoutBlocking_RaiseLogoutSucceededAndEndTheSession()
         {
             Session alice = Open("alice", "201");
