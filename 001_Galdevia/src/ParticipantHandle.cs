@@ -6,7 +6,7 @@ internal sealed unsafe class ParticipantHandle : IDisposable
 	private NativeStd.NativeDeleter* m_pDeleter;
 
 	/// <summary>
-	/// The finalizer path is where the native block and the deleter get released.
+	/// Dispose and the finalizer release the native block and the deleter.
 	/// </summary>
 	~ParticipantHandle()
 	{
@@ -53,9 +53,6 @@ internal sealed unsafe class ParticipantHandle : IDisposable
 
 	private void Dispose(bool disposing)
 	{
-		if (!disposing)
-		{
-			Release();
-		}
+		Release();
 	}
 }
