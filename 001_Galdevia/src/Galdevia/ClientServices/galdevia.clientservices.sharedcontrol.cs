@@ -262,7 +262,7 @@ namespace Galdevia.ClientServices
         {
             if (completionHandler != null)
             {
-                void* pTempHandler = (void*)Marshal.AllocHGlobal(4);
+                void* pTempHandler = (void*)Marshal.AllocHGlobal(sizeof(void*));
 
                 *(void**)pTempHandler = GCHandle.ToIntPtr(GCHandle.Alloc(completionHandler)).ToPointer();
 
