@@ -57,13 +57,17 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
-        /// Counted together with PresenceWatcherRequestReceived. See the note there on which native
-        /// subscribe actually runs.
+        /// Counted together with PresenceWatcherRequestReceived. See the note there on the native
+        /// subscribes.
         /// </summary>
         unsafe public event EventHandler<PresenceWatcherRequestEventArgs> PresenceWatcherRequestCancelled
         {
             add
             {
+                if (value == null)
+                {
+                    return;
+                }
                 m_PresenceWatcherRequestCancelled += value;
                 m_nPresenceWatcherRequestEventHandlersCount += 1;
 
@@ -75,7 +79,12 @@ namespace Galdevia.ClientServices
             }
             remove
             {
+                EventHandler<PresenceWatcherRequestEventArgs> previous = m_PresenceWatcherRequestCancelled;
                 m_PresenceWatcherRequestCancelled -= value;
+                if (m_PresenceWatcherRequestCancelled == previous)
+                {
+                    return;
+                }
                 m_nPresenceWatcherRequestEventHandlersCount -= 1;
 
                 if (m_nPresenceWatcherRequestEventHandlersCount == 0)
@@ -95,6 +104,10 @@ namespace Galdevia.ClientServices
         {
             add
             {
+                if (value == null)
+                {
+                    return;
+                }
                 m_PresenceAccessControlRulesChanged += value;
                 m_nPresenceAccessControlEventHandlersCount += 1;
 
@@ -106,7 +119,12 @@ namespace Galdevia.ClientServices
             }
             remove
             {
+                EventHandler<PresenceAccessControlRulesEventArgs> previous = m_PresenceAccessControlRulesChanged;
                 m_PresenceAccessControlRulesChanged -= value;
+                if (m_PresenceAccessControlRulesChanged == previous)
+                {
+                    return;
+                }
                 m_nPresenceAccessControlEventHandlersCount -= 1;
 
                 if (m_nPresenceAccessControlEventHandlersCount == 0)
@@ -118,13 +136,17 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
-        /// Paired with PresenceAccessControlRulesChanged on one counter. A native subscribe for the
-        /// policy event happens only if this add takes the shared count to 1.
+        /// Paired with PresenceAccessControlRulesChanged on one counter. The native subscribes for
+        /// both events run when this add takes the shared count to 1.
         /// </summary>
         unsafe public event EventHandler<PresenceAccessControlPolicyEventArgs> PresenceAccessControlPolicyChanged
         {
             add
             {
+                if (value == null)
+                {
+                    return;
+                }
                 m_PresenceAccessControlPolicyChanged += value;
                 m_nPresenceAccessControlEventHandlersCount += 1;
 
@@ -136,7 +158,12 @@ namespace Galdevia.ClientServices
             }
             remove
             {
+                EventHandler<PresenceAccessControlPolicyEventArgs> previous = m_PresenceAccessControlPolicyChanged;
                 m_PresenceAccessControlPolicyChanged -= value;
+                if (m_PresenceAccessControlPolicyChanged == previous)
+                {
+                    return;
+                }
                 m_nPresenceAccessControlEventHandlersCount -= 1;
 
                 if (m_nPresenceAccessControlEventHandlersCount == 0)
