@@ -4,11 +4,11 @@ namespace Galdevia.ClientServices
 {
 	public class ContactBoolField : ContactField
 	{
-		private bool m_bValue;
+		internal bool m_bValue;
 		/// <summary>
 		/// IsEmpty tells "no value" apart from a real false, since Value reads false in both cases.
 		/// </summary>
-		private bool m_bEmpty;
+		internal bool m_bEmpty;
 
 		internal ContactBoolField()
 		{

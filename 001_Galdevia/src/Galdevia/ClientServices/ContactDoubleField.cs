@@ -2,7 +2,7 @@ namespace Galdevia.ClientServices
 {
 	public class ContactDoubleField : ContactField
 	{
-		private double m_lfValue;
+		internal double m_lfValue;
 
 		/// <summary>
 		/// Starts at 0.0. There is no empty flag here, so an unset value cannot be told apart from

@@ -4,14 +4,14 @@ namespace Galdevia.ClientServices
 {
 	public class ContactEmailAddressField : ContactField
 	{
-		private string m_sAddress;
-		private string m_sLabel;
+		internal string m_sAddress;
+		internal string m_sLabel;
 
 		/// <summary>
 		/// Type defaults to Other, so it is set even when the kind is unknown. Address and Label
 		/// start null.
 		/// </summary>
-		private ContactEmailAddressType m_eEmailAddressType = ContactEmailAddressType.Other;
+		internal ContactEmailAddressType m_eEmailAddressType = ContactEmailAddressType.Other;
 
 		internal ContactEmailAddressField()
 		{

@@ -7,9 +7,9 @@ namespace Galdevia.ClientServices
 	/// </summary>
 	public class ContactIMAddressField : ContactField
 	{
-		private string m_sValue;
-		private string m_sType;
-		private string m_sSubType;
+		internal string m_sValue;
+		internal string m_sType;
+		internal string m_sSubType;
 
 		public ContactIMAddressField()
 		{

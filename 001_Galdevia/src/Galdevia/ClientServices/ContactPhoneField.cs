@@ -10,14 +10,14 @@ namespace Galdevia.ClientServices
 	/// </summary>
 	public class ContactPhoneField : ContactField
 	{
-		private string m_sPhoneNumber;
-		private string m_sLabel1;
-		private string m_sLabel2;
-		private string m_sCategory;
-		private ContactPhoneNumberType m_eType;
+		internal string m_sPhoneNumber;
+		internal string m_sLabel1;
+		internal string m_sLabel2;
+		internal string m_sCategory;
+		internal ContactPhoneNumberType m_eType;
 
-		private bool m_bSpeedDialEnabled;
-		private bool m_bDefault;
+		internal bool m_bSpeedDialEnabled;
+		internal bool m_bDefault;
 
 		/// <summary>
 		/// Defaults are type Other, speed dial off and not the default number. All strings start

@@ -44,9 +44,5 @@ namespace Galdevia.ClientServices
                 return this.m_bEmpty;
             }
         }
-
-        private bool m_bValue;
-
-        private bool m_bEmpty;
     }
 }

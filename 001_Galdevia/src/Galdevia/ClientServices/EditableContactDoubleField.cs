@@ -26,8 +26,5 @@ namespace Galdevia.ClientServices
                 }
             }
         }
-
-        private double m_lfValue;
-
     }
 }

@@ -60,12 +60,5 @@ namespace Galdevia.ClientServices
                 }
             }
         }
-
-        private string m_sAddress = null;
-
-        private string m_sLabel = null;
-
-        private ContactEmailAddressType m_eEmailAddressType = ContactEmailAddressType.Other;
-
     }
 }

@@ -55,11 +55,5 @@ namespace Galdevia.ClientServices
                 }
             }
         }
-
-        private string m_sValue = null;
-
-        private string m_sType = null;
-
-        private string m_sSubType = null;
     }
 }

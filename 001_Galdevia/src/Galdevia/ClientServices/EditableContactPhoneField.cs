@@ -11,7 +11,7 @@ namespace Galdevia.ClientServices
         public EditableContactPhoneField()
         {
             // New entries start as type Other, with speed dial off and not default.
-            m_ePhoneNumberType = ContactPhoneNumberType.Other;
+            m_eType = ContactPhoneNumberType.Other;
             m_bSpeedDialEnabled = false;
             m_bDefault = false;
         }
@@ -82,13 +82,13 @@ namespace Galdevia.ClientServices
         {
             get
             {
-                return this.m_ePhoneNumberType;
+                return this.m_eType;
             }
             set
             {
                 if (m_WriteCapability.Allowed == true)
                 {
-                    this.m_ePhoneNumberType = value;
+                    this.m_eType = value;
                 }
             }
         }
@@ -125,19 +125,5 @@ namespace Galdevia.ClientServices
                 this.m_bDefault = value;
             }
         }
-
-        private string m_sPhoneNumber = null;
-
-        private string m_sLabel1 = null;
-
-        private string m_sLabel2 = null;
-
-        private string m_sCategory = null;
-
-        private ContactPhoneNumberType m_ePhoneNumberType;
-
-        private bool m_bSpeedDialEnabled;
-
-        private bool m_bDefault;
     }
 }
