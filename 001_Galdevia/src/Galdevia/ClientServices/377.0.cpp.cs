@@ -8,7 +8,7 @@ namespace Galdevia.ClientServices
 {
     partial class DataSetImpl<T> : IList<T>
     {
-        private sealed class enumerator : IEnumerator<T>
+        private sealed partial class enumerator : IEnumerator<T>
         {
             private DataSetImpl<T> coreList;
             private int currentIndex;

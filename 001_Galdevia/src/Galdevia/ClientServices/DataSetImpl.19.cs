@@ -14,7 +14,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Steps forward over the owning data set's shared list.
         /// </summary>
-        private sealed class enumerator : IEnumerator<T>
+        private sealed partial class enumerator : IEnumerator<T>
         {
             private DataSetImpl<T> coreList;
             private int currentIndex;

@@ -14,7 +14,7 @@ namespace Galdevia.ClientServices {
     //   HELPER CLASSES
     // -------------------------------------------------------------------------
     /// <summary>The IEnumerator <typeparamref name="T"/> implementation.</summary>
-    private sealed class enumerator : IEnumerator<T> {
+    private sealed partial class enumerator : IEnumerator<T> {
       /// <summary>The currently selected index.</summary>
       private int currentIndex;
       /// <summary>The parent DataSetImpl.</summary>

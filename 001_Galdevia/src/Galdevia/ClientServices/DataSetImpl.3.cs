@@ -10,7 +10,7 @@ namespace Galdevia.ClientServices
 {
   internal partial class DataSetImpl<T> : System.Collections.Generic.IList<T>
   {
-    private sealed class enumerator : IEnumerator<T>
+    private sealed partial class enumerator : IEnumerator<T>
     {
       private DataSetImpl<T> coreList;
       private int currentIndex;

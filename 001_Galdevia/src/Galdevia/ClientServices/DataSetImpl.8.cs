@@ -8,7 +8,7 @@ namespace Galdevia.ClientServices
 {
     internal partial class DataSetImpl<T> : IList<T>
     {
-        private sealed class enumerator : IEnumerator<T>
+        private sealed partial class enumerator : IEnumerator<T>
         {
             private DataSetImpl<T> m_pCoreList;
             private int index;
