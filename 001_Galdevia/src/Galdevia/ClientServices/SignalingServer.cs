@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using clientsdk;
 
@@ -189,13 +190,15 @@ namespace Galdevia.ClientServices
             SignalingServer other = obj as SignalingServer;
             string strOtherHostName = other.m_HostName;
             System.Collections.Generic.Dictionary<TransportType, int> otherTransportTypeToPortMap = other.m_TransportTypeToPortMap;
-            // PreloadedRoutes takes no part in equality. Static Equals on the maps is true only if
-            // both are null or both are the same instance; two separately built maps with the same
-            // entries compare unequal.
+            // PreloadedRoutes takes no part in equality. The maps are equal if both are null, both
+            // are the same instance, or both hold the same entries.
             if (Equals(m_HostName, strOtherHostName) &&
                 m_FailbackPolicy == other.m_FailbackPolicy &&
                 m_bPermanentMemberOfRegistrationGroup == other.m_bPermanentMemberOfRegistrationGroup &&
-                 Equals(m_TransportTypeToPortMap, otherTransportTypeToPortMap))
+                (m_TransportTypeToPortMap == otherTransportTypeToPortMap ||
+                 (m_TransportTypeToPortMap != null && otherTransportTypeToPortMap != null &&
+                  m_TransportTypeToPortMap.Count == otherTransportTypeToPortMap.Count &&
+                  !m_TransportTypeToPortMap.Except(otherTransportTypeToPortMap).Any())))
             {
                 System.GC.KeepAlive(this);
                 return true;
@@ -208,10 +211,10 @@ namespace Galdevia.ClientServices
         {
             int nTransportTypeToPortMapHashCode;
             int nHostNameHashCode = m_HostName == null ? 0 : m_HostName.GetHashCode();
-            // A null map and an empty map both contribute 0, so they hash alike even though Equals
-            // tells them apart.
+            // The map contributes its entry count, so maps with the same entries hash alike. A null
+            // map and an empty map both contribute 0, though Equals tells them apart.
             if (m_TransportTypeToPortMap != null && m_TransportTypeToPortMap.Count > 0)
-                nTransportTypeToPortMapHashCode = m_TransportTypeToPortMap.GetHashCode();
+                nTransportTypeToPortMapHashCode = m_TransportTypeToPortMap.Count;
             else
                 nTransportTypeToPortMapHashCode = 0;
 

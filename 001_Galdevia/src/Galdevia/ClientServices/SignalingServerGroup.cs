@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using clientsdk;
 
@@ -64,16 +65,18 @@ namespace Galdevia.ClientServices
 
             RegistrationGroup[] otherRegistrationGroups = other.m_RegistrationGroups;
             System.GC.KeepAlive(this);
-            // Static Equals on the arrays is true only if both are null or both are the same
-            // instance; groups built separately compare unequal even with equal contents.
-            return Equals(m_RegistrationGroups, otherRegistrationGroups);
+            // The arrays are equal if both are null, both are the same instance, or both hold
+            // equal registration groups in the same order.
+            return m_RegistrationGroups == otherRegistrationGroups ||
+                (m_RegistrationGroups != null && otherRegistrationGroups != null &&
+                 m_RegistrationGroups.SequenceEqual(otherRegistrationGroups));
         }
 
         public override int GetHashCode()
         {
-            // A null array hashes to 0; otherwise the array's own hash is used, so two instances
-            // that share one array hash alike.
-            int nRegistrationGroupsHashCode = (m_RegistrationGroups == null) ? 0 : m_RegistrationGroups.GetHashCode();
+            // A null array hashes to 0; otherwise its length is used, so groups with equal
+            // registration groups hash alike.
+            int nRegistrationGroupsHashCode = (m_RegistrationGroups == null) ? 0 : m_RegistrationGroups.Length;
             System.GC.KeepAlive(this);
             return nRegistrationGroupsHashCode;
         }
