@@ -486,7 +486,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsSharedHandleNull(MoveOnlyHandle* _Left, void* unused)
+	internal static unsafe bool IsSharedHandleSet(MoveOnlyHandle* _Left, void* unused)
 	{
 		return *(int*)_Left != 0;
 	}
