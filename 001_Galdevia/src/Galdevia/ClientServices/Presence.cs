@@ -58,8 +58,7 @@ namespace Galdevia.ClientServices
 			{
 				m_CalendarEndTime = Module1.UnixTimeToDateTime(endTime);
 			}
-            clientsdk.CPresence* hackPointer = (clientsdk.CPresence*)((long)(ulong)presence + 96);
-            m_PhoneContact = Module1.STLStringToString((NativeStd.NativeString*)hackPointer);
+            m_PhoneContact = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 96));
 			m_VideoContact = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 120));
             m_EnterpriseIMContact = Module1.STLStringToString((NativeStd.NativeString*)((long)(ulong)presence + 144));
             m_LocationMode = (PresenceLocationMode)(*(int*)((long)(ulong)presence + 28));
