@@ -70,28 +70,28 @@ namespace clientsdk
     /// <summary>Native value the IM address field list is built from.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
-    internal struct yj
+    internal struct NativeEditableIMAddressFieldList
     {
     }
 
     /// <summary>Native value the phone number field list is built from.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
-    internal struct yl
+    internal struct NativeEditablePhoneFieldList
     {
     }
 
     /// <summary>Native value the e-mail address field list is built from.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
-    internal struct yn
+    internal struct NativeEditableEmailFieldList
     {
     }
 
     /// <summary>Native value the string field list is built from.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
-    internal struct yp
+    internal struct NativeEditableStringFieldList
     {
     }
 }

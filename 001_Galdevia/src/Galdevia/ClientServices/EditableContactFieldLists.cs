@@ -8,7 +8,7 @@ namespace Galdevia.ClientServices
 
     public partial class EditableContactPhoneFieldListBase
     {
-        internal unsafe EditableContactPhoneFieldListBase(clientsdk.yl* contact)
+        internal unsafe EditableContactPhoneFieldListBase(clientsdk.NativeEditablePhoneFieldList* contact)
         {
             m_Values = new List<EditableContactPhoneField>();
         }
@@ -16,7 +16,7 @@ namespace Galdevia.ClientServices
 
     public partial class EditableContactEmailFieldListBase
     {
-        internal unsafe EditableContactEmailFieldListBase(clientsdk.yn* contact)
+        internal unsafe EditableContactEmailFieldListBase(clientsdk.NativeEditableEmailFieldList* contact)
         {
             m_Values = new List<EditableContactEmailAddressField>();
         }
@@ -24,7 +24,7 @@ namespace Galdevia.ClientServices
 
     public partial class EditableContactIMAddressFieldListBase
     {
-        internal unsafe EditableContactIMAddressFieldListBase(clientsdk.yj* contact)
+        internal unsafe EditableContactIMAddressFieldListBase(clientsdk.NativeEditableIMAddressFieldList* contact)
         {
             m_Values = new List<EditableContactIMAddressField>();
         }
@@ -32,7 +32,7 @@ namespace Galdevia.ClientServices
 
     public partial class EditableContactStringFieldListBase
     {
-        internal unsafe EditableContactStringFieldListBase(clientsdk.yp* contact)
+        internal unsafe EditableContactStringFieldListBase(clientsdk.NativeEditableStringFieldList* contact)
         {
             m_Values = new List<EditableContactStringField>();
         }

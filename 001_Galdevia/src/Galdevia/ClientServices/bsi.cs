@@ -49,7 +49,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Built from a native contact pointer through the base constructor.
         /// </summary>
-        internal unsafe EditableContactPhoneFieldList(clientsdk.yl* contact) : base(contact)
+        internal unsafe EditableContactPhoneFieldList(clientsdk.NativeEditablePhoneFieldList* contact) : base(contact)
         {
         }
     }

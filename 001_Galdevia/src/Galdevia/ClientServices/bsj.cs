@@ -48,7 +48,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Built from a native contact pointer through the base constructor.
         /// </summary>
-        internal unsafe EditableContactEmailFieldList(clientsdk.yn* contact) : base(contact)
+        internal unsafe EditableContactEmailFieldList(clientsdk.NativeEditableEmailFieldList* contact) : base(contact)
         {
         }
     }

@@ -48,7 +48,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Built from a native contact pointer through the base constructor.
         /// </summary>
-        internal unsafe EditableContactIMAddressFieldList(clientsdk.yj* contact) : base(contact)
+        internal unsafe EditableContactIMAddressFieldList(clientsdk.NativeEditableIMAddressFieldList* contact) : base(contact)
         {
         }
     }

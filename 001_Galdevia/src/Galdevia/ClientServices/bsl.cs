@@ -48,7 +48,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Built from a native contact pointer through the base constructor.
         /// </summary>
-        internal unsafe EditableContactStringFieldList(clientsdk.yp* contact) : base(contact)
+        internal unsafe EditableContactStringFieldList(clientsdk.NativeEditableStringFieldList* contact) : base(contact)
         {
         }
     }
