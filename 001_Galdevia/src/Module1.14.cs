@@ -717,7 +717,7 @@ internal partial class Module1
     internal static unsafe void vib(std.dia* _Al, std.dgq* _Ptr, std.dgq* _Val)
     {
         *(int*)_Ptr = *(int*)_Val;
-        jya((std.rw*)((byte*)_Ptr + 4), (std.rw*)((byte*)_Val + 4));
+        jya((std.StlString*)((byte*)_Ptr + 4), (std.StlString*)((byte*)_Val + 4));
     }
     
     internal static unsafe void vic(std.dhq** _Obj, std.dhq** _Val)
@@ -736,7 +736,7 @@ internal partial class Module1
     internal static unsafe std.dgq* vie(std.dgq* self, std.dgq* other)
     {
         *(int*)self = *(int*)other;
-        jya((std.rw*)((byte*)self + 4), (std.rw*)((byte*)other + 4));
+        jya((std.StlString*)((byte*)self + 4), (std.StlString*)((byte*)other + 4));
         return self;
     }
     

@@ -241,36 +241,36 @@ internal partial class Module1
         return *((int*)(a));
     }
 
-    internal static unsafe std.rw* vnn(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vnn(clientsdk.CControllableEndpoint* a)
     {
-        // The six std.rw members sit at offsets 4, 28, 52, 76, 100 and 124, a stride of 24 bytes.
-        // Any change in the native size of std.rw shifts every offset after the first.
-        return ((std.rw*)((byte*)(a) + 4));
+        // The six std.StlString members sit at offsets 4, 28, 52, 76, 100 and 124, a stride of 24 bytes.
+        // Any change in the native size of std.StlString shifts every offset after the first.
+        return ((std.StlString*)((byte*)(a) + 4));
     }
 
-    internal static unsafe std.rw* vno(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vno(clientsdk.CControllableEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 28));
+        return ((std.StlString*)((byte*)(a) + 28));
     }
 
-    internal static unsafe std.rw* vnp(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vnp(clientsdk.CControllableEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 52));
+        return ((std.StlString*)((byte*)(a) + 52));
     }
 
-    internal static unsafe std.rw* vnq(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vnq(clientsdk.CControllableEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 76));
+        return ((std.StlString*)((byte*)(a) + 76));
     }
 
-    internal static unsafe std.rw* vnr(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vnr(clientsdk.CControllableEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 100));
+        return ((std.StlString*)((byte*)(a) + 100));
     }
 
-    internal static unsafe std.rw* vns(clientsdk.CControllableEndpoint* a)
+    internal static unsafe std.StlString* vns(clientsdk.CControllableEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 124));
+        return ((std.StlString*)((byte*)(a) + 124));
     }
 
     internal static unsafe int vnv(clientsdk.CControllingEndpoint* a)
@@ -278,26 +278,26 @@ internal partial class Module1
         return *((int*)(a));
     }
 
-    internal static unsafe std.rw* vnw(clientsdk.CControllingEndpoint* a)
+    internal static unsafe std.StlString* vnw(clientsdk.CControllingEndpoint* a)
     {
         // Same 4 + 24·n layout as the controllable endpoint, here with four members at 4, 28, 52
         // and 76.
-        return ((std.rw*)((byte*)(a) + 4));
+        return ((std.StlString*)((byte*)(a) + 4));
     }
 
-    internal static unsafe std.rw* vnx(clientsdk.CControllingEndpoint* a)
+    internal static unsafe std.StlString* vnx(clientsdk.CControllingEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 28));
+        return ((std.StlString*)((byte*)(a) + 28));
     }
 
-    internal static unsafe std.rw* vny(clientsdk.CControllingEndpoint* a)
+    internal static unsafe std.StlString* vny(clientsdk.CControllingEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 52));
+        return ((std.StlString*)((byte*)(a) + 52));
     }
 
-    internal static unsafe std.rw* vnz(clientsdk.CControllingEndpoint* a)
+    internal static unsafe std.StlString* vnz(clientsdk.CControllingEndpoint* a)
     {
-        return ((std.rw*)((byte*)(a) + 76));
+        return ((std.StlString*)((byte*)(a) + 76));
     }
 
     internal static unsafe void vof(Galdevia.ClientServices.mu.__l2.dmr* a)

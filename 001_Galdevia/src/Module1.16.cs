@@ -20,16 +20,16 @@ internal unsafe partial class Module1
     /// The end iterator is the data start plus the size word at offset 16. For example, data at
     /// 0x2000 with size 5 gives 0x2005.
     /// </summary>
-    internal static unsafe global::std.rs* StringEnd(global::std.rw* @this, global::std.rs* previous)
+    internal static unsafe global::std.rs* StringEnd(global::std.StlString* @this, global::std.rs* previous)
     {
-        var start = GetStringPointer((global::std.sq*)@this);
+        var start = GetStringPointer((global::std.StlStringStorage*)@this);
         *(int*)previous = (int)(*(int*)((nint)@this + 16) + (nint)start);
         return previous;
     }
 
-    internal static unsafe global::std.rs* StringBegin(global::std.rw* @this, global::std.rs* next)
+    internal static unsafe global::std.rs* StringBegin(global::std.StlString* @this, global::std.rs* next)
     {
-        *(nint*)next = (nint)GetStringPointer((global::std.sq*)@this);
+        *(nint*)next = (nint)GetStringPointer((global::std.StlStringStorage*)@this);
         return next;
     }
 
@@ -795,7 +795,7 @@ internal unsafe partial class Module1
     /// Capacity is checked against MaxSize before any allocation. A request over 2147483647 throws
     /// a length error and allocates nothing.
     /// </summary>
-    internal static unsafe void BuyNonzero(global::std.wi* @this, uint _Newcapacity)
+    internal static unsafe void BuyNonzero(global::std.RetrievedByteVector* @this, uint _Newcapacity)
     {
         if (_Newcapacity > MaxSize(@this))
         {
@@ -839,7 +839,7 @@ internal unsafe partial class Module1
     /// with _Newcapacity bytes reserved. For example, a start of 0x1000 and a capacity of 32 give
     /// end 0x1020.
     /// </summary>
-    internal static unsafe void BuyRaw(global::std.wi* @this, uint _Newcapacity)
+    internal static unsafe void BuyRaw(global::std.RetrievedByteVector* @this, uint _Newcapacity)
     {
         var _Start = Allocate((global::std.aaq*)@this, _Newcapacity);
         ((nint*)@this)[0] = (nint)_Start;
@@ -851,12 +851,12 @@ internal unsafe partial class Module1
     /// The container caps its size at the largest signed 32-bit value, even though the allocator
     /// reports uint.MaxValue.
     /// </summary>
-    internal static unsafe uint MaxSize(global::std.wi* @this)
+    internal static unsafe uint MaxSize(global::std.RetrievedByteVector* @this)
     {
         return 2147483647;
     }
 
-    internal static unsafe global::std.aaq* GetAllocator(global::std.wi* @this)
+    internal static unsafe global::std.aaq* GetAllocator(global::std.RetrievedByteVector* @this)
     {
         return ((global::std.aaq*)@this);
     }

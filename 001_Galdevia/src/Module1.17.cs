@@ -37,7 +37,7 @@ internal partial class Module1
     /// Returns the raw byte distance between the field at offset 8 and the field at offset 0. The
     /// result is a byte count, not an element count; for example, fields 0x1000 and 0x1010 give 16.
     /// </summary>
-    internal static unsafe uint wof(std.wi* vector)
+    internal static unsafe uint wof(std.RetrievedByteVector* vector)
     {
         return (uint)(*((int*)((long)vector + 8)) - *((int*)vector));
     }
@@ -239,9 +239,9 @@ internal partial class Module1
     /// The string at offset 4 of the status; the flag at offset 28 and the second string at offset
     /// 32 follow the same pattern.
     /// </summary>
-    internal unsafe static std.rw* wqd(CCallForwardingStatus* status)
+    internal unsafe static std.StlString* wqd(CCallForwardingStatus* status)
     {
-        return (std.rw*)((long)status + 4);
+        return (std.StlString*)((long)status + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -250,9 +250,9 @@ internal partial class Module1
         return *(byte*)((long)status + 28) != 0;
     }
 
-    internal unsafe static std.rw* wqf(CCallForwardingStatus* status)
+    internal unsafe static std.StlString* wqf(CCallForwardingStatus* status)
     {
-        return (std.rw*)((long)status + 32);
+        return (std.StlString*)((long)status + 32);
     }
 
     /// <summary>
@@ -997,19 +997,19 @@ internal partial class Module1
     /// The string fields sit at fixed offsets 8, 32, 56 and 80, a 24-byte stride, and are copied
     /// through jpk. The enhanced status is at 104 and the group number at 532.
     /// </summary>
-    internal static unsafe void wvj(CFeatureInvocationParams* parameters, std.rw* sDestination)
+    internal static unsafe void wvj(CFeatureInvocationParams* parameters, std.StlString* sDestination)
     {
-        jpk((std.rw*)((long)parameters + 8), sDestination);
+        jpk((std.StlString*)((long)parameters + 8), sDestination);
     }
 
-    internal static unsafe void wvk(CFeatureInvocationParams* parameters, std.rw* sExtension)
+    internal static unsafe void wvk(CFeatureInvocationParams* parameters, std.StlString* sExtension)
     {
-        jpk((std.rw*)((long)parameters + 32), sExtension);
+        jpk((std.StlString*)((long)parameters + 32), sExtension);
     }
 
-    internal static unsafe void wvl(CFeatureInvocationParams* parameters, std.rw* sPickupNumber)
+    internal static unsafe void wvl(CFeatureInvocationParams* parameters, std.StlString* sPickupNumber)
     {
-        jpk((std.rw*)((long)parameters + 56), sPickupNumber);
+        jpk((std.StlString*)((long)parameters + 56), sPickupNumber);
     }
 
     internal static unsafe void wvm(CFeatureInvocationParams* parameters, CEnhancedCallForwardingStatus* enhancedCallForwardingStatus)
@@ -1017,9 +1017,9 @@ internal partial class Module1
         ois((CEnhancedCallForwardingStatus*)((long)parameters + 104), enhancedCallForwardingStatus);
     }
 
-    internal static unsafe void wvn(CFeatureInvocationParams* parameters, std.rw* sOwnerExtension)
+    internal static unsafe void wvn(CFeatureInvocationParams* parameters, std.StlString* sOwnerExtension)
     {
-        jpk((std.rw*)((long)parameters + 80), sOwnerExtension);
+        jpk((std.StlString*)((long)parameters + 80), sOwnerExtension);
     }
 
     internal static unsafe void wvo(CFeatureInvocationParams* parameters, int nGroupNumber)

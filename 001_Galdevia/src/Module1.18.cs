@@ -229,11 +229,11 @@ internal partial class Module1
         *((global::System.Int32*)((nint)a + 20)) = (global::System.Int32)eVoIPCallingPreference;
     }
 
-    internal unsafe static void SetHttpUserId(global::clientsdk.CHTTPUserConfiguration* a, global::std.rw* sUserId)
+    internal unsafe static void SetHttpUserId(global::clientsdk.CHTTPUserConfiguration* a, global::std.StlString* sUserId)
     {
         // The user id string lives inline 44 bytes into the user configuration. jpk assigns into
         // it in place.
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 44);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 44);
         global::Module1.jpk(p0, sUserId);
     }
 
@@ -672,7 +672,7 @@ internal partial class Module1
         global::clientsdk.CServerInfo* ptr = (global::clientsdk.CServerInfo*)((nint)a + 8);
         // The string is assigned first through jpk, then the two plain fields are copied one by
         // one. Any field added to the server info layout must also be copied here.
-        global::Module1.jpk((global::std.rw*)ptr, (global::std.rw*)server);
+        global::Module1.jpk((global::std.StlString*)ptr, (global::std.StlString*)server);
         *((global::System.UInt16*)((nint)ptr + 24)) = *((global::System.UInt16*)((nint)server + 24));
         *((global::System.Boolean*)((nint)ptr + 26)) = *((global::System.Boolean*)((nint)server + 26));
     }
@@ -711,25 +711,25 @@ internal partial class Module1
         *((global::System.Int32*)((nint)a + 56)) = (global::System.Int32)messagingEnabled;
     }
 
-    internal unsafe static global::std.rw* GetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a)
+    internal unsafe static global::std.StlString* GetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a)
     {
-        return (global::std.rw*)((nint)a + 60);
+        return (global::std.StlString*)((nint)a + 60);
     }
 
-    internal unsafe static void SetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.rw* sServer)
+    internal unsafe static void SetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.StlString* sServer)
     {
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 60);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 60);
         global::Module1.jpk(p0, sServer);
     }
 
-    internal unsafe static global::std.rw* GetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a)
+    internal unsafe static global::std.StlString* GetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a)
     {
-        return (global::std.rw*)((nint)a + 84);
+        return (global::std.StlString*)((nint)a + 84);
     }
 
-    internal unsafe static void SetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.rw* sServer)
+    internal unsafe static void SetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.StlString* sServer)
     {
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 84);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 84);
         global::Module1.jpk(p0, sServer);
     }
 
@@ -834,7 +834,7 @@ internal partial class Module1
         // The LDAP server info is embedded 4 bytes in. It uses the same field-by-field copy as
         // SetIpoServer: the string via jpk, then the 16-bit value at 24 and the flag at 26.
         global::clientsdk.CServerInfo* ptr = (global::clientsdk.CServerInfo*)((nint)a + 4);
-        global::Module1.jpk((global::std.rw*)ptr, (global::std.rw*)server);
+        global::Module1.jpk((global::std.StlString*)ptr, (global::std.StlString*)server);
         *((global::System.UInt16*)((nint)ptr + 24)) = *((global::System.UInt16*)((nint)server + 24));
         *((global::System.Boolean*)((nint)ptr + 26)) = *((global::System.Boolean*)((nint)server + 26));
     }

@@ -160,12 +160,12 @@ internal partial class Module1
     }
     
     /// Return Type: void
-    ///sServerURL: std::rw*
-    internal static unsafe void xdy(clientsdk.CLocationConfiguration* thisPointer, std.rw* sServerURL)
+    ///sServerURL: std::StlString*
+    internal static unsafe void xdy(clientsdk.CLocationConfiguration* thisPointer, std.StlString* sServerURL)
     {
         // The server URL string is the first field, at offset 0, so the configuration pointer is
         // used directly as the string pointer.
-        jpk(((std.rw*)(thisPointer )), sServerURL);
+        jpk(((std.StlString*)(thisPointer )), sServerURL);
     }        
 
     internal static unsafe ushort xea(clientsdk.CLocationConfiguration* a)
@@ -1239,20 +1239,20 @@ internal partial class Module1
         return _Where;
     }
     
-    internal static unsafe std.rw* xkd(clientsdk.CSIPMessageBodyPart* part)
+    internal static unsafe std.StlString* xkd(clientsdk.CSIPMessageBodyPart* part)
     {
             // The three string fields sit at offsets 8, 32 and 56, so each string takes 24 bytes.
-            return (((std.rw*)(((byte*)part) + 8)));
+            return (((std.StlString*)(((byte*)part) + 8)));
     }
 
-    internal static unsafe std.rw* xke(clientsdk.CSIPMessageBodyPart* contents)
+    internal static unsafe std.StlString* xke(clientsdk.CSIPMessageBodyPart* contents)
     {
-        return ((std.rw*)(((byte*)contents) + 32));
+        return ((std.StlString*)(((byte*)contents) + 32));
     }
 
-    internal static unsafe std.rw* xkf(clientsdk.CSIPMessageBodyPart* thisPointer)
+    internal static unsafe std.StlString* xkf(clientsdk.CSIPMessageBodyPart* thisPointer)
     {
-        return (((std.rw*)(((byte*)thisPointer) + 56)));
+        return (((std.StlString*)(((byte*)thisPointer) + 56)));
     }
 
     internal static unsafe void* xkg(clientsdk.CSIPMessageBodyPart* thisPointer)

@@ -1218,7 +1218,7 @@ internal partial class Module1
 				*(int*)((long)_Dest + 8L) = *(int*)source;
 				// The string member at offset 12 is copied through jpk rather than by plain word
 				// copies.
-				Module1.jpk((std.rw*)((long)_Dest + 12L), (std.rw*)((long)source + 4L));
+				Module1.jpk((std.StlString*)((long)_Dest + 12L), (std.StlString*)((long)source + 4L));
 				_Dest = (CEditableContactStringField*)((long)_Dest + 36L);
 				source = (CEditableContactStringField*)((long)source + 36L);
 				_Count = _Count - 1U;

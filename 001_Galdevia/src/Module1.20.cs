@@ -831,7 +831,7 @@ internal partial class Module1
     {
     return _Where;
     }
-    internal static unsafe void ParticipantPictureRetrieved(Galdevia.ClientServices.MessagingParticipantListener* a,std.anz* pParticipant,std.wi* pictureData,void* pContext)
+    internal static unsafe void ParticipantPictureRetrieved(Galdevia.ClientServices.MessagingParticipantListener* a,std.anz* pParticipant,std.RetrievedByteVector* pictureData,void* pContext)
     {
         Galdevia.ClientServices.MessagingParticipant participant=null;
         // The participant reference sits at offset 4 of the listener and is weak. If the

@@ -629,8 +629,8 @@ internal partial class Module1 {
         *(int*)self = (int)options;
     }
 
-    internal static unsafe std.rw* GetPresencePrimaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 72)));
+    internal static unsafe std.StlString* GetPresencePrimaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 72)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceOverallState(clientsdk.CPresence* self) {
@@ -653,8 +653,8 @@ internal partial class Module1 {
         *(int*)((nint)self + 12) = (int)eState;
     }
 
-    internal static unsafe std.rw* GetPresenceSecondaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 96)));
+    internal static unsafe std.StlString* GetPresenceSecondaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 96)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceFourthState(clientsdk.CPresence* self) {
@@ -673,8 +673,8 @@ internal partial class Module1 {
         *(int*)((nint)self + 20) = (int)eState;
     }
 
-    internal static unsafe std.rw* GetPresenceTertiaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 144)));
+    internal static unsafe std.StlString* GetPresenceTertiaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 144)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceSixthState(clientsdk.CPresence* self) {
@@ -701,16 +701,16 @@ internal partial class Module1 {
         *(int*)((nint)self + 28) = (int)eLocationMode;
     }
 
-    internal static unsafe std.rw* GetPresenceNote(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 48)));
+    internal static unsafe std.StlString* GetPresenceNote(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 48)));
     }
 
     /// <summary>
     /// The note is set through jpk on the embedded field at offset 48, not by a raw pointer write.
     /// Writing the pointer directly would bypass the field's own management of its storage.
     /// </summary>
-    internal static unsafe void SetPresenceNote(clientsdk.CPresence* self, std.rw* sNote) {
-        jpk(((std.rw*)((nint)self + 48)), sNote);
+    internal static unsafe void SetPresenceNote(clientsdk.CPresence* self, std.StlString* sNote) {
+        jpk(((std.StlString*)((nint)self + 48)), sNote);
     }
 
     internal static unsafe void ReleaseReference(mc.__l2.dyv* self) {

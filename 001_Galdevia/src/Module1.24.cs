@@ -24,15 +24,15 @@ internal unsafe partial class Module1
     /// The server address string sits at offset 4, directly after the one-byte flag and its
     /// padding.
     /// </summary>
-    internal static std.rw* yrl(clientsdk.CPresenceConfiguration* self)
+    internal static std.StlString* yrl(clientsdk.CPresenceConfiguration* self)
     {
-        return (std.rw*)((byte*)self + 4);
+        return (std.StlString*)((byte*)self + 4);
     }
-    internal static void yrm(clientsdk.CPresenceConfiguration* self, std.rw* sServerAddress)
+    internal static void yrm(clientsdk.CPresenceConfiguration* self, std.StlString* sServerAddress)
     {
         // Passes the string field at offset 4, together with the source string, to jpk. The getter
         // yrl returns this same field.
-        jpk((std.rw*)((nint)self + 4), sServerAddress);
+        jpk((std.StlString*)((nint)self + 4), sServerAddress);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool yrn(clientsdk.CPresenceConfiguration* self)
@@ -741,29 +741,29 @@ internal unsafe partial class Module1
     /// The six strings in the enrollment settings are laid out 24 bytes apart, at offsets 0, 24,
     /// 48, 72, 96 and 120. For example, the fifth string is at 4 × 24 = 96.
     /// </summary>
-    internal static void yxm(clientsdk.CSCEPConfiguration* self, std.rw* serverUrl)
+    internal static void yxm(clientsdk.CSCEPConfiguration* self, std.StlString* serverUrl)
     {
-        jpk((std.rw*)self, serverUrl);
+        jpk((std.StlString*)self, serverUrl);
     }
-    internal static void yxo(clientsdk.CSCEPConfiguration* self, std.rw* httpProxy)
+    internal static void yxo(clientsdk.CSCEPConfiguration* self, std.StlString* httpProxy)
     {
-        jpk((std.rw*)((nint)self + 24), httpProxy);
+        jpk((std.StlString*)((nint)self + 24), httpProxy);
     }
-    internal static void yxq(clientsdk.CSCEPConfiguration* self, std.rw* certCN)
+    internal static void yxq(clientsdk.CSCEPConfiguration* self, std.StlString* certCN)
     {
-        jpk((std.rw*)((nint)self + 48), certCN);
+        jpk((std.StlString*)((nint)self + 48), certCN);
     }
-    internal static void yxs(clientsdk.CSCEPConfiguration* self, std.rw* certDN)
+    internal static void yxs(clientsdk.CSCEPConfiguration* self, std.StlString* certDN)
     {
-        jpk((std.rw*)((nint)self + 72), certDN);
+        jpk((std.StlString*)((nint)self + 72), certDN);
     }
-    internal static void yxu(clientsdk.CSCEPConfiguration* self, std.rw* certCAIdentifier)
+    internal static void yxu(clientsdk.CSCEPConfiguration* self, std.StlString* certCAIdentifier)
     {
-        jpk((std.rw*)((nint)self + 96), certCAIdentifier);
+        jpk((std.StlString*)((nint)self + 96), certCAIdentifier);
     }
-    internal static void yxw(clientsdk.CSCEPConfiguration* self, std.rw* scepPassword)
+    internal static void yxw(clientsdk.CSCEPConfiguration* self, std.StlString* scepPassword)
     {
-        jpk((std.rw*)((nint)self + 120), scepPassword);
+        jpk((std.StlString*)((nint)self + 120), scepPassword);
     }
     internal static int yxx(clientsdk.CSCEPConfiguration* self)
     {

@@ -345,47 +345,47 @@ internal partial class Module1
         Module1.AssignConnectionPolicy((clientsdk.CConnectionPolicy*)((long)a + (long)4), policy);
     }
 
-    internal unsafe static std.rw* GetUserId(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetUserId(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)108);
+        return (std.StlString*)((long)a + (long)108);
     }
 
-    internal unsafe static void SetUserId(clientsdk.CSIPUserConfiguration* a, std.rw* sUserId)
+    internal unsafe static void SetUserId(clientsdk.CSIPUserConfiguration* a, std.StlString* sUserId)
     {
         // The user id, domain, display name and language setters copy the source string into the
         // embedded field at their own offsets. The getters hand back interior pointers to those
         // fields.
-        Module1.jpk((std.rw*)((long)a + (long)108), sUserId);
+        Module1.jpk((std.StlString*)((long)a + (long)108), sUserId);
     }
 
-    internal unsafe static std.rw* GetDomain(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDomain(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)132);
+        return (std.StlString*)((long)a + (long)132);
     }
 
-    internal unsafe static void SetDomain(clientsdk.CSIPUserConfiguration* a, std.rw* sDomain)
+    internal unsafe static void SetDomain(clientsdk.CSIPUserConfiguration* a, std.StlString* sDomain)
     {
-        Module1.jpk((std.rw*)((long)a + (long)132), sDomain);
+        Module1.jpk((std.StlString*)((long)a + (long)132), sDomain);
     }
 
-    internal unsafe static std.rw* GetDisplayName(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDisplayName(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)156);
+        return (std.StlString*)((long)a + (long)156);
     }
 
-    internal unsafe static void SetDisplayName(clientsdk.CSIPUserConfiguration* a, std.rw* sDisplayName)
+    internal unsafe static void SetDisplayName(clientsdk.CSIPUserConfiguration* a, std.StlString* sDisplayName)
     {
-        Module1.jpk((std.rw*)((long)a + (long)156), sDisplayName);
+        Module1.jpk((std.StlString*)((long)a + (long)156), sDisplayName);
     }
 
-    internal unsafe static std.rw* GetLanguage(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetLanguage(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)188);
+        return (std.StlString*)((long)a + (long)188);
     }
 
-    internal unsafe static void SetLanguage(clientsdk.CSIPUserConfiguration* a, std.rw* sLanguage)
+    internal unsafe static void SetLanguage(clientsdk.CSIPUserConfiguration* a, std.StlString* sLanguage)
     {
-        Module1.jpk((std.rw*)((long)a + (long)188), sLanguage);
+        Module1.jpk((std.StlString*)((long)a + (long)188), sLanguage);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -484,19 +484,19 @@ internal partial class Module1
         *(sbyte*)((long)a + (long)468) = bEnableAsControlledEndpoint ? (sbyte)1 : (sbyte)0;
     }
 
-    internal unsafe static std.rw* GetDialPlan(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDialPlan(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)408);
+        return (std.StlString*)((long)a + (long)408);
     }
 
-    internal unsafe static void SetDialPlan(clientsdk.CSIPUserConfiguration* a, std.rw* sDialPlan)
+    internal unsafe static void SetDialPlan(clientsdk.CSIPUserConfiguration* a, std.StlString* sDialPlan)
     {
         // The 32-bit value at offset 16 of the source is read, and the source is copied only when
         // that value is below 1024. Otherwise the stored dial plan stays unchanged, with no error
         // reported.
         if ((uint)(*(int*)((long)sDialPlan + (long)16)) < 1024u)
         {
-            Module1.jpk((std.rw*)((long)a + (long)408), sDialPlan);
+            Module1.jpk((std.StlString*)((long)a + (long)408), sDialPlan);
         }
     }
 
@@ -766,11 +766,11 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static std.rw* UnwrapStringIterator(std.ckw* _It)
+    internal unsafe static std.StlString* UnwrapStringIterator(std.ckw* _It)
     {
         // The iterator holds the element pointer directly, so unwrapping and dereferencing are the
         // same read.
-        return (std.rw*)(*(int*)((void*)_It));
+        return (std.StlString*)(*(int*)((void*)_It));
     }
 
     internal unsafe static std.bgl* ForwardServerList(std.bgl* _Val)
@@ -822,9 +822,9 @@ internal partial class Module1
         *(int*)((void*)_Right) = (int)certificateManager;
     }
 
-    internal unsafe static std.rw* DereferenceStringIterator(std.ckw* a)
+    internal unsafe static std.StlString* DereferenceStringIterator(std.ckw* a)
     {
-        return (std.rw*)(*(int*)((void*)a));
+        return (std.StlString*)(*(int*)((void*)a));
     }
 
     internal unsafe static std.bzl* ConvertEmergencyNumberIterator(std.ebf* a, std.bzl* b)
@@ -851,7 +851,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static std.ckw* InitStringIterator(std.ckw* a, std.rw* A_0, std._Container_base0* A_1)
+    internal unsafe static std.ckw* InitStringIterator(std.ckw* a, std.StlString* A_0, std._Container_base0* A_1)
     {
         *(int*)((void*)a) = (int)A_0;
         return a;

@@ -191,7 +191,7 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe void ConstructString(std.bio* allocator, std.rw* target, std.rw* source)
+	internal static unsafe void ConstructString(std.bio* allocator, std.StlString* target, std.StlString* source)
 	{
 		jya(target, source);
 	}
@@ -258,8 +258,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe clientsdk.CSignalingServer* AssignSignalingServer(clientsdk.CSignalingServer* target, clientsdk.CSignalingServer* source)
 	{
-		jpk((std.rw*)target, (std.rw*)source);
-		jpk((std.rw*)((byte*)target + 24), (std.rw*)((byte*)source + 24));
+		jpk((std.StlString*)target, (std.StlString*)source);
+		jpk((std.StlString*)((byte*)target + 24), (std.StlString*)((byte*)source + 24));
 		*(int*)((byte*)target + 48) = *(int*)((byte*)source + 48);
 		zpw((std.bgo*)((byte*)target + 52), (std.bgo*)((byte*)source + 52));
 		CopyList((std.bgn*)((byte*)target + 60), (std.bgn*)((byte*)source + 60));
@@ -1025,9 +1025,9 @@ internal partial class Module1
 	/// <summary>
 	/// The server URL string sits at the start of the configuration.
 	/// </summary>
-	internal static unsafe void SetServerUrl(clientsdk.CUnifiedPortalConfiguration* configuration, std.rw* serverUrl)
+	internal static unsafe void SetServerUrl(clientsdk.CUnifiedPortalConfiguration* configuration, std.StlString* serverUrl)
 	{
-		jpk((std.rw*)configuration, serverUrl);
+		jpk((std.StlString*)configuration, serverUrl);
 	}
 
 	/// <summary>
@@ -1041,9 +1041,9 @@ internal partial class Module1
 	/// <summary>
 	/// The minimum portal version string sits at offset 44.
 	/// </summary>
-	internal static unsafe void SetMeetMeMinPortalVersion(clientsdk.CUnifiedPortalConfiguration* configuration, std.rw* meetMeMinPortalVersion)
+	internal static unsafe void SetMeetMeMinPortalVersion(clientsdk.CUnifiedPortalConfiguration* configuration, std.StlString* meetMeMinPortalVersion)
 	{
-		jpk((std.rw*)((byte*)configuration + 44), meetMeMinPortalVersion);
+		jpk((std.StlString*)((byte*)configuration + 44), meetMeMinPortalVersion);
 	}
 
 	internal static unsafe void* @new(uint size, void* where, hd.__clr_placement_new_t placement)

@@ -74,18 +74,18 @@ internal partial class Module1
 		return config;
 	}
 
-	internal unsafe static void SetLocalCallLogFilePath(CUserConfiguration* userConfig, rw* sLocalCallLogFilePath)
+	internal unsafe static void SetLocalCallLogFilePath(CUserConfiguration* userConfig, StlString* sLocalCallLogFilePath)
 	{
 		// Replaces the string stored at offset 0 of the user configuration with a copy of the
 		// given one, so the caller keeps ownership of its argument.
-		jpk((rw*)userConfig, sLocalCallLogFilePath);
+		jpk((StlString*)userConfig, sLocalCallLogFilePath);
 	}
 
-	internal unsafe static rw* GetLocalCallLogFilePath(CUserConfiguration* userConfig)
+	internal unsafe static StlString* GetLocalCallLogFilePath(CUserConfiguration* userConfig)
 	{
 		// The call log path is the first member of the user configuration, so the block's own
 		// address is returned as the string; this relies on it staying at offset 0.
-		return (rw*)userConfig;
+		return (StlString*)userConfig;
 	}
 
 	internal unsafe static CSIPUserConfiguration* GetSipUserConfiguration(CUserConfiguration* userConfig)
@@ -322,7 +322,7 @@ internal partial class Module1
 		// the server info layout must be applied to each of them.
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 4);
 		ptr = (CServerInfo*)((nint)target + 4);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		// Offsets are fixed to the native layout of the 32-bit build (pointers 4 bytes, strings 24
@@ -332,8 +332,8 @@ internal partial class Module1
 		*(ushort*)((nint)target + 40) = *(ushort*)((nint)source + 40);
 		jpb((rq*)((nint)target + 44), (rq*)((nint)source + 44));
 		*(byte*)((nint)target + 56) = *(byte*)((nint)source + 56);
-		jpk((rw*)((nint)target + 60), (rw*)((nint)source + 60));
-		jpk((rw*)((nint)target + 84), (rw*)((nint)source + 84));
+		jpk((StlString*)((nint)target + 60), (StlString*)((nint)source + 60));
+		jpk((StlString*)((nint)target + 84), (StlString*)((nint)source + 84));
 		*(byte*)((nint)target + 108) = *(byte*)((nint)source + 108);
 		*(byte*)((nint)target + 109) = *(byte*)((nint)source + 109);
 		return target;
@@ -346,11 +346,11 @@ internal partial class Module1
 	internal unsafe static CACSConfiguration* CopyAcsConfiguration(CACSConfiguration* target, CACSConfiguration* source)
 	{
 		*(byte*)target = *(byte*)source;
-		jpk((rw*)((nint)target + 4), (rw*)((nint)source + 4));
+		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 28);
 		ptr = (CServerInfo*)((nint)target + 28);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		jpf((rz*)((nint)target + 56), (rz*)((nint)source + 56));
@@ -366,7 +366,7 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 4);
 		ptr = (CServerInfo*)((nint)target + 4);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
@@ -388,20 +388,20 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 8);
 		ptr = (CServerInfo*)((nint)target + 8);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		jpf((rz*)((nint)target + 36), (rz*)((nint)source + 36));
 		jpb((rq*)((nint)target + 44), (rq*)((nint)source + 44));
 		*(int*)((nint)target + 56) = *(int*)((nint)source + 56);
-		jpk((rw*)((nint)target + 60), (rw*)((nint)source + 60));
-		jpk((rw*)((nint)target + 84), (rw*)((nint)source + 84));
+		jpk((StlString*)((nint)target + 60), (StlString*)((nint)source + 60));
+		jpk((StlString*)((nint)target + 84), (StlString*)((nint)source + 84));
 		jpf((rz*)((nint)target + 108), (rz*)((nint)source + 108));
 		*(ushort*)((nint)target + 116) = *(ushort*)((nint)source + 116);
 		*(ushort*)((nint)target + 118) = *(ushort*)((nint)source + 118);
 		*(byte*)((nint)target + 120) = *(byte*)((nint)source + 120);
-		jpk((rw*)((nint)target + 124), (rw*)((nint)source + 124));
-		jpk((rw*)((nint)target + 148), (rw*)((nint)source + 148));
+		jpk((StlString*)((nint)target + 124), (StlString*)((nint)source + 124));
+		jpk((StlString*)((nint)target + 148), (StlString*)((nint)source + 148));
 		*(byte*)((nint)target + 172) = *(byte*)((nint)source + 172);
 		*(byte*)((nint)target + 173) = *(byte*)((nint)source + 173);
 		*(byte*)((nint)target + 174) = *(byte*)((nint)source + 174);
@@ -416,11 +416,11 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 4);
 		ptr = (CServerInfo*)((nint)target + 4);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
-		jpk((rw*)((nint)target + 40), (rw*)((nint)source + 40));
+		jpk((StlString*)((nint)target + 40), (StlString*)((nint)source + 40));
 		return target;
 	}
 
@@ -430,13 +430,13 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 4);
 		ptr = (CServerInfo*)((nint)target + 4);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
-		jpk((rw*)((nint)target + 40), (rw*)((nint)source + 40));
+		jpk((StlString*)((nint)target + 40), (StlString*)((nint)source + 40));
 		*(byte*)((nint)target + 64) = *(byte*)((nint)source + 64);
-		jpk((rw*)((nint)target + 68), (rw*)((nint)source + 68));
+		jpk((StlString*)((nint)target + 68), (StlString*)((nint)source + 68));
 		*(byte*)((nint)target + 92) = *(byte*)((nint)source + 92);
 		*(int*)((nint)target + 96) = *(int*)((nint)source + 96);
 		*(int*)((nint)target + 100) = *(int*)((nint)source + 100);
@@ -449,13 +449,13 @@ internal partial class Module1
 	internal unsafe static CDialingRulesConfiguration* CopyDialingRulesConfiguration(CDialingRulesConfiguration* target, CDialingRulesConfiguration* source)
 	{
 		*(byte*)target = *(byte*)source;
-		jpk((rw*)((nint)target + 4), (rw*)((nint)source + 4));
-		jpk((rw*)((nint)target + 28), (rw*)((nint)source + 28));
-		jpk((rw*)((nint)target + 52), (rw*)((nint)source + 52));
+		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
+		jpk((StlString*)((nint)target + 28), (StlString*)((nint)source + 28));
+		jpk((StlString*)((nint)target + 52), (StlString*)((nint)source + 52));
 		*(byte*)((nint)target + 76) = *(byte*)((nint)source + 76);
-		jpk((rw*)((nint)target + 80), (rw*)((nint)source + 80));
-		jpk((rw*)((nint)target + 104), (rw*)((nint)source + 104));
-		jpk((rw*)((nint)target + 128), (rw*)((nint)source + 128));
+		jpk((StlString*)((nint)target + 80), (StlString*)((nint)source + 80));
+		jpk((StlString*)((nint)target + 104), (StlString*)((nint)source + 104));
+		jpk((StlString*)((nint)target + 128), (StlString*)((nint)source + 128));
 		// Two further members at offsets 152 and 164, 12 bytes apart, are copied through their own
 		// helper rather than by bytes, so their contents are duplicated rather than shared.
 		way((bcr*)((nint)target + 152), (bcr*)((nint)source + 152));
@@ -471,13 +471,13 @@ internal partial class Module1
 	{
 		// The conference block starts directly with seven strings at 24-byte steps (0, 24 ...
 		// 144), followed by four flag bytes at 168 and two 16-bit values at 172 and 174.
-		jpk((rw*)target, (rw*)source);
-		jpk((rw*)((nint)target + 24), (rw*)((nint)source + 24));
-		jpk((rw*)((nint)target + 48), (rw*)((nint)source + 48));
-		jpk((rw*)((nint)target + 72), (rw*)((nint)source + 72));
-		jpk((rw*)((nint)target + 96), (rw*)((nint)source + 96));
-		jpk((rw*)((nint)target + 120), (rw*)((nint)source + 120));
-		jpk((rw*)((nint)target + 144), (rw*)((nint)source + 144));
+		jpk((StlString*)target, (StlString*)source);
+		jpk((StlString*)((nint)target + 24), (StlString*)((nint)source + 24));
+		jpk((StlString*)((nint)target + 48), (StlString*)((nint)source + 48));
+		jpk((StlString*)((nint)target + 72), (StlString*)((nint)source + 72));
+		jpk((StlString*)((nint)target + 96), (StlString*)((nint)source + 96));
+		jpk((StlString*)((nint)target + 120), (StlString*)((nint)source + 120));
+		jpk((StlString*)((nint)target + 144), (StlString*)((nint)source + 144));
 		*(byte*)((nint)target + 168) = *(byte*)((nint)source + 168);
 		*(byte*)((nint)target + 169) = *(byte*)((nint)source + 169);
 		*(byte*)((nint)target + 170) = *(byte*)((nint)source + 170);
@@ -495,7 +495,7 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 4);
 		ptr = (CServerInfo*)((nint)target + 4);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		*(int*)((nint)target + 32) = *(int*)((nint)source + 32);
@@ -509,15 +509,15 @@ internal partial class Module1
 	internal unsafe static CEC500Configuration* CopyEc500Configuration(CEC500Configuration* target, CEC500Configuration* source)
 	{
 		*(byte*)target = *(byte*)source;
-		jpk((rw*)((nint)target + 4), (rw*)((nint)source + 4));
-		jpk((rw*)((nint)target + 28), (rw*)((nint)source + 28));
-		jpk((rw*)((nint)target + 52), (rw*)((nint)source + 52));
-		jpk((rw*)((nint)target + 76), (rw*)((nint)source + 76));
-		jpk((rw*)((nint)target + 100), (rw*)((nint)source + 100));
-		jpk((rw*)((nint)target + 124), (rw*)((nint)source + 124));
-		jpk((rw*)((nint)target + 148), (rw*)((nint)source + 148));
-		jpk((rw*)((nint)target + 172), (rw*)((nint)source + 172));
-		jpk((rw*)((nint)target + 196), (rw*)((nint)source + 196));
+		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
+		jpk((StlString*)((nint)target + 28), (StlString*)((nint)source + 28));
+		jpk((StlString*)((nint)target + 52), (StlString*)((nint)source + 52));
+		jpk((StlString*)((nint)target + 76), (StlString*)((nint)source + 76));
+		jpk((StlString*)((nint)target + 100), (StlString*)((nint)source + 100));
+		jpk((StlString*)((nint)target + 124), (StlString*)((nint)source + 124));
+		jpk((StlString*)((nint)target + 148), (StlString*)((nint)source + 148));
+		jpk((StlString*)((nint)target + 172), (StlString*)((nint)source + 172));
+		jpk((StlString*)((nint)target + 196), (StlString*)((nint)source + 196));
 		*(int*)((nint)target + 220) = *(int*)((nint)source + 220);
 		*(byte*)((nint)target + 224) = *(byte*)((nint)source + 224);
 		return target;
@@ -526,7 +526,7 @@ internal partial class Module1
 	internal unsafe static CPresenceConfiguration* CopyPresenceConfiguration(CPresenceConfiguration* target, CPresenceConfiguration* source)
 	{
 		*(byte*)target = *(byte*)source;
-		jpk((rw*)((nint)target + 4), (rw*)((nint)source + 4));
+		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
 		*(byte*)((nint)target + 28) = *(byte*)((nint)source + 28);
 		*(byte*)((nint)target + 29) = *(byte*)((nint)source + 29);
 		*(int*)((nint)target + 32) = *(int*)((nint)source + 32);
@@ -544,21 +544,21 @@ internal partial class Module1
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 12);
 		ptr = (CServerInfo*)((nint)target + 12);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		// The second server info begins 28 bytes after the first (12 + 28 = 40), matching the
 		// string plus 16-bit value plus byte, padded to 4 bytes.
 		ptr2 = (CServerInfo*)((nint)source + 40);
 		ptr = (CServerInfo*)((nint)target + 40);
-		jpk((rw*)ptr, (rw*)ptr2);
+		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpk((rw*)((nint)target + 68), (rw*)((nint)source + 68));
-		jpk((rw*)((nint)target + 92), (rw*)((nint)source + 92));
-		jpk((rw*)((nint)target + 116), (rw*)((nint)source + 116));
-		jpk((rw*)((nint)target + 140), (rw*)((nint)source + 140));
-		jpk((rw*)((nint)target + 164), (rw*)((nint)source + 164));
+		jpk((StlString*)((nint)target + 68), (StlString*)((nint)source + 68));
+		jpk((StlString*)((nint)target + 92), (StlString*)((nint)source + 92));
+		jpk((StlString*)((nint)target + 116), (StlString*)((nint)source + 116));
+		jpk((StlString*)((nint)target + 140), (StlString*)((nint)source + 140));
+		jpk((StlString*)((nint)target + 164), (StlString*)((nint)source + 164));
 		*(ushort*)((nint)target + 188) = *(ushort*)((nint)source + 188);
 		*(ushort*)((nint)target + 190) = *(ushort*)((nint)source + 190);
 		*(int*)((nint)target + 192) = *(int*)((nint)source + 192);
@@ -567,7 +567,7 @@ internal partial class Module1
 
 	internal unsafe static CLocationConfiguration* CopyLocationConfiguration(CLocationConfiguration* target, CLocationConfiguration* source)
 	{
-		jpk((rw*)target, (rw*)source);
+		jpk((StlString*)target, (StlString*)source);
 		jpf((rz*)((nint)target + 24), (rz*)((nint)source + 24));
 		*(ushort*)((nint)target + 32) = *(ushort*)((nint)source + 32);
 		*(ushort*)((nint)target + 34) = *(ushort*)((nint)source + 34);
@@ -578,8 +578,8 @@ internal partial class Module1
 	internal unsafe static CExchangeConfiguration* CopyExchangeConfiguration(CExchangeConfiguration* target, CExchangeConfiguration* source)
 	{
 		*(byte*)target = *(byte*)source;
-		jpk((rw*)((nint)target + 4), (rw*)((nint)source + 4));
-		jpk((rw*)((nint)target + 28), (rw*)((nint)source + 28));
+		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
+		jpk((StlString*)((nint)target + 28), (StlString*)((nint)source + 28));
 		*(int*)((nint)target + 52) = *(int*)((nint)source + 52);
 		jpf((rz*)((nint)target + 56), (rz*)((nint)source + 56));
 		jpb((rq*)((nint)target + 64), (rq*)((nint)source + 64));
@@ -591,33 +591,33 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal unsafe static rw* GetSecureStringValue(CSecureString* secureString)
+	internal unsafe static StlString* GetSecureStringValue(CSecureString* secureString)
 	{
 		// The secure string's value is its first member, so the object address doubles as the
 		// string address.
-		return (rw*)secureString;
+		return (StlString*)secureString;
 	}
 
 	/// <summary>
 	/// Encrypts a copy of the string's contents into the given encrypted string; the source string
 	/// is not changed or cleared.
 	/// </summary>
-	internal unsafe static void SetEncryptedString(CEncryptedString* encryptedString, rw* sData)
+	internal unsafe static void SetEncryptedString(CEncryptedString* encryptedString, StlString* sData)
 	{
 		sbyte* dataPtr;
 		// The length is read from offset 16 of the string object before its data pointer is taken;
 		// the encrypted copy receives exactly that many units, so no terminator is included unless
 		// it is counted in that length.
 		uint length = (uint)*(int*)((nint)sData + 16);
-		dataPtr = agjz((sq*)sData);
+		dataPtr = agjz((StlStringStorage*)sData);
 		aedq(encryptedString, (void*)dataPtr, length);
 	}
 
-	internal unsafe static rw* GetCredentialUserName(ICredential* credential)
+	internal unsafe static StlString* GetCredentialUserName(ICredential* credential)
 	{
 		// Credential fields sit at fixed offsets after an 8-byte header; strings are 24 bytes
 		// apart and the encrypted passwords take 28 bytes each (32 then 60, then text at 88).
-		return (rw*)((nint)credential + 8);
+		return (StlString*)((nint)credential + 8);
 	}
 
 	internal unsafe static CEncryptedString* GetCredentialPassword(ICredential* credential)
@@ -630,24 +630,24 @@ internal partial class Module1
 		return (CEncryptedString*)((nint)credential + 60);
 	}
 
-	internal unsafe static rw* GetCredentialFirstText(ICredential* credential)
+	internal unsafe static StlString* GetCredentialFirstText(ICredential* credential)
 	{
-		return (rw*)((nint)credential + 88);
+		return (StlString*)((nint)credential + 88);
 	}
 
-	internal unsafe static rw* GetCredentialSecondText(ICredential* credential)
+	internal unsafe static StlString* GetCredentialSecondText(ICredential* credential)
 	{
-		return (rw*)((nint)credential + 112);
+		return (StlString*)((nint)credential + 112);
 	}
 
-	internal unsafe static rw* GetCredentialThirdText(ICredential* credential)
+	internal unsafe static StlString* GetCredentialThirdText(ICredential* credential)
 	{
-		return (rw*)((nint)credential + 136);
+		return (StlString*)((nint)credential + 136);
 	}
 
-	internal unsafe static rw* GetCredentialFourthText(ICredential* credential)
+	internal unsafe static StlString* GetCredentialFourthText(ICredential* credential)
 	{
-		return (rw*)((nint)credential + 160);
+		return (StlString*)((nint)credential + 160);
 	}
 
 	internal unsafe static long* GetCredentialNumber(ICredential* credential)
@@ -657,9 +657,9 @@ internal partial class Module1
 		return (long*)((nint)credential + 184);
 	}
 
-	internal unsafe static rw* GetCredentialFifthText(ICredential* credential)
+	internal unsafe static StlString* GetCredentialFifthText(ICredential* credential)
 	{
-		return (rw*)((nint)credential + 192);
+		return (StlString*)((nint)credential + 192);
 	}
 
 	internal unsafe static void DestroyUserCredential(CUserCredential* credential)

@@ -76,9 +76,9 @@ internal partial class Module1
     /// <summary>
     /// The message id string sits at offset 0 of CMinuteMessage and is assigned through jpk.
     /// </summary>
-    internal unsafe static void accy(clientsdk.CMinuteMessage* a, std.rw* sId)
+    internal unsafe static void accy(clientsdk.CMinuteMessage* a, std.StlString* sId)
     {
-        jpk((std.rw*)a, sId);
+        jpk((std.StlString*)a, sId);
     }
 
     /// <summary>
@@ -93,9 +93,9 @@ internal partial class Module1
     /// <summary>
     /// The message text string sits at offset 80.
     /// </summary>
-    internal unsafe static void acdc(clientsdk.CMinuteMessage* a, std.rw* sMessage)
+    internal unsafe static void acdc(clientsdk.CMinuteMessage* a, std.StlString* sMessage)
     {
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 80L))), sMessage);
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 80L))), sMessage);
     }
 
     /// <summary>
@@ -187,9 +187,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static clientsdk.CParticipantData* acdo(clientsdk.CParticipantData* a, clientsdk.CParticipantData* source)
     {
-        jpk((std.rw*)a, (std.rw*)source);
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 24L))), (std.rw*)(checked((IntPtr)unchecked((long)source + 24L))));
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 48L))), (std.rw*)(checked((IntPtr)unchecked((long)source + 48L))));
+        jpk((std.StlString*)a, (std.StlString*)source);
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 24L))), (std.StlString*)(checked((IntPtr)unchecked((long)source + 24L))));
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 48L))), (std.StlString*)(checked((IntPtr)unchecked((long)source + 48L))));
         *(byte*)(checked((IntPtr)unchecked((long)a + 72L))) = *(byte*)(checked((IntPtr)unchecked((long)source + 72L)));
         *(byte*)(checked((IntPtr)unchecked((long)a + 73L))) = *(byte*)(checked((IntPtr)unchecked((long)source + 73L)));
         oig((clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)a + 80L))), (clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)source + 80L))));
@@ -204,10 +204,10 @@ internal partial class Module1
         *(int*)(checked((IntPtr)unchecked((long)a + 204L))) = (*(int*)(checked((IntPtr)unchecked((long)source + 204L))));
         *(int*)(checked((IntPtr)unchecked((long)a + 208L))) = (*(int*)(checked((IntPtr)unchecked((long)source + 208L))));
         *(int*)(checked((IntPtr)unchecked((long)a + 212L))) = (*(int*)(checked((IntPtr)unchecked((long)source + 212L))));
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 216L))), (std.rw*)(checked((IntPtr)unchecked((long)source + 216L))));
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 240L))), (std.rw*)(checked((IntPtr)unchecked((long)source + 240L))));
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 216L))), (std.StlString*)(checked((IntPtr)unchecked((long)source + 216L))));
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 240L))), (std.StlString*)(checked((IntPtr)unchecked((long)source + 240L))));
         *(byte*)(checked((IntPtr)unchecked((long)a + 264L))) = *(byte*)(checked((IntPtr)unchecked((long)source + 264L)));
-        jpk((std.rw*)(checked((IntPtr)unchecked((long)a + 268L))), (std.rw*)(checked((IntPtr)unchecked((long)source + 268L))));
+        jpk((std.StlString*)(checked((IntPtr)unchecked((long)a + 268L))), (std.StlString*)(checked((IntPtr)unchecked((long)source + 268L))));
         oig((clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)a + 296L))), (clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)source + 296L))));
         oig((clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)a + 352L))), (clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)source + 352L))));
         oig((clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)a + 408L))), (clientsdk.CDateTime*)(checked((IntPtr)unchecked((long)source + 408L))));
@@ -629,7 +629,7 @@ internal partial class Module1
     /// The context is passed on unchanged. The Slider is expected to turn it back into its
     /// completion handler.
     /// </summary>
-    internal unsafe static void acge(CSliderListener* a, std.cec* pSlider, std.ehm* pSlide, std.wi* imageData, void* pContext)
+    internal unsafe static void acge(CSliderListener* a, std.cec* pSlider, std.ehm* pSlide, std.RetrievedByteVector* imageData, void* pContext)
     {
         Slider slider = default(Slider);
         WeakReference<Slider> weakReference = acgh((ehw*)((long)a + 4L));

@@ -202,9 +202,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void SetGroupId(clientsdk.IAbstractShape* self, std.rw* m_s_group_id)
+    internal static unsafe void SetGroupId(clientsdk.IAbstractShape* self, std.StlString* m_s_group_id)
     {
-        jpk((std.rw*)((byte*)self + 4), m_s_group_id);
+        jpk((std.StlString*)((byte*)self + 4), m_s_group_id);
     }
 
     /// <summary>
@@ -221,9 +221,9 @@ internal partial class Module1
         return *(ushort*)((byte*)self + 32);
     }
 
-    internal static unsafe std.rw* GetName(clientsdk.IAbstractShape* self)
+    internal static unsafe std.StlString* GetName(clientsdk.IAbstractShape* self)
     {
-        return (std.rw*)((byte*)self + 52);
+        return (std.StlString*)((byte*)self + 52);
     }
 
     internal static unsafe clientsdk.IAbstractShape.etSelectionStatus GetSelectionStatus(clientsdk.IAbstractShape* self)

@@ -773,7 +773,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe global::std.rw* lsg(global::std.rw* _Val)
+    internal static unsafe global::std.StlString* lsg(global::std.StlString* _Val)
     {
         return _Val;
     }
@@ -786,7 +786,7 @@ internal partial class Module1
     /// Copy-assign. The self check matters because jzx clears self before jxz copies from _Right,
     /// so assigning an object to itself would copy from data that has already been cleared.
     /// </summary>
-    internal static unsafe global::std.rw* agjo(global::std.rw* self, global::std.rw* _Right)
+    internal static unsafe global::std.StlString* agjo(global::std.StlString* self, global::std.StlString* _Right)
     {
         if (self == _Right)
         {
@@ -814,7 +814,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool lsj(global::std.rw* self)
+    internal static unsafe bool lsj(global::std.StlString* self)
     {
         // Reports the object as empty when the int at offset 16 is 0.
         return *(int*)((byte*)self + 16) == 0;
@@ -835,7 +835,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the two leading int fields, then copies the rw member at offset 8 through jya rather
+    /// Copies the two leading int fields, then copies the StlString member at offset 8 through jya rather
     /// than as raw bytes.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
@@ -843,7 +843,7 @@ internal partial class Module1
     {
         *(int*)self = *(int*)_Right;
         *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
-        jya((global::std.rw*)((byte*)self + 8), (global::std.rw*)((byte*)_Right + 8));
+        jya((global::std.StlString*)((byte*)self + 8), (global::std.StlString*)((byte*)_Right + 8));
         return self;
     }
 
@@ -854,7 +854,7 @@ internal partial class Module1
     {
         *(int*)self = *(int*)_Right;
         *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
-        agkb((global::std.rw*)((byte*)self + 8), (global::std.rw*)((byte*)_Right + 8));
+        agkb((global::std.StlString*)((byte*)self + 8), (global::std.StlString*)((byte*)_Right + 8));
         return self;
     }
 

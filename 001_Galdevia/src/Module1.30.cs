@@ -227,14 +227,14 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe std.rw* GetSpacesErrorText(clientsdk.CSpacesError* self)
+	internal static unsafe std.StlString* GetSpacesErrorText(clientsdk.CSpacesError* self)
 	{
-		return (std.rw*)((nint)self + 8);
+		return (std.StlString*)((nint)self + 8);
 	}
 
-	internal static unsafe std.rw* GetSpacesErrorExtraText(clientsdk.CSpacesError* self)
+	internal static unsafe std.StlString* GetSpacesErrorExtraText(clientsdk.CSpacesError* self)
 	{
-		return (std.rw*)((nint)self + 32);
+		return (std.StlString*)((nint)self + 32);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

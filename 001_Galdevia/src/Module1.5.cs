@@ -608,9 +608,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the address 8 bytes into the object that A_0 points to.
     /// </summary>
-    internal static rw* pyo(bzl* A_0)
+    internal static StlString* pyo(bzl* A_0)
     {
-        return (rw*)((int)(*(int*)A_0) + 8);
+        return (StlString*)((int)(*(int*)A_0) + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1113,20 +1113,20 @@ internal unsafe partial class Module1
     {
         // jok runs on A_0 before agjo copies A_1's contents into it.
         jok(A_0);
-        agjo((rw*)A_0, (rw*)A_1);
+        agjo((StlString*)A_0, (StlString*)A_1);
         return A_0;
     }
 
     internal static sbyte* qcb(CSecureString* A_0)
     {
-        return agjz((sq*)A_0);
+        return agjz((StlStringStorage*)A_0);
     }
 
     internal static sbyte* qcd(CSecureString* A_0, uint A_1)
     {
         // Address A_1 characters past the start of the string's buffer. No bounds check is made,
         // so A_1 must be within the string's length.
-        return (sbyte*)jxq((sq*)A_0) + (int)A_1;
+        return (sbyte*)jxq((StlStringStorage*)A_0) + (int)A_1;
     }
 
     internal static void* qce(CCertificateValidationRequest* A_0)

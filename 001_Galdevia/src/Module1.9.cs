@@ -1338,14 +1338,14 @@ partial class Module1
     /// The model string is stored at offset 144 in the client configuration. The getter and setter
     /// must use the same offset.
     /// </summary>
-    internal static unsafe std.rw* sbi(clientsdk.CClientConfiguration* a)
+    internal static unsafe std.StlString* sbi(clientsdk.CClientConfiguration* a)
     {
-        return (std.rw*)((int)a + 144);
+        return (std.StlString*)((int)a + 144);
     }
 
-    internal static unsafe void sbj(clientsdk.CClientConfiguration* a, std.rw* sGaldeviaModel)
+    internal static unsafe void sbj(clientsdk.CClientConfiguration* a, std.StlString* sGaldeviaModel)
     {
-        jpk((std.rw*)((int)a + 144), sGaldeviaModel);
+        jpk((std.StlString*)((int)a + 144), sGaldeviaModel);
     }
 
     /// <summary>
@@ -1365,32 +1365,32 @@ partial class Module1
     /// <summary>
     /// The user agent name is stored at offset 168. sbn reads the same field.
     /// </summary>
-    internal static unsafe void sbm(clientsdk.CClientConfiguration* a, std.rw* sUserAgentName)
+    internal static unsafe void sbm(clientsdk.CClientConfiguration* a, std.StlString* sUserAgentName)
     {
-        jpk((std.rw*)((int)a + 168), sUserAgentName);
+        jpk((std.StlString*)((int)a + 168), sUserAgentName);
     }
 
-    internal static unsafe std.rw* sbn(clientsdk.CClientConfiguration* a)
+    internal static unsafe std.StlString* sbn(clientsdk.CClientConfiguration* a)
     {
-        return (std.rw*)((int)a + 168);
+        return (std.StlString*)((int)a + 168);
     }
 
     /// <summary>
     /// The user agent instance id is stored at offset 192. sbp reads the same field.
     /// </summary>
-    internal static unsafe void sbo(clientsdk.CClientConfiguration* a, std.rw* sUserAgentInstanceId)
+    internal static unsafe void sbo(clientsdk.CClientConfiguration* a, std.StlString* sUserAgentInstanceId)
     {
-        jpk((std.rw*)((int)a + 192), sUserAgentInstanceId);
+        jpk((std.StlString*)((int)a + 192), sUserAgentInstanceId);
     }
 
-    internal static unsafe std.rw* sbp(clientsdk.CClientConfiguration* a)
+    internal static unsafe std.StlString* sbp(clientsdk.CClientConfiguration* a)
     {
-        return (std.rw*)((int)a + 192);
+        return (std.StlString*)((int)a + 192);
     }
 
-    internal static unsafe std.rw* sbq(clientsdk.CClientConfiguration* a)
+    internal static unsafe std.StlString* sbq(clientsdk.CClientConfiguration* a)
     {
-        return (std.rw*)((int)a + 324);
+        return (std.StlString*)((int)a + 324);
     }
 
     /// <summary>

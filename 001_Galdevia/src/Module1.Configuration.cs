@@ -133,28 +133,28 @@ internal static unsafe partial class Module1
         return (clientsdk.CServerInfo*)((byte*)config + 40);
     }
 
-    internal static std.rw* aejb(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* aejb(clientsdk.CCalvitorProviderConfiguration* config)
     {
-        return (std.rw*)((byte*)config + 68);
+        return (std.StlString*)((byte*)config + 68);
     }
 
-    internal static std.rw* aeja(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* aeja(clientsdk.CCalvitorProviderConfiguration* config)
     {
-        return (std.rw*)((byte*)config + 92);
+        return (std.StlString*)((byte*)config + 92);
     }
 
-    internal static std.rw* aeiz(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* aeiz(clientsdk.CCalvitorProviderConfiguration* config)
     {
-        return (std.rw*)((byte*)config + 116);
+        return (std.StlString*)((byte*)config + 116);
     }
 
-    internal static std.rw* aeiy(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* aeiy(clientsdk.CCalvitorProviderConfiguration* config)
     {
-        return (std.rw*)((byte*)config + 140);
+        return (std.StlString*)((byte*)config + 140);
     }
 
     /// <summary>The zero-terminated text of a native std::string, in place.</summary>
-    internal static sbyte* agjz(std.sq* str)
+    internal static sbyte* agjz(std.StlStringStorage* str)
     {
         return (sbyte*)StdStringData(str);
     }

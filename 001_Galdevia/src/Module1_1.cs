@@ -34,7 +34,7 @@ internal partial class Module1
     internal unsafe static void lwt(CAMMConfiguration* self, CServerInfo* server)
     {
         CServerInfo* ptr = (CServerInfo*)((nint)self + 4);
-        jpk((std.rw*)ptr, (std.rw*)server);
+        jpk((std.StlString*)ptr, (std.StlString*)server);
         *(ushort*)((nint)ptr + 24) = *(ushort*)((nint)server + 24);
         *(byte*)((nint)ptr + 26) = *(byte*)((nint)server + 26);
     }
@@ -95,7 +95,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void lxk(std.amx* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -133,7 +133,7 @@ internal partial class Module1
 
     internal unsafe static void lxv(std.anc* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -187,18 +187,18 @@ internal partial class Module1
     /// Passes the stored length from offset 16 together with the character data. Output uses that
     /// length instead of stopping at a terminator, so embedded zeros are written too.
     /// </summary>
-    internal unsafe static std.sx* lyo(std.sx* _Ostr, std.rw* _Str)
+    internal unsafe static std.sx* lyo(std.sx* _Ostr, std.StlString* _Str)
     {
         checked
         {
             uint num = (uint)(*(int*)((nint)_Str + 16));
-            sbyte* value = agjz((std.sq*)_Str);
+            sbyte* value = agjz((std.StlStringStorage*)_Str);
             return lyw(_Ostr, value, num);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool lyq(std.amx* _Left, void* nullArg) => (byte)((std.sq*)(*(int*)_Left) == null ? 1u : 0u) != 0;
+    internal unsafe static bool lyq(std.amx* _Left, void* nullArg) => (byte)((std.StlStringStorage*)(*(int*)_Left) == null ? 1u : 0u) != 0;
 
     internal unsafe static CAssociatedObjectContainer* lyr(std.amx* self) => (CAssociatedObjectContainer*)(*(int*)self);
 
@@ -294,9 +294,9 @@ internal partial class Module1
 
     internal unsafe static kh.__l22.amw* mah(kh.__l22.amw* _Arg) => _Arg;
 
-    internal unsafe static sbyte* mai(std.rw* self)
+    internal unsafe static sbyte* mai(std.StlString* self)
     {
-        return agjz((std.sq*)self);
+        return agjz((std.StlStringStorage*)self);
     }
 
     /// <summary>
@@ -387,7 +387,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* maq(AsynchDataProgressData* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -401,7 +401,7 @@ internal partial class Module1
 
     internal unsafe static void mar(AsynchDataProgressData* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -429,7 +429,7 @@ internal partial class Module1
 
     internal unsafe static void mau(std.ank* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -475,7 +475,7 @@ internal partial class Module1
 
     internal unsafe static void maw(std.anl* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -534,7 +534,7 @@ internal partial class Module1
 
     internal unsafe static void mbs(lj.__l2.apr* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -543,7 +543,7 @@ internal partial class Module1
 
     internal unsafe static void mbv(Galdevia.ClientServices.mq.__l2.apt* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -635,7 +635,7 @@ internal partial class Module1
 
     internal unsafe static void mcd(std.aob* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -718,7 +718,7 @@ internal partial class Module1
 
     internal unsafe static void mcn(std.aqr* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -751,7 +751,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* mcr(std.aob* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -765,7 +765,7 @@ internal partial class Module1
 
     internal unsafe static void* mcs(std.aod* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -779,7 +779,7 @@ internal partial class Module1
 
     internal unsafe static void* mct(std.aoc* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -792,7 +792,7 @@ internal partial class Module1
     }
     internal unsafe static void* mcu(std.anz* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -806,7 +806,7 @@ internal partial class Module1
 
     internal unsafe static void* mcv(std.aoa* self, uint flags)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -980,7 +980,7 @@ internal partial class Module1
 
     internal unsafe static void mdy(std.aoa* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -989,7 +989,7 @@ internal partial class Module1
 
     internal unsafe static void mdz(std.anz* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -998,7 +998,7 @@ internal partial class Module1
 
     internal unsafe static void mea(std.aoc* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1007,7 +1007,7 @@ internal partial class Module1
 
     internal unsafe static void meb(std.aod* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     internal unsafe static void mee(std.arp* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1054,7 +1054,7 @@ internal partial class Module1
 
     internal unsafe static void mes(std.ats* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1098,7 +1098,7 @@ internal partial class Module1
 
     internal unsafe static void mff(std.auh* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1107,7 +1107,7 @@ internal partial class Module1
 
     internal unsafe static void mfg(std.aui* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1116,7 +1116,7 @@ internal partial class Module1
 
     internal unsafe static void mfh(std.auj* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);
@@ -1125,7 +1125,7 @@ internal partial class Module1
 
     internal unsafe static void mfi(std.auk* self)
     {
-        std.sq* ptr = (std.sq*)(*(int*)((nint)self + 4));
+        std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
             jxo((uint)ptr);

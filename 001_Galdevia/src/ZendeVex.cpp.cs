@@ -249,7 +249,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the string field at offset 80, one of the four 24-byte strings starting at offset 8.
     /// </summary>
-    internal static unsafe std.rw* oim(clientsdk.CFeatureInvocationParams* parameters) { return (std.rw*)((nint)parameters + 80); }
+    internal static unsafe std.StlString* oim(clientsdk.CFeatureInvocationParams* parameters) { return (std.StlString*)((nint)parameters + 80); }
 
     /// <summary>
     /// The context pointer is kept as a 4-byte int at offset 856. ojr copies this field, so a
@@ -298,9 +298,9 @@ internal partial class Module1
     internal static unsafe clientsdk.CCallForwardingStatus* oit(clientsdk.CCallForwardingStatus* target, clientsdk.CCallForwardingStatus* source)
     {
         *(byte*)target = *(byte*)source;
-        jpk((std.rw*)((nint)target + 4), (std.rw*)((nint)source + 4));
+        jpk((std.StlString*)((nint)target + 4), (std.StlString*)((nint)source + 4));
         *(byte*)((nint)target + 28) = *(byte*)((nint)source + 28);
-        jpk((std.rw*)((nint)target + 32), (std.rw*)((nint)source + 32));
+        jpk((std.StlString*)((nint)target + 32), (std.StlString*)((nint)source + 32));
         return target;
     }
 
@@ -319,12 +319,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe clientsdk.CCrisisAlertFeatureStatusParams* ojg(clientsdk.CCrisisAlertFeatureStatusParams* target, clientsdk.CCrisisAlertFeatureStatusParams* source)
     {
-        jpk((std.rw*)target, (std.rw*)source);
-        jpk((std.rw*)((nint)target + 24), (std.rw*)((nint)source + 24));
-        jpk((std.rw*)((nint)target + 48), (std.rw*)((nint)source + 48));
-        jpk((std.rw*)((nint)target + 72), (std.rw*)((nint)source + 72));
-        jpk((std.rw*)((nint)target + 96), (std.rw*)((nint)source + 96));
-        jpk((std.rw*)((nint)target + 120), (std.rw*)((nint)source + 120));
+        jpk((std.StlString*)target, (std.StlString*)source);
+        jpk((std.StlString*)((nint)target + 24), (std.StlString*)((nint)source + 24));
+        jpk((std.StlString*)((nint)target + 48), (std.StlString*)((nint)source + 48));
+        jpk((std.StlString*)((nint)target + 72), (std.StlString*)((nint)source + 72));
+        jpk((std.StlString*)((nint)target + 96), (std.StlString*)((nint)source + 96));
+        jpk((std.StlString*)((nint)target + 120), (std.StlString*)((nint)source + 120));
         oig((clientsdk.CDateTime*)((nint)target + 144), (clientsdk.CDateTime*)((nint)source + 144));
         return target;
     }
@@ -335,12 +335,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe clientsdk.CServiceObservingFeatureStatusParameters* oji(clientsdk.CServiceObservingFeatureStatusParameters* target, clientsdk.CServiceObservingFeatureStatusParameters* source)
     {
-        jpk((std.rw*)target, (std.rw*)source);
-        jpk((std.rw*)((nint)target + 24), (std.rw*)((nint)source + 24));
+        jpk((std.StlString*)target, (std.StlString*)source);
+        jpk((std.StlString*)((nint)target + 24), (std.StlString*)((nint)source + 24));
         *(int*)((nint)target + 48) = *(int*)((nint)source + 48);
         *(int*)((nint)target + 52) = *(int*)((nint)source + 52);
-        jpk((std.rw*)((nint)target + 56), (std.rw*)((nint)source + 56));
-        jpk((std.rw*)((nint)target + 80), (std.rw*)((nint)source + 80));
+        jpk((std.StlString*)((nint)target + 56), (std.StlString*)((nint)source + 56));
+        jpk((std.StlString*)((nint)target + 80), (std.StlString*)((nint)source + 80));
         *(int*)((nint)target + 104) = *(int*)((nint)source + 104);
         *(byte*)((nint)target + 108) = *(byte*)((nint)source + 108);
         *(byte*)((nint)target + 109) = *(byte*)((nint)source + 109);
@@ -383,43 +383,43 @@ internal partial class Module1
     {
         *(int*)target = *(int*)source;
         *(byte*)((nint)target + 4) = *(byte*)((nint)source + 4);
-        agjo((std.rw*)((nint)target + 8), (std.rw*)((nint)source + 8));
-        agjo((std.rw*)((nint)target + 32), (std.rw*)((nint)source + 32));
-        agjo((std.rw*)((nint)target + 56), (std.rw*)((nint)source + 56));
-        agjo((std.rw*)((nint)target + 80), (std.rw*)((nint)source + 80));
+        agjo((std.StlString*)((nint)target + 8), (std.StlString*)((nint)source + 8));
+        agjo((std.StlString*)((nint)target + 32), (std.StlString*)((nint)source + 32));
+        agjo((std.StlString*)((nint)target + 56), (std.StlString*)((nint)source + 56));
+        agjo((std.StlString*)((nint)target + 80), (std.StlString*)((nint)source + 80));
         // Nested forwarding status block from offset 104 to 275; the next block starts at 276.
         ois((clientsdk.CEnhancedCallForwardingStatus*)((nint)target + 104), (clientsdk.CEnhancedCallForwardingStatus*)((nint)source + 104));
         // Sim-ring block from offset 276 to 507.
         ojs((clientsdk.CSimRingCallbackStatusParameters*)((nint)target + 276), (clientsdk.CSimRingCallbackStatusParameters*)((nint)source + 276));
-        agjo((std.rw*)((nint)target + 508), (std.rw*)((nint)source + 508));
+        agjo((std.StlString*)((nint)target + 508), (std.StlString*)((nint)source + 508));
         *(int*)((nint)target + 532) = *(int*)((nint)source + 532);
-        agjo((std.rw*)((nint)target + 536), (std.rw*)((nint)source + 536));
-        agjo((std.rw*)((nint)target + 560), (std.rw*)((nint)source + 560));
-        agjo((std.rw*)((nint)target + 584), (std.rw*)((nint)source + 584));
+        agjo((std.StlString*)((nint)target + 536), (std.StlString*)((nint)source + 536));
+        agjo((std.StlString*)((nint)target + 560), (std.StlString*)((nint)source + 560));
+        agjo((std.StlString*)((nint)target + 584), (std.StlString*)((nint)source + 584));
         *(int*)((nint)target + 608) = *(int*)((nint)source + 608);
-        agjo((std.rw*)((nint)target + 612), (std.rw*)((nint)source + 612));
+        agjo((std.StlString*)((nint)target + 612), (std.StlString*)((nint)source + 612));
         *(int*)((nint)target + 636) = *(int*)((nint)source + 636);
         *(int*)((nint)target + 640) = *(int*)((nint)source + 640);
         *(int*)((nint)target + 644) = *(int*)((nint)source + 644);
         *(int*)((nint)target + 648) = *(int*)((nint)source + 648);
-        agjo((std.rw*)((nint)target + 652), (std.rw*)((nint)source + 652));
-        agjo((std.rw*)((nint)target + 676), (std.rw*)((nint)source + 676));
-        agjo((std.rw*)((nint)target + 700), (std.rw*)((nint)source + 700));
-        agjo((std.rw*)((nint)target + 724), (std.rw*)((nint)source + 724));
+        agjo((std.StlString*)((nint)target + 652), (std.StlString*)((nint)source + 652));
+        agjo((std.StlString*)((nint)target + 676), (std.StlString*)((nint)source + 676));
+        agjo((std.StlString*)((nint)target + 700), (std.StlString*)((nint)source + 700));
+        agjo((std.StlString*)((nint)target + 724), (std.StlString*)((nint)source + 724));
         *(int*)((nint)target + 748) = *(int*)((nint)source + 748);
         *(int*)((nint)target + 752) = *(int*)((nint)source + 752);
         *(int*)((nint)target + 756) = *(int*)((nint)source + 756);
         *(byte*)((nint)target + 760) = *(byte*)((nint)source + 760);
         *(byte*)((nint)target + 761) = *(byte*)((nint)source + 761);
         *(byte*)((nint)target + 762) = *(byte*)((nint)source + 762);
-        agjo((std.rw*)((nint)target + 764), (std.rw*)((nint)source + 764));
-        agjo((std.rw*)((nint)target + 788), (std.rw*)((nint)source + 788));
+        agjo((std.StlString*)((nint)target + 764), (std.StlString*)((nint)source + 764));
+        agjo((std.StlString*)((nint)target + 788), (std.StlString*)((nint)source + 788));
         *(byte*)((nint)target + 812) = *(byte*)((nint)source + 812);
         *(byte*)((nint)target + 813) = *(byte*)((nint)source + 813);
         *(int*)((nint)target + 816) = *(int*)((nint)source + 816);
         *(byte*)((nint)target + 820) = *(byte*)((nint)source + 820);
         *(byte*)((nint)target + 821) = *(byte*)((nint)source + 821);
-        agjo((std.rw*)((nint)target + 824), (std.rw*)((nint)source + 824));
+        agjo((std.StlString*)((nint)target + 824), (std.StlString*)((nint)source + 824));
         // Two-word member at offset 848, just before the context at 856.
         olx((std.bpf*)((nint)target + 848), (std.bpf*)((nint)source + 848));
         *(int*)((nint)target + 856) = *(int*)((nint)source + 856);
@@ -432,25 +432,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe clientsdk.CSimRingCallbackStatusParameters* ojs(clientsdk.CSimRingCallbackStatusParameters* target, clientsdk.CSimRingCallbackStatusParameters* source)
     {
-        agjo((std.rw*)target, (std.rw*)source);
-        agjo((std.rw*)((nint)target + 24), (std.rw*)((nint)source + 24));
+        agjo((std.StlString*)target, (std.StlString*)source);
+        agjo((std.StlString*)((nint)target + 24), (std.StlString*)((nint)source + 24));
         *(byte*)((nint)target + 48) = *(byte*)((nint)source + 48);
         clientsdk.CSimRingCallbackDestination* sourceDestination = (clientsdk.CSimRingCallbackDestination*)((nint)source + 52);
         clientsdk.CSimRingCallbackDestination* targetDestination = (clientsdk.CSimRingCallbackDestination*)((nint)target + 52);
-        agjo((std.rw*)targetDestination, (std.rw*)sourceDestination);
-        agjo((std.rw*)((nint)targetDestination + 24), (std.rw*)((nint)sourceDestination + 24));
+        agjo((std.StlString*)targetDestination, (std.StlString*)sourceDestination);
+        agjo((std.StlString*)((nint)targetDestination + 24), (std.StlString*)((nint)sourceDestination + 24));
         *(byte*)((nint)targetDestination + 48) = *(byte*)((nint)sourceDestination + 48);
         sourceDestination = (clientsdk.CSimRingCallbackDestination*)((nint)source + 104);
         targetDestination = (clientsdk.CSimRingCallbackDestination*)((nint)target + 104);
-        agjo((std.rw*)targetDestination, (std.rw*)sourceDestination);
-        agjo((std.rw*)((nint)targetDestination + 24), (std.rw*)((nint)sourceDestination + 24));
+        agjo((std.StlString*)targetDestination, (std.StlString*)sourceDestination);
+        agjo((std.StlString*)((nint)targetDestination + 24), (std.StlString*)((nint)sourceDestination + 24));
         *(byte*)((nint)targetDestination + 48) = *(byte*)((nint)sourceDestination + 48);
         sourceDestination = (clientsdk.CSimRingCallbackDestination*)((nint)source + 156);
         targetDestination = (clientsdk.CSimRingCallbackDestination*)((nint)target + 156);
-        agjo((std.rw*)targetDestination, (std.rw*)sourceDestination);
-        agjo((std.rw*)((nint)targetDestination + 24), (std.rw*)((nint)sourceDestination + 24));
+        agjo((std.StlString*)targetDestination, (std.StlString*)sourceDestination);
+        agjo((std.StlString*)((nint)targetDestination + 24), (std.StlString*)((nint)sourceDestination + 24));
         *(byte*)((nint)targetDestination + 48) = *(byte*)((nint)sourceDestination + 48);
-        agjo((std.rw*)((nint)target + 208), (std.rw*)((nint)source + 208));
+        agjo((std.StlString*)((nint)target + 208), (std.StlString*)((nint)source + 208));
         return target;
     }
 
@@ -459,8 +459,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe clientsdk.CSimRingCallbackDestination* ojt(clientsdk.CSimRingCallbackDestination* target, clientsdk.CSimRingCallbackDestination* source)
     {
-        agjo((std.rw*)target, (std.rw*)source);
-        agjo((std.rw*)((nint)target + 24), (std.rw*)((nint)source + 24));
+        agjo((std.StlString*)target, (std.StlString*)source);
+        agjo((std.StlString*)((nint)target + 24), (std.StlString*)((nint)source + 24));
         *(byte*)((nint)target + 48) = *(byte*)((nint)source + 48);
         return target;
     }
@@ -488,13 +488,13 @@ internal partial class Module1
         *(int*)target = *(int*)source;
         *(int*)((nint)target + 4) = *(int*)((nint)source + 4);
         *(int*)((nint)target + 8) = *(int*)((nint)source + 8);
-        agjo((std.rw*)((nint)target + 12), (std.rw*)((nint)source + 12));
-        agjo((std.rw*)((nint)target + 36), (std.rw*)((nint)source + 36));
-        agjo((std.rw*)((nint)target + 60), (std.rw*)((nint)source + 60));
-        agjo((std.rw*)((nint)target + 84), (std.rw*)((nint)source + 84));
+        agjo((std.StlString*)((nint)target + 12), (std.StlString*)((nint)source + 12));
+        agjo((std.StlString*)((nint)target + 36), (std.StlString*)((nint)source + 36));
+        agjo((std.StlString*)((nint)target + 60), (std.StlString*)((nint)source + 60));
+        agjo((std.StlString*)((nint)target + 84), (std.StlString*)((nint)source + 84));
         *(byte*)((nint)target + 108) = *(byte*)((nint)source + 108);
         *(int*)((nint)target + 112) = *(int*)((nint)source + 112);
-        agjo((std.rw*)((nint)target + 116), (std.rw*)((nint)source + 116));
+        agjo((std.StlString*)((nint)target + 116), (std.StlString*)((nint)source + 116));
         ois((clientsdk.CEnhancedCallForwardingStatus*)((nint)target + 140), (clientsdk.CEnhancedCallForwardingStatus*)((nint)source + 140));
         ojx((clientsdk.CCallPickupFeatureStatusParameters*)((nint)target + 312), (clientsdk.CCallPickupFeatureStatusParameters*)((nint)source + 312));
         ojy((clientsdk.CTeamButtonFeatureStatusParameters*)((nint)target + 444), (clientsdk.CTeamButtonFeatureStatusParameters*)((nint)source + 444));
@@ -502,11 +502,11 @@ internal partial class Module1
         oji((clientsdk.CServiceObservingFeatureStatusParameters*)((nint)target + 728), (clientsdk.CServiceObservingFeatureStatusParameters*)((nint)source + 728));
         ojs((clientsdk.CSimRingCallbackStatusParameters*)((nint)target + 840), (clientsdk.CSimRingCallbackStatusParameters*)((nint)source + 840));
         *(byte*)((nint)target + 1072) = *(byte*)((nint)source + 1072);
-        agjo((std.rw*)((nint)target + 1076), (std.rw*)((nint)source + 1076));
-        agjo((std.rw*)((nint)target + 1100), (std.rw*)((nint)source + 1100));
+        agjo((std.StlString*)((nint)target + 1076), (std.StlString*)((nint)source + 1076));
+        agjo((std.StlString*)((nint)target + 1100), (std.StlString*)((nint)source + 1100));
         omn((std.tg*)((nint)target + 1124), (std.tg*)((nint)source + 1124));
-        agjo((std.rw*)((nint)target + 1136), (std.rw*)((nint)source + 1136));
-        agjo((std.rw*)((nint)target + 1160), (std.rw*)((nint)source + 1160));
+        agjo((std.StlString*)((nint)target + 1136), (std.StlString*)((nint)source + 1136));
+        agjo((std.StlString*)((nint)target + 1160), (std.StlString*)((nint)source + 1160));
         omi((std.yt*)((nint)target + 1184), (std.yt*)((nint)source + 1184));
         *(int*)((nint)target + 1192) = *(int*)((nint)source + 1192);
         return target;
@@ -519,11 +519,11 @@ internal partial class Module1
     {
         *(int*)target = *(int*)source;
         *(int*)((nint)target + 4) = *(int*)((nint)source + 4);
-        agjo((std.rw*)((nint)target + 8), (std.rw*)((nint)source + 8));
-        agjo((std.rw*)((nint)target + 32), (std.rw*)((nint)source + 32));
-        agjo((std.rw*)((nint)target + 56), (std.rw*)((nint)source + 56));
-        agjo((std.rw*)((nint)target + 80), (std.rw*)((nint)source + 80));
-        agjo((std.rw*)((nint)target + 104), (std.rw*)((nint)source + 104));
+        agjo((std.StlString*)((nint)target + 8), (std.StlString*)((nint)source + 8));
+        agjo((std.StlString*)((nint)target + 32), (std.StlString*)((nint)source + 32));
+        agjo((std.StlString*)((nint)target + 56), (std.StlString*)((nint)source + 56));
+        agjo((std.StlString*)((nint)target + 80), (std.StlString*)((nint)source + 80));
+        agjo((std.StlString*)((nint)target + 104), (std.StlString*)((nint)source + 104));
         *(byte*)((nint)target + 128) = *(byte*)((nint)source + 128);
         *(byte*)((nint)target + 129) = *(byte*)((nint)source + 129);
         *(byte*)((nint)target + 130) = *(byte*)((nint)source + 130);
@@ -538,8 +538,8 @@ internal partial class Module1
     {
         *(int*)target = *(int*)source;
         ome((std.bqd*)((nint)target + 4), (std.bqd*)((nint)source + 4));
-        agjo((std.rw*)((nint)target + 16), (std.rw*)((nint)source + 16));
-        agjo((std.rw*)((nint)target + 40), (std.rw*)((nint)source + 40));
+        agjo((std.StlString*)((nint)target + 16), (std.StlString*)((nint)source + 16));
+        agjo((std.StlString*)((nint)target + 40), (std.StlString*)((nint)source + 40));
         *(int*)((nint)target + 64) = *(int*)((nint)source + 64);
         *(int*)((nint)target + 68) = *(int*)((nint)source + 68);
         *(int*)((nint)target + 72) = *(int*)((nint)source + 72);
@@ -870,7 +870,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.rw* olp(std.bpy* iterator) { return ((std.rw*)(*(int*)iterator)); }
+    internal static unsafe std.StlString* olp(std.bpy* iterator) { return ((std.StlString*)(*(int*)iterator)); }
 
     [SecuritySafeCritical]
     internal static unsafe Galdevia.ClientServices.CallFeatureService.AutodialUpdateCompletionHandler olq(bpj* holder)

@@ -9,14 +9,14 @@ namespace std
     /// <summary>std::string (24 bytes).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
-    internal struct rw
+    internal struct StlString
     {
     }
 
     /// <summary>The character storage of a std::string, at its start (24 bytes).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
-    internal struct sq
+    internal struct StlStringStorage
     {
     }
 
@@ -30,21 +30,21 @@ namespace std
     /// <summary>Vector of bytes (data retrieved from a URL).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     [NativeCppClass]
-    internal struct wi
+    internal struct RetrievedByteVector
     {
     }
 
     /// <summary>Vector of Exchange calendars: first element at +0, end at +4.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     [NativeCppClass]
-    internal struct boq
+    internal struct ExchangeCalendarVector
     {
     }
 
     /// <summary>Vector of Exchange meetings: first element at +0, end at +4.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     [NativeCppClass]
-    internal struct bot
+    internal struct ExchangeMeetingVector
     {
     }
 

@@ -587,7 +587,7 @@ namespace Galdevia.ClientServices {
             this.m_resolutionWidth = *(long*)details;
             this.m_resolutionHeight = *(long*)((byte*)details + 8);
             this.m_actualFrameRate = *(long*)((byte*)details + 16);
-            this.m_codec = Module1.STLStringToString((std.rw*)((byte*)details + 24));
+            this.m_codec = Module1.STLStringToString((std.StlString*)((byte*)details + 24));
             this.m_rttMs = *(long*)((byte*)details + 48);
             this.m_actualBitRate = *(long*)((byte*)details + 56);
             this.m_targetBitRate = *(long*)((byte*)details + 64);

@@ -57,7 +57,7 @@ namespace Galdevia.ClientServices
 
         public virtual unsafe string GetOwnerDisplayName()
         {
-            string result = Module1.STLStringToString((std.rw*)((byte*)GetShape() + 52));
+            string result = Module1.STLStringToString((std.StlString*)((byte*)GetShape() + 52));
             GC.KeepAlive(this);
             return result;
         }

@@ -95,11 +95,11 @@ namespace Galdevia.ClientServices
             this.m_AgentFeatureType = (AgentFeatureType)agentFeature->feature_type;
             // Label and resource id are converted from native strings through
             // Module1.STLStringToString, while the numeric fields are plain value copies.
-            this.m_sLabel = Module1.STLStringToString((std.rw*)&agentFeature->label);
+            this.m_sLabel = Module1.STLStringToString((std.StlString*)&agentFeature->label);
             this.m_nAuxiliaryWorkModeReasonCode = agentFeature->auxiliaryWorkModeReasonCode;
             this.m_nSkillId = agentFeature->skillId;
             this.m_nFormatNumber = agentFeature->formatNumber;
-            this.m_sResourceId = Module1.STLStringToString((std.rw*)&agentFeature->resourceId);
+            this.m_sResourceId = Module1.STLStringToString((std.StlString*)&agentFeature->resourceId);
         }
     }
 }

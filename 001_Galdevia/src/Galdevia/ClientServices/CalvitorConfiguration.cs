@@ -145,13 +145,13 @@ namespace Galdevia.ClientServices
 
             // The client ID, secret, redirect URI and scope are each a native string converted to
             // a managed string.
-            std.rw* clientID = Module1.aejb(config);
+            std.StlString* clientID = Module1.aejb(config);
             this._ClientId = Module1.STLStringToString(clientID);
-            std.rw* secret = Module1.aeja(config);
+            std.StlString* secret = Module1.aeja(config);
             this._Secret = Module1.STLStringToString(secret);
-            std.rw* redirectUri = Module1.aeiz(config);
+            std.StlString* redirectUri = Module1.aeiz(config);
             this._RedirectUri = Module1.STLStringToString(redirectUri);
-            std.rw* scope = Module1.aeiy(config);
+            std.StlString* scope = Module1.aeiy(config);
             this._Scope = Module1.STLStringToString(scope);
             // Keeps this object reachable until the native reads above are done.
             GC.KeepAlive(this);

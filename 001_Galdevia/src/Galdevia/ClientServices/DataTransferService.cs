@@ -11,9 +11,9 @@ namespace Galdevia.ClientServices
   using DATACOMPLETIONHANDLER = DataTransferService.DataTransferWithDataCompletionHandler<byte[]>;
   using TEXTCOMPLETIONHANDLER = DataTransferService.DataTransferWithDataCompletionHandler<string>;
   using FILECOMPLETIONHANDLER = DataTransferService.DataTransferWithDataCompletionHandler<FileInfo>;
-  using DATARETRIEVAL = std.wi;
-  using TEXTDATARETRIEVAL = std.rw;
-  using FILEINFO = std.rw;
+  using DATARETRIEVAL = std.RetrievedByteVector;
+  using TEXTDATARETRIEVAL = std.StlString;
+  using FILEINFO = std.StlString;
   using CONTEXTWRAPPER = Solution.ContextWrapper<clientsdk.tag_HostContext>;
 
   public partial class DataTransferService

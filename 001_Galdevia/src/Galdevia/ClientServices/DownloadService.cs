@@ -12,11 +12,11 @@ namespace Galdevia.ClientServices
   using TEXTDOWNLOADRESULTWITHPARAMS = DownloadService.DownloadWithParametersCompletionHandler<string>;
   using FILEDOWNLOADRESULT = DownloadService.DownloadCompletionHandler<FileInfo>;
   using FILEDOWNLOADRESULTWITHPARAMS = DownloadService.DownloadWithParametersCompletionHandler<FileInfo>;
-  using PATH = std.rw;
-  using DATARETRIEVAL = std.wi;
-  using TEXTDATARETRIEVAL = std.rw;
-  using WITHPARAM_DATARETRIEVAL = std.wi;
-  using WITHPARAM_TEXTDATARETRIEVAL = std.rw;
+  using PATH = std.StlString;
+  using DATARETRIEVAL = std.RetrievedByteVector;
+  using TEXTDATARETRIEVAL = std.StlString;
+  using WITHPARAM_DATARETRIEVAL = std.RetrievedByteVector;
+  using WITHPARAM_TEXTDATARETRIEVAL = std.StlString;
   using CONTEXTWRAPPER = Solution.ContextWrapper<clientsdk.tag_HostContext>;
 
   public partial class DownloadService

@@ -28,9 +28,9 @@ namespace Galdevia.ClientServices
         {
             // Three native strings laid out back to back 24 bytes apart: folder id at offset 0,
             // name at 24, parent id at 48.
-            m_FolderId = Galdevia.ClientSDK.Module1.STLStringToString((std.rw*)nativeCalendar);
-            m_FolderName = Galdevia.ClientSDK.Module1.STLStringToString((std.rw*)((byte*)nativeCalendar + 24));
-            m_ParentFolderId = Galdevia.ClientSDK.Module1.STLStringToString((std.rw*)((byte*)nativeCalendar + 48));
+            m_FolderId = Galdevia.ClientSDK.Module1.STLStringToString((std.StlString*)nativeCalendar);
+            m_FolderName = Galdevia.ClientSDK.Module1.STLStringToString((std.StlString*)((byte*)nativeCalendar + 24));
+            m_ParentFolderId = Galdevia.ClientSDK.Module1.STLStringToString((std.StlString*)((byte*)nativeCalendar + 48));
             // Keeps this object alive until the native reads above have completed.
             GC.KeepAlive(this);
         }

@@ -63,7 +63,7 @@ namespace Galdevia.ClientServices
         /// The native list is read as a begin/end pointer pair: the first word is begin, the word
         /// at offset 4 is end. Equal pointers give an empty list, not null.
         /// </summary>
-        unsafe internal void OnMeetingListUpdated(std.boq* calendars)
+        unsafe internal void OnMeetingListUpdated(std.ExchangeCalendarVector* calendars)
         {
             clientsdk.CExchangeCalendar* calendar, end;
             List<ExchangeCalendar> calendarList = new List<ExchangeCalendar>();
@@ -83,7 +83,7 @@ namespace Galdevia.ClientServices
         /// Taking the handler back out of the context also frees the context, so it must happen
         /// exactly once per request even when no handler was supplied.
         /// </summary>
-        unsafe internal void OnFetchAllCalendarsSuccessful(std.boq* calendars, void* pContext)
+        unsafe internal void OnFetchAllCalendarsSuccessful(std.ExchangeCalendarVector* calendars, void* pContext)
         {
             clientsdk.CExchangeCalendar* calendar, end;
             CalendarFetchCompletionHandler completionHandler = CalendarFetchCompletionHandlerFromContextPointer(pContext);
@@ -103,7 +103,7 @@ namespace Galdevia.ClientServices
         /// <summary>
         /// Same begin/end walk as the calendar list, over contiguous native meeting entries.
         /// </summary>
-        unsafe internal void OnFetchAllMeetingsInCalendarsSuccessful(std.bot* meetings, void* pContext)
+        unsafe internal void OnFetchAllMeetingsInCalendarsSuccessful(std.ExchangeMeetingVector* meetings, void* pContext)
         {
             clientsdk.CExchangeCalendarMeeting* meeting, end;
             MeetingFetchCompletionHandler completionHandler = MeetingFetchCompletionHandlerFromContextPointer(pContext);

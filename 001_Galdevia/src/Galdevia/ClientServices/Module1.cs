@@ -12,11 +12,11 @@ using Galdevia.ClientServices;
         [SuppressUnmanagedCodeSecurity]
         internal static extern unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* group, std.bgl* servers);
 
-        internal static unsafe std.rw* GetUploadProgressName(CWCSUploadDocumentProgress* progress)
+        internal static unsafe std.StlString* GetUploadProgressName(CWCSUploadDocumentProgress* progress)
         {
             // The name starts 4 bytes into the progress record. The current count sits at +28 and
             // the total at +32.
-            return (std.rw*)((IntPtr)progress + 4);
+            return (std.StlString*)((IntPtr)progress + 4);
         }
 
         internal static unsafe uint GetUploadProgressCurrent(CWCSUploadDocumentProgress* progress)
@@ -78,17 +78,17 @@ using Galdevia.ClientServices;
             return !CollaborationCapabilitiesEqual(left, @in);
         }
 
-        internal static unsafe std.rw* GetPresenceWatcherPrimaryText(CPresenceWatcher* watcher)
+        internal static unsafe std.StlString* GetPresenceWatcherPrimaryText(CPresenceWatcher* watcher)
         {
             // The primary text sits at offset 0, so the watcher address itself is the string
             // address.
-            return (std.rw*)watcher;
+            return (std.StlString*)watcher;
         }
 
-        internal static unsafe std.rw* GetPresenceWatcherSecondaryText(CPresenceWatcher* watcher)
+        internal static unsafe std.StlString* GetPresenceWatcherSecondaryText(CPresenceWatcher* watcher)
         {
             // The secondary text starts 24 bytes in.
-            return (std.rw*)((IntPtr)watcher + 24);
+            return (std.StlString*)((IntPtr)watcher + 24);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -98,10 +98,10 @@ using Galdevia.ClientServices;
             return *(byte*)parameters != 0;
         }
 
-        internal static unsafe std.rw* GetVoiceMessagingStatusText(CVoiceMessagingStatusParameters* parameters)
+        internal static unsafe std.StlString* GetVoiceMessagingStatusText(CVoiceMessagingStatusParameters* parameters)
         {
             // The status text starts 20 bytes in.
-            return (std.rw*)((IntPtr)parameters + 20);
+            return (std.StlString*)((IntPtr)parameters + 20);
         }
 
         internal static unsafe etOtherPhoneFailureReason GetOtherPhoneFailureReason(COtherPhoneFailure* failure)

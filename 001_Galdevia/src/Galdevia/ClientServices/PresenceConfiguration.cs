@@ -88,7 +88,7 @@ namespace Galdevia.ClientServices
             // The server address is a native string object starting at offset 4, converted to a
             // managed string; the flags that follow begin at offset 28, so that native string
             // occupies 24 bytes.
-            this._ServerAddress = Module1.STLStringToString((std.rw*)((nint)config + 4));
+            this._ServerAddress = Module1.STLStringToString((std.StlString*)((nint)config + 4));
             this._SendAllCallsOnDoNotDisturb = *((bool*)((nint)config + 28));
             this._ExportWindowsImProvider = *((bool*)((nint)config + 29));
             // The native four-byte value is read as signed and cast to uint, so a negative native

@@ -266,7 +266,7 @@ namespace Galdevia.ClientServices
         {
             // The call log path is a native string at offset 0; the SIP configuration follows at
             // offset 24.
-            this._LocalCallLogFilePath = Module1.STLStringToString((std.rw*)config);
+            this._LocalCallLogFilePath = Module1.STLStringToString((std.StlString*)config);
             // Every sub-configuration is built from a pointer to a fixed offset inside the native
             // user configuration, so each offset must match the native layout exactly. The
             // constructors are not called in offset order; for example, dialing rules at 1100 come

@@ -256,10 +256,10 @@ namespace Galdevia.ClientServices
             m_unProtocolErrorCode = *((int*)(((byte*)error) + 4));
             // The provider error text is a native string object starting at byte offset 32, copied
             // into a managed string.
-            m_sProviderErrorMsg = Module1.STLStringToString(((std.rw*)(((byte*)error) + 32)));
+            m_sProviderErrorMsg = Module1.STLStringToString(((std.StlString*)(((byte*)error) + 32)));
             // The display text is a second native string at offset 56, 24 bytes after the first,
             // which matches the size of one native string object.
-            m_sProviderDisplayMsg = Module1.STLStringToString(((std.rw*)(((byte*)error) + 56)));
+            m_sProviderDisplayMsg = Module1.STLStringToString(((std.StlString*)(((byte*)error) + 56)));
         }
         /// <summary>
         /// Error detailing reason of failure 
