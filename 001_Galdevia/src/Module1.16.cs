@@ -59,12 +59,12 @@ internal unsafe partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SharedPtrNotEqualsNull(global::std.cfb* _Left, void* _Right)
+    internal static unsafe bool SharedPtrNotEqualsNull(global::std.DownloadServiceSharedPtr* _Left, void* _Right)
     {
         return (*(global::clientsdk.IDownloadService**)_Left != null) != false;
     }
 
-    internal static unsafe global::clientsdk.IDownloadService* GetSharedPtr(global::std.cfb* @this)
+    internal static unsafe global::clientsdk.IDownloadService* GetSharedPtr(global::std.DownloadServiceSharedPtr* @this)
     {
         return *(global::clientsdk.IDownloadService**)@this;
     }
@@ -1107,7 +1107,7 @@ internal unsafe partial class Module1
     /// An empty shared pointer has both the object pointer and the control block pointer at zero.
     /// The second overload ignores _Right and also builds an empty one.
     /// </summary>
-    internal static unsafe global::std.cfb* ConstructSharedPtr(global::std.cfb* @this)
+    internal static unsafe global::std.DownloadServiceSharedPtr* ConstructSharedPtr(global::std.DownloadServiceSharedPtr* @this)
     {
         ((nint*)@this)[0] = (nint)0;
         ((nint*)@this)[1] = (nint)0;
@@ -1115,19 +1115,19 @@ internal unsafe partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SharedPtrToBool(global::std.cfb* @this)
+    internal static unsafe bool SharedPtrToBool(global::std.DownloadServiceSharedPtr* @this)
     {
         return (*(global::clientsdk.IDownloadService**)@this != null) != false;
     }
 
-    internal static unsafe global::std.cfb* ConstructSharedPtr(global::std.cfb* @this, void* _Right)
+    internal static unsafe global::std.DownloadServiceSharedPtr* ConstructSharedPtr(global::std.DownloadServiceSharedPtr* @this, void* _Right)
     {
         ((nint*)@this)[0] = (nint)0;
         ((nint*)@this)[1] = (nint)0;
         return @this;
     }
 
-    internal static unsafe void SwapSharedPtr(global::std.cfb* @this, global::std.cfb* _Other)
+    internal static unsafe void SwapSharedPtr(global::std.DownloadServiceSharedPtr* @this, global::std.DownloadServiceSharedPtr* _Other)
     {
         SwapPtrBase(((global::std.clh*)@this), ((global::std.clh*)_Other));
     }

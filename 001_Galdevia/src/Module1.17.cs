@@ -480,12 +480,12 @@ internal partial class Module1
     /// Treats the pointer as set when the first int is non-zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool wrm(std.cew* _Left, void* unused)
+    internal unsafe static bool wrm(std.ExportServiceSharedPtr* _Left, void* unused)
     {
         return *((int*)_Left) != 0;
     }
 
-    internal unsafe static IExportService* wrn(std.cew* pointer)
+    internal unsafe static IExportService* wrn(std.ExportServiceSharedPtr* pointer)
     {
         return *(IExportService**)pointer;
     }
@@ -918,7 +918,7 @@ internal partial class Module1
     /// Forwards a native chat export status to the managed service. The listener holds only a weak
     /// reference, so the event is dropped silently once the service has been collected.
     /// </summary>
-    internal static unsafe void wvc(Galdevia.ClientServices.CExportServiceListener* listener, std.cew* pExportService, std.beo* pConference, etExportStatus eExportStatus, void* pContext)
+    internal static unsafe void wvc(Galdevia.ClientServices.CExportServiceListener* listener, std.ExportServiceSharedPtr* pExportService, std.beo* pConference, etExportStatus eExportStatus, void* pContext)
     {
         Galdevia.ClientServices.ExportService exportService = null;
         if (wvf((dpz*)((long)listener + 4)).TryGetTarget(out exportService))
@@ -930,7 +930,7 @@ internal partial class Module1
     /// <summary>
     /// The same weak-reference forwarding as wvc, for messaging conversation exports.
     /// </summary>
-    internal static unsafe void wvd(Galdevia.ClientServices.CExportServiceListener* listener, std.cew* pExportService, std.aoa* pMessagingConversation, etExportStatus eExportStatus, void* pContext)
+    internal static unsafe void wvd(Galdevia.ClientServices.CExportServiceListener* listener, std.ExportServiceSharedPtr* pExportService, std.aoa* pMessagingConversation, etExportStatus eExportStatus, void* pContext)
     {
         Galdevia.ClientServices.ExportService exportService = null;
         if (wvf((dpz*)((long)listener + 4)).TryGetTarget(out exportService))
@@ -1081,12 +1081,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool wvy(std.cer* _Left, void* unused)
+    internal unsafe static bool wvy(std.HIDServiceSharedPtr* _Left, void* unused)
     {
         return *((int*)_Left) != 0;
     }
 
-    internal unsafe static IHIDService* wvz(std.cer* pointer)
+    internal unsafe static IHIDService* wvz(std.HIDServiceSharedPtr* pointer)
     {
         return *(IHIDService**)pointer;
     }

@@ -77,7 +77,7 @@ internal partial class Module1
     /// Moves a two-word object by copying both words and then zeroing the source. The zeroed source
     /// then owns nothing, so destroying it does not release what the target now holds.
     /// </summary>
-    internal unsafe static global::std.cer* MoveAssignCer(global::std.cer* a, global::std.cer* _Right)
+    internal unsafe static global::std.HIDServiceSharedPtr* MoveAssignCer(global::std.HIDServiceSharedPtr* a, global::std.HIDServiceSharedPtr* _Right)
     {
         *((global::System.Int32*)a) = *((global::System.Int32*)_Right);
         *((global::System.Int32*)((nint)a + 4)) = *((global::System.Int32*)((nint)_Right + 4));
@@ -86,7 +86,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static global::std.cer* ForwardCer(global::std.cer* _Arg)
+    internal unsafe static global::std.HIDServiceSharedPtr* ForwardCer(global::std.HIDServiceSharedPtr* _Arg)
     {
         return _Arg;
     }

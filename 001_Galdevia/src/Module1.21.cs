@@ -485,7 +485,7 @@ internal partial class Module1
     /// is ignored.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xwg(std.amj* _Left, void* __unnamed001)
+    internal static unsafe bool xwg(std.MessageServiceSharedPtr* _Left, void* __unnamed001)
     {
         byte result;
         if ((*(int*)_Left) == 0)
@@ -495,12 +495,12 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe IMessageService* xwi(std.amj* self)
+    internal static unsafe IMessageService* xwi(std.MessageServiceSharedPtr* self)
     {
         return (IMessageService*)(*(int*)self);
     }
 
-    internal static unsafe std.amf* xwk(std.amf* self, std.amj* _Right)
+    internal static unsafe std.amf* xwk(std.amf* self, std.MessageServiceSharedPtr* _Right)
     {
         *(int*)self = *(int*)_Right;
         *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);

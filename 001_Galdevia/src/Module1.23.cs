@@ -849,15 +849,15 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsSet(std.cei* _Left, void* unused) {
+    internal static unsafe bool IsSet(std.PresenceAccessControlListSharedPtr* _Left, void* unused) {
         return *(int*)_Left != 0;
     }
 
-    internal static unsafe clientsdk.CPresenceAccessControlList* GetAccessControlList(std.cei* self) {
+    internal static unsafe clientsdk.CPresenceAccessControlList* GetAccessControlList(std.PresenceAccessControlListSharedPtr* self) {
         return (((clientsdk.CPresenceAccessControlList*)(*(int*)self)));
     }
 
-    internal static unsafe std.czo* GetWatcherList(std.cej* self) {
+    internal static unsafe std.czo* GetWatcherList(std.WatcherListSharedPtr* self) {
         return (((std.czo*)(*(int*)self)));
     }
 

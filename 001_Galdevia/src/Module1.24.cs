@@ -381,7 +381,7 @@ internal unsafe partial class Module1
         *(int*)self = p.ToInt32();
         return self;
     }
-    internal static std.cei* agse(std.cei* self, std.cei* _Right)
+    internal static std.PresenceAccessControlListSharedPtr* agse(std.PresenceAccessControlListSharedPtr* self, std.PresenceAccessControlListSharedPtr* _Right)
     {
         *(int*)self = *(int*)_Right;
         *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
         return (std.dzp*)self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool yul(std.cek* _Left, void* unused)
+    internal static bool yul(std.PresenceServiceSharedPtr* _Left, void* unused)
     {
         return *(int*)_Left != 0;
     }
@@ -468,7 +468,7 @@ internal unsafe partial class Module1
     {
         return _Val;
     }
-    internal static std.cei* yur(std.cei* _Arg)
+    internal static std.PresenceAccessControlListSharedPtr* yur(std.PresenceAccessControlListSharedPtr* _Arg)
     {
         return _Arg;
     }

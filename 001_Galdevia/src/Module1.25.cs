@@ -681,7 +681,7 @@ internal partial class Module1
         // seven 16-bit values, one int and the port range.
         Module1.znh((std.bgl*)((long)a + (long)4), (std.bgl*)((long)A_0 + (long)4));
         Module1.aeie((clientsdk.CTransportAddress*)((long)a + (long)12), (clientsdk.CTransportAddress*)((long)A_0 + (long)12));
-        Module1.zng((std.bgw*)((long)a + (long)72), (std.bgw*)((long)A_0 + (long)72));
+        Module1.zng((std.CertificateManagerSharedPtr*)((long)a + (long)72), (std.CertificateManagerSharedPtr*)((long)A_0 + (long)72));
         *(short*)((long)a + (long)80) = *(short*)((long)A_0 + (long)80);
         *(short*)((long)a + (long)82) = *(short*)((long)A_0 + (long)82);
         *(short*)((long)a + (long)84) = *(short*)((long)A_0 + (long)84);
@@ -718,7 +718,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void SwapSharedCertificateManager(std.bgw* a, std.bgw* _Other)
+    internal unsafe static void SwapSharedCertificateManager(std.CertificateManagerSharedPtr* a, std.CertificateManagerSharedPtr* _Other)
     {
         // Swaps two shared-owner slots by exchanging their raw pointer pairs. Because ownership is
         // only exchanged, neither reference count needs to change.

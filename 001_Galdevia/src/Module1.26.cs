@@ -1119,12 +1119,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNotNull(std.ceo* pointer, void* nullValue)
+	internal static unsafe bool IsNotNull(std.UnifiedPortalServiceSharedPtr* pointer, void* nullValue)
 	{
 		return *(int*)pointer != 0;
 	}
 
-	internal static unsafe clientsdk.IUnifiedPortalService* GetPointer(std.ceo* pointer)
+	internal static unsafe clientsdk.IUnifiedPortalService* GetPointer(std.UnifiedPortalServiceSharedPtr* pointer)
 	{
 		return (clientsdk.IUnifiedPortalService*)*(int*)pointer;
 	}

@@ -377,12 +377,12 @@ internal partial class Module1
     /// Truth test for a shared pointer: true when the object pointer in word 0 is non-zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool acep(std.cec* _Left, void* unused)
+    internal unsafe static bool acep(std.SliderSharedPtr* _Left, void* unused)
     {
         return *(int*)_Left != 0;
     }
 
-    internal unsafe static clientsdk.ISlider* aceq(std.cec* a)
+    internal unsafe static clientsdk.ISlider* aceq(std.SliderSharedPtr* a)
     {
         return (clientsdk.ISlider*)(*(int*)a);
     }
@@ -605,7 +605,7 @@ internal partial class Module1
     /// been collected, the event is dropped silently. The same rule applies to the three callbacks
     /// below.
     /// </summary>
-    internal unsafe static void acgc(CSliderListener* a, std.cec* pSlider, std.czj* slides)
+    internal unsafe static void acgc(CSliderListener* a, std.SliderSharedPtr* pSlider, std.czj* slides)
     {
         Slider slider = default(Slider);
         WeakReference<Slider> weakReference = acgh((ehw*)((long)a + 4L));
@@ -615,7 +615,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void acgd(CSliderListener* a, std.cec* pSlider, std.czj* slides)
+    internal unsafe static void acgd(CSliderListener* a, std.SliderSharedPtr* pSlider, std.czj* slides)
     {
         Slider slider = default(Slider);
         WeakReference<Slider> weakReference = acgh((ehw*)((long)a + 4L));
@@ -629,7 +629,7 @@ internal partial class Module1
     /// The context is passed on unchanged. The Slider is expected to turn it back into its
     /// completion handler.
     /// </summary>
-    internal unsafe static void acge(CSliderListener* a, std.cec* pSlider, std.ehm* pSlide, std.RetrievedByteVector* imageData, void* pContext)
+    internal unsafe static void acge(CSliderListener* a, std.SliderSharedPtr* pSlider, std.ehm* pSlide, std.RetrievedByteVector* imageData, void* pContext)
     {
         Slider slider = default(Slider);
         WeakReference<Slider> weakReference = acgh((ehw*)((long)a + 4L));
@@ -639,7 +639,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void acgf(CSliderListener* a, std.cec* pSlider, std.ehm* pSlide, clientsdk.CollaborationFailure* failure, void* pContext)
+    internal unsafe static void acgf(CSliderListener* a, std.SliderSharedPtr* pSlider, std.ehm* pSlide, clientsdk.CollaborationFailure* failure, void* pContext)
     {
         Slider slider = default(Slider);
         WeakReference<Slider> weakReference = acgh((ehw*)((long)a + 4L));

@@ -1032,7 +1032,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void lvn(global::std.amj* self)
+    internal static unsafe void lvn(global::std.MessageServiceSharedPtr* self)
     {
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)

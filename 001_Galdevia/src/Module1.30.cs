@@ -148,7 +148,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void NotifyServiceAvailable(Galdevia.ClientServices.Spaces.CSpaceServiceListener* self, std.cep* pService)
+	internal static unsafe void NotifyServiceAvailable(Galdevia.ClientServices.Spaces.CSpaceServiceListener* self, std.SpaceServiceSharedPtr* pService)
 	{
 		Galdevia.ClientServices.Spaces.SpacesService target = null;
 		// The listener holds the service weakly at offset 4. Once the service is collected,
@@ -159,7 +159,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void NotifyServiceUnavailable(Galdevia.ClientServices.Spaces.CSpaceServiceListener* self, std.cep* pService)
+	internal static unsafe void NotifyServiceUnavailable(Galdevia.ClientServices.Spaces.CSpaceServiceListener* self, std.SpaceServiceSharedPtr* pService)
 	{
 		Galdevia.ClientServices.Spaces.SpacesService target = null;
 		// The same weak lookup applies here: an unavailable notice for a collected service is
@@ -328,7 +328,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasSpaceService(std.cep* _Left, void* __unnamed001)
+	internal static unsafe bool HasSpaceService(std.SpaceServiceSharedPtr* _Left, void* __unnamed001)
 	{
 		bool result;
 		if (*(int*)_Left == 0)
@@ -342,12 +342,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe clientsdk.CSpaceService* GetSpaceService(std.cep* self)
+	internal static unsafe clientsdk.CSpaceService* GetSpaceService(std.SpaceServiceSharedPtr* self)
 	{
 		return *(clientsdk.CSpaceService**)self;
 	}
 
-	internal static unsafe std.amf* MoveSpaceServiceToBase(std.amf* self, std.cep* _Right)
+	internal static unsafe std.amf* MoveSpaceServiceToBase(std.amf* self, std.SpaceServiceSharedPtr* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -519,7 +519,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe std.cey* MoveMessageSharedPointer(std.cey* self, std.cey* _Right)
+	internal static unsafe std.MessageSharedPtr* MoveMessageSharedPointer(std.MessageSharedPtr* self, std.MessageSharedPtr* _Right)
 	{
 		*(int*)self = *(int*)_Right;
 		*(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
@@ -536,14 +536,14 @@ internal partial class Module1
 		return (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 3);
 	}
 
-	internal static unsafe std.cey* GetMessagesEnd(std.emj* self)
+	internal static unsafe std.MessageSharedPtr* GetMessagesEnd(std.emj* self)
 	{
-		return *(std.cey**)((nint)self + 4);
+		return *(std.MessageSharedPtr**)((nint)self + 4);
 	}
 
-	internal static unsafe std.cey* GetMessagesBegin(std.emj* self)
+	internal static unsafe std.MessageSharedPtr* GetMessagesBegin(std.emj* self)
 	{
-		return *(std.cey**)self;
+		return *(std.MessageSharedPtr**)self;
 	}
 
 	internal static unsafe void DestroyMessageVector(std.emj* self)
@@ -553,19 +553,19 @@ internal partial class Module1
 
 	internal static unsafe std.emj* MoveMessageVector(std.emj* self, std.emj* _Right)
 	{
-		std.cey* first;
-		std.cey* last;
+		std.MessageSharedPtr* first;
+		std.MessageSharedPtr* last;
 		// Each of the source's three words is read and then zeroed, so the source ends empty and
 		// its later destruction releases nothing. No reference counts change.
-		std.cey* end = *(std.cey**)((nint)_Right + 8);
+		std.MessageSharedPtr* end = *(std.MessageSharedPtr**)((nint)_Right + 8);
 		*(int*)((nint)_Right + 8) = 0;
-		last = *(std.cey**)((nint)_Right + 4);
+		last = *(std.MessageSharedPtr**)((nint)_Right + 4);
 		*(int*)((nint)_Right + 4) = 0;
-		first = *(std.cey**)_Right;
+		first = *(std.MessageSharedPtr**)_Right;
 		*(int*)_Right = 0;
-		*(std.cey**)self = first;
-		*(std.cey**)((nint)self + 4) = last;
-		*(std.cey**)((nint)self + 8) = end;
+		*(std.MessageSharedPtr**)self = first;
+		*(std.MessageSharedPtr**)((nint)self + 4) = last;
+		*(std.MessageSharedPtr**)((nint)self + 8) = end;
 		return self;
 	}
 
@@ -578,7 +578,7 @@ internal partial class Module1
 		std.emj* ptr = (std.emj*)((nint)_Right + 4);
 		// Self is zeroed first so adng fills an empty vector. The element count is (last - first)
 		// >> 3 of the source, whose begin and last are passed by address.
-		Module1.adng(self, (uint)((*(int*)ptr - *(int*)_Right) >> 3), (std.cey**)_Right, (std.cey**)ptr);
+		Module1.adng(self, (uint)((*(int*)ptr - *(int*)_Right) >> 3), (std.MessageSharedPtr**)_Right, (std.MessageSharedPtr**)ptr);
 		return self;
 	}
 
@@ -666,7 +666,7 @@ internal partial class Module1
 		return (std.eml*)self;
 	}
 
-	internal static unsafe std.cey* ForwardMessageSharedPointer(std.cey* _Arg)
+	internal static unsafe std.MessageSharedPtr* ForwardMessageSharedPointer(std.MessageSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
@@ -679,7 +679,7 @@ internal partial class Module1
 		*(int*)((nint)_Right + 4) = 0;
 	}
 
-	internal static unsafe std.cey* UnfancyMessagePointer(std.cey* _Ptr)
+	internal static unsafe std.MessageSharedPtr* UnfancyMessagePointer(std.MessageSharedPtr* _Ptr)
 	{
 		return _Ptr;
 	}
@@ -689,17 +689,17 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.cey* ExchangeMessagePointer(std.cey** _Val, void** _New_val)
+	internal static unsafe std.MessageSharedPtr* ExchangeMessagePointer(std.MessageSharedPtr** _Val, void** _New_val)
 	{
-		std.cey* result = *_Val;
-		*_Val = (std.cey*)*_New_val;
+		std.MessageSharedPtr* result = *_Val;
+		*_Val = (std.MessageSharedPtr*)*_New_val;
 		return result;
 	}
 
 	/// <summary>
 	/// The allocator argument is not stored; only the three buffer words are copied.
 	/// </summary>
-	internal static unsafe std.emn* InitVectorStorage(std.emn* self, std._One_then_variadic_args_t __unnamed000, std.eml* _Val1, std.cey** first, std.cey** last, std.cey** end)
+	internal static unsafe std.emn* InitVectorStorage(std.emn* self, std._One_then_variadic_args_t __unnamed000, std.eml* _Val1, std.MessageSharedPtr** first, std.MessageSharedPtr** last, std.MessageSharedPtr** end)
 	{
 		*(int*)self = *(int*)first;
 		*(int*)((nint)self + 4) = *(int*)last;
@@ -715,14 +715,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void DestroyMessageRange(std.cey* _First, std.cey* _Last, std.eml* _Al)
+	internal static unsafe void DestroyMessageRange(std.MessageSharedPtr* _First, std.MessageSharedPtr* _Last, std.eml* _Al)
 	{
 		if (_First != _Last)
 		{
 			// The walk starts on the control-block word of the first element and steps 8 bytes at
 			// a time. The loop ends when that word minus 4 reaches _Last, so the range must run
 			// forward in whole 8-byte elements or the loop runs past it.
-			std.cey* ptr = (std.cey*)((nint)_First + 4);
+			std.MessageSharedPtr* ptr = (std.MessageSharedPtr*)((nint)_First + 4);
 			do
 			{
 				uint refCount = (uint)(*(int*)ptr);
@@ -730,7 +730,7 @@ internal partial class Module1
 				{
 					Module1.jxo(refCount);
 				}
-				ptr = (std.cey*)((nint)ptr + 8);
+				ptr = (std.MessageSharedPtr*)((nint)ptr + 8);
 			}
 			while ((nint)ptr - 4 != (nint)_Last);
 		}
@@ -746,11 +746,11 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.emp* InitMessageBuffer(std.emp* self, std.cey* _First, std.cey* _Last, std.cey* _End)
+	internal static unsafe std.emp* InitMessageBuffer(std.emp* self, std.MessageSharedPtr* _First, std.MessageSharedPtr* _Last, std.MessageSharedPtr* _End)
 	{
-		*(std.cey**)self = _First;
-		*(std.cey**)((nint)self + 4) = _Last;
-		*(std.cey**)((nint)self + 8) = _End;
+		*(std.MessageSharedPtr**)self = _First;
+		*(std.MessageSharedPtr**)((nint)self + 4) = _Last;
+		*(std.MessageSharedPtr**)((nint)self + 8) = _End;
 		return self;
 	}
 
@@ -777,9 +777,9 @@ internal partial class Module1
 	{
 		// Begin and last both start at the new buffer, so the vector is empty. End is buffer +
 		// capacity * 8; for example, capacity 4 at 0x2000 gives end 0x2020.
-		std.cey* buffer = Module1.AllocateMessageArray((std.eml*)self, _Newcapacity);
-		*(std.cey**)self = buffer;
-		*(std.cey**)((nint)self + 4) = buffer;
+		std.MessageSharedPtr* buffer = Module1.AllocateMessageArray((std.eml*)self, _Newcapacity);
+		*(std.MessageSharedPtr**)self = buffer;
+		*(std.MessageSharedPtr**)((nint)self + 4) = buffer;
 		*(int*)((nint)self + 8) = (int)_Newcapacity * 8 + (int)buffer;
 	}
 
@@ -798,27 +798,27 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.cey** ForwardMessageIterator(std.cey** _Arg)
+	internal static unsafe std.MessageSharedPtr** ForwardMessageIterator(std.MessageSharedPtr** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.cey** PassMessageIterator(std.cey** _Arg)
+	internal static unsafe std.MessageSharedPtr** PassMessageIterator(std.MessageSharedPtr** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.cey* GetIteratorPointer(std.cey** _It)
+	internal static unsafe std.MessageSharedPtr* GetIteratorPointer(std.MessageSharedPtr** _It)
 	{
 		return *_It;
 	}
 
-	internal static unsafe std.cey* ToMessageAddress(std.cey* _Ptr)
+	internal static unsafe std.MessageSharedPtr* ToMessageAddress(std.MessageSharedPtr* _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal static unsafe void DestroyMessageAt(std.eml* __unnamed000, std.cey* _Ptr)
+	internal static unsafe void DestroyMessageAt(std.eml* __unnamed000, std.MessageSharedPtr* _Ptr)
 	{
 		uint refCount = (uint)(*(int*)((nint)_Ptr + 4));
 		if (refCount != 0U)
@@ -827,7 +827,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.cey* AllocateMessages(std.eml* _Al, uint* _Count)
+	internal static unsafe std.MessageSharedPtr* AllocateMessages(std.eml* _Al, uint* _Count)
 	{
 		return Module1.AllocateMessageArray(_Al, *_Count);
 	}
@@ -836,21 +836,21 @@ internal partial class Module1
 	/// Setting first equal to last makes the later DestroyBackout release nothing. The returned
 	/// value is the end of the range built so far, now owned by the caller.
 	/// </summary>
-	internal static unsafe std.cey* ReleaseBackout(std.emq* self)
+	internal static unsafe std.MessageSharedPtr* ReleaseBackout(std.emq* self)
 	{
-		std.cey* result = *(std.cey**)((nint)self + 4);
-		*(std.cey**)self = result;
+		std.MessageSharedPtr* result = *(std.MessageSharedPtr**)((nint)self + 4);
+		*(std.MessageSharedPtr**)self = result;
 		return result;
 	}
 
 	internal static unsafe void DestroyBackout(std.emq* self)
 	{
-		std.cey* ptr;
+		std.MessageSharedPtr* ptr;
 		uint refCount;
 		// Only the elements in [first, last) are released, meaning those EmplaceBackout finished
 		// constructing.
-		std.cey* last = *(std.cey**)((nint)self + 4);
-		ptr = *(std.cey**)self;
+		std.MessageSharedPtr* last = *(std.MessageSharedPtr**)((nint)self + 4);
+		ptr = *(std.MessageSharedPtr**)self;
 		if (ptr != last)
 		{
 			do
@@ -860,7 +860,7 @@ internal partial class Module1
 				{
 					Module1.jxo(refCount);
 				}
-				ptr = (std.cey*)((nint)ptr + 8);
+				ptr = (std.MessageSharedPtr*)((nint)ptr + 8);
 			}
 			while (ptr != last);
 		}
@@ -870,10 +870,10 @@ internal partial class Module1
 	/// First and last both start at _Dest, so an empty backout destroys nothing. The allocator
 	/// pointer is kept at offset 8 for EmplaceBackout.
 	/// </summary>
-	internal static unsafe std.emq* InitBackout(std.emq* self, std.cey* _Dest, std.eml* _Al_)
+	internal static unsafe std.emq* InitBackout(std.emq* self, std.MessageSharedPtr* _Dest, std.eml* _Al_)
 	{
-		*(std.cey**)self = _Dest;
-		*(std.cey**)((nint)self + 4) = _Dest;
+		*(std.MessageSharedPtr**)self = _Dest;
+		*(std.MessageSharedPtr**)((nint)self + 4) = _Dest;
 		*(std.eml**)((nint)self + 8) = _Al_;
 		return self;
 	}
@@ -882,7 +882,7 @@ internal partial class Module1
 	/// The limit 536870911 is the largest count whose byte size (count &lt;&lt; 3 = 4294967288)
 	/// still fits in a uint. Past it, jza is called before any shift can wrap.
 	/// </summary>
-	internal static unsafe std.cey* AllocateMessageArray(std.eml* self, uint _Count)
+	internal static unsafe std.MessageSharedPtr* AllocateMessageArray(std.eml* self, uint _Count)
 	{
 		if (_Count > 536870911U)
 		{
@@ -904,23 +904,23 @@ internal partial class Module1
 		{
 			result = Module1.@new(size);
 		}
-		return (std.cey*)result;
+		return (std.MessageSharedPtr*)result;
 	}
 
-	internal static unsafe std.cey** MoveMessageIterator(std.cey** _Arg)
+	internal static unsafe std.MessageSharedPtr** MoveMessageIterator(std.MessageSharedPtr** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe void EmplaceBackout(std.emq* self, std.cey* value)
+	internal static unsafe void EmplaceBackout(std.emq* self, std.MessageSharedPtr* value)
 	{
 		// Last advances only after adof returns, so an element whose construction fails is never
 		// counted or released.
-		Module1.adof(*(std.eml**)((nint)self + 8), *(std.cey**)((nint)self + 4), value);
+		Module1.adof(*(std.eml**)((nint)self + 8), *(std.MessageSharedPtr**)((nint)self + 4), value);
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 8;
 	}
 
-	internal static unsafe std.cey* ForwardMessageValue(std.cey* _Arg)
+	internal static unsafe std.MessageSharedPtr* ForwardMessageValue(std.MessageSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
@@ -983,7 +983,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasMessage(std.cey* self)
+	internal static unsafe bool HasMessage(std.MessageSharedPtr* self)
 	{
 		bool result;
 		// Only the object word is tested; the control-block word is not consulted.
@@ -1004,7 +1004,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasMessageSharedPointer(std.cey* _Left, void* __unnamed001)
+	internal static unsafe bool HasMessageSharedPointer(std.MessageSharedPtr* _Left, void* __unnamed001)
 	{
 		bool result;
 		if (*(int*)_Left == 0)
@@ -1018,7 +1018,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe clientsdk.IVisualVoiceMailMessage* GetMessageFromSharedPointer(std.cey* self)
+	internal static unsafe clientsdk.IVisualVoiceMailMessage* GetMessageFromSharedPointer(std.MessageSharedPtr* self)
 	{
 		return *(clientsdk.IVisualVoiceMailMessage**)self;
 	}
@@ -1035,7 +1035,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.cey* PassMessageSharedPointer(std.cey* _Arg)
+	internal static unsafe std.MessageSharedPtr* PassMessageSharedPointer(std.MessageSharedPtr* _Arg)
 	{
 		return _Arg;
 	}

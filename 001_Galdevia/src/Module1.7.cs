@@ -377,7 +377,7 @@ internal partial class Module1
         return (cqu*)a;
     }
 
-    internal static unsafe IPresenceService* rbd(cek* a)
+    internal static unsafe IPresenceService* rbd(PresenceServiceSharedPtr* a)
     {
         return (IPresenceService*)*(int*)a;
     }
@@ -428,7 +428,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe cej* rca(cej* _Arg)
+    internal static unsafe WatcherListSharedPtr* rca(WatcherListSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -554,7 +554,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = 0;
     }
 
-    internal static unsafe cfb* rcy(cfb* _Arg)
+    internal static unsafe DownloadServiceSharedPtr* rcy(DownloadServiceSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -580,7 +580,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = 0;
     }
 
-    internal static unsafe bgw* rde(bgw* _Arg)
+    internal static unsafe CertificateManagerSharedPtr* rde(CertificateManagerSharedPtr* _Arg)
     {
         return _Arg;
     }

@@ -8,11 +8,11 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct abu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct amj { }
+    internal struct MessageServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct aro { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgw { }
+    internal struct CertificateManagerSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct btl { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -20,23 +20,23 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cdu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cec { }
+    internal struct SliderSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ced { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cei { }
+    internal struct PresenceAccessControlListSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cej { }
+    internal struct WatcherListSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cek { }
+    internal struct PresenceServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cen { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct ceo { }
+    internal struct UnifiedPortalServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cep { }
+    internal struct SpaceServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cer { }
+    internal struct HIDServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ces { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -44,7 +44,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ceu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cew { }
+    internal struct ExportServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cex { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -52,7 +52,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cfa { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cfb { }
+    internal struct DownloadServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cfc { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]

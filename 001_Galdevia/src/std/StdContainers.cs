@@ -69,7 +69,7 @@ namespace std
     /// <summary>Shared pointer (8 bytes).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct cey
+    internal struct MessageSharedPtr
     {
     }
 }

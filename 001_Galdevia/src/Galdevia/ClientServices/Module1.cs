@@ -406,7 +406,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cer* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.HIDServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -424,7 +424,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cek* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.PresenceServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -434,12 +434,12 @@ using Galdevia.ClientServices;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cej* value)
+        internal static unsafe bool IsSet(std.WatcherListSharedPtr* value)
         {
             return *(int*)value != 0;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cej* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.WatcherListSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -448,7 +448,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe std.cej* MoveSharedPointer(std.cej* target, std.cej* _Right)
+        internal static unsafe std.WatcherListSharedPtr* MoveSharedPointer(std.WatcherListSharedPtr* target, std.WatcherListSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -457,7 +457,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cei* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.PresenceAccessControlListSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -475,7 +475,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cec* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.SliderSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -651,7 +651,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cfb* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.DownloadServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -660,7 +660,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe std.cfb* MoveSharedPointer(std.cfb* target, std.cfb* _Right)
+        internal static unsafe std.DownloadServiceSharedPtr* MoveSharedPointer(std.DownloadServiceSharedPtr* target, std.DownloadServiceSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -687,7 +687,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe std.bgw* MoveSharedPointer(std.bgw* target, std.bgw* _Right)
+        internal static unsafe std.CertificateManagerSharedPtr* MoveSharedPointer(std.CertificateManagerSharedPtr* target, std.CertificateManagerSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -800,7 +800,7 @@ using Galdevia.ClientServices;
             return iterator;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cfb* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.DownloadServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -873,7 +873,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cey* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.MessageSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -901,7 +901,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cew* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.ExportServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -955,7 +955,7 @@ using Galdevia.ClientServices;
             qwv((std.cnf*)container);
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cer* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.HIDServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -983,7 +983,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cep* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.SpaceServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -1002,7 +1002,7 @@ using Galdevia.ClientServices;
             qwt((std.cnd*)container);
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.ceo* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.UnifiedPortalServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -1030,7 +1030,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.amj* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.MessageServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -1044,7 +1044,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cek* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.PresenceServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -1058,7 +1058,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cei* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.PresenceAccessControlListSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
