@@ -507,7 +507,7 @@ internal partial class Module1
     /// Pointer and control block go in adjacent words at offsets 0 and 4. No reference count is
     /// touched here, so the caller must already have accounted for this reference.
     /// </summary>
-    internal unsafe static void SetGuestCredentialProviderPointer(global::std.rz* a, global::clientsdk.CHTTPGuestCredentialProvider* _Px, global::std._Ref_count_base* _Rx)
+    internal unsafe static void SetGuestCredentialProviderPointer(global::std.CredentialProviderSharedPtr* a, global::clientsdk.CHTTPGuestCredentialProvider* _Px, global::std._Ref_count_base* _Rx)
     {
         *((global::System.Int32*)a) = ((global::System.Int32)_Px);
         *((global::System.Int32*)((nint)a + 4)) = ((global::System.Int32)_Rx);
@@ -677,12 +677,12 @@ internal partial class Module1
         *((global::System.Boolean*)((nint)ptr + 26)) = *((global::System.Boolean*)((nint)server + 26));
     }
 
-    internal unsafe static void SetIpoCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.rz* credentialProvider)
+    internal unsafe static void SetIpoCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.CredentialProviderSharedPtr* credentialProvider)
     {
         // The credential provider holder (pointer plus control-block word, see
         // SetGuestCredentialProviderPointer) sits at offset 36. jpf assigns it in place rather
         // than overwriting the raw words.
-        global::std.rz* p0 = (global::std.rz*)((nint)a + 36);
+        global::std.CredentialProviderSharedPtr* p0 = (global::std.CredentialProviderSharedPtr*)((nint)a + 36);
         global::Module1.jpf(p0, credentialProvider);
     }
 
@@ -733,9 +733,9 @@ internal partial class Module1
         global::Module1.jpk(p0, sServer);
     }
 
-    internal unsafe static void SetIpoSecondCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.rz* credentialProvider)
+    internal unsafe static void SetIpoSecondCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.CredentialProviderSharedPtr* credentialProvider)
     {
-        global::std.rz* p0 = (global::std.rz*)((nint)a + 108);
+        global::std.CredentialProviderSharedPtr* p0 = (global::std.CredentialProviderSharedPtr*)((nint)a + 108);
         // The second credential provider holder sits at offset 108 and follows the same assignment
         // rule as the one at 36.
         global::Module1.jpf(p0, credentialProvider);

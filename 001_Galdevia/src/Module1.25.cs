@@ -714,7 +714,7 @@ internal partial class Module1
         *(sbyte*)((void*)a) = *(sbyte*)A_0;
         // The leading byte is copied directly; the member at offset 4 goes through its own assign
         // helper.
-        Module1.jpf((std.rz*)((long)a + (long)4), (std.rz*)((long)A_0 + (long)4));
+        Module1.jpf((std.CredentialProviderSharedPtr*)((long)a + (long)4), (std.CredentialProviderSharedPtr*)((long)A_0 + (long)4));
         return a;
     }
 

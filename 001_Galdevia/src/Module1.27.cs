@@ -328,7 +328,7 @@ internal partial class Module1
 		// Offsets are fixed to the native layout of the 32-bit build (pointers 4 bytes, strings 24
 		// bytes, as the 24-byte spacing of consecutive string copies shows); changing the native
 		// structure without updating these numbers corrupts memory silently.
-		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 32), (CredentialProviderSharedPtr*)((nint)source + 32));
 		*(ushort*)((nint)target + 40) = *(ushort*)((nint)source + 40);
 		jpb((rq*)((nint)target + 44), (rq*)((nint)source + 44));
 		*(byte*)((nint)target + 56) = *(byte*)((nint)source + 56);
@@ -353,7 +353,7 @@ internal partial class Module1
 		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpf((rz*)((nint)target + 56), (rz*)((nint)source + 56));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 56), (CredentialProviderSharedPtr*)((nint)source + 56));
 		jpb((rq*)((nint)target + 64), (rq*)((nint)source + 64));
 		*(ushort*)((nint)target + 76) = *(ushort*)((nint)source + 76);
 		*(ushort*)((nint)target + 78) = *(ushort*)((nint)source + 78);
@@ -369,7 +369,7 @@ internal partial class Module1
 		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 32), (CredentialProviderSharedPtr*)((nint)source + 32));
 		return target;
 	}
 
@@ -391,12 +391,12 @@ internal partial class Module1
 		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpf((rz*)((nint)target + 36), (rz*)((nint)source + 36));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 36), (CredentialProviderSharedPtr*)((nint)source + 36));
 		jpb((rq*)((nint)target + 44), (rq*)((nint)source + 44));
 		*(int*)((nint)target + 56) = *(int*)((nint)source + 56);
 		jpk((StlString*)((nint)target + 60), (StlString*)((nint)source + 60));
 		jpk((StlString*)((nint)target + 84), (StlString*)((nint)source + 84));
-		jpf((rz*)((nint)target + 108), (rz*)((nint)source + 108));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 108), (CredentialProviderSharedPtr*)((nint)source + 108));
 		*(ushort*)((nint)target + 116) = *(ushort*)((nint)source + 116);
 		*(ushort*)((nint)target + 118) = *(ushort*)((nint)source + 118);
 		*(byte*)((nint)target + 120) = *(byte*)((nint)source + 120);
@@ -419,7 +419,7 @@ internal partial class Module1
 		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 32), (CredentialProviderSharedPtr*)((nint)source + 32));
 		jpk((StlString*)((nint)target + 40), (StlString*)((nint)source + 40));
 		return target;
 	}
@@ -433,7 +433,7 @@ internal partial class Module1
 		jpk((StlString*)ptr, (StlString*)ptr2);
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
-		jpf((rz*)((nint)target + 32), (rz*)((nint)source + 32));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 32), (CredentialProviderSharedPtr*)((nint)source + 32));
 		jpk((StlString*)((nint)target + 40), (StlString*)((nint)source + 40));
 		*(byte*)((nint)target + 64) = *(byte*)((nint)source + 64);
 		jpk((StlString*)((nint)target + 68), (StlString*)((nint)source + 68));
@@ -499,7 +499,7 @@ internal partial class Module1
 		*(ushort*)((nint)ptr + 24) = *(ushort*)((nint)ptr2 + 24);
 		*(byte*)((nint)ptr + 26) = *(byte*)((nint)ptr2 + 26);
 		*(int*)((nint)target + 32) = *(int*)((nint)source + 32);
-		jpf((rz*)((nint)target + 36), (rz*)((nint)source + 36));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 36), (CredentialProviderSharedPtr*)((nint)source + 36));
 		*(byte*)((nint)target + 44) = *(byte*)((nint)source + 44);
 		*(ushort*)((nint)target + 46) = *(ushort*)((nint)source + 46);
 		*(int*)((nint)target + 48) = *(int*)((nint)source + 48);
@@ -539,7 +539,7 @@ internal partial class Module1
 		// This block starts with a member copied by the same helper used for the 8-byte members
 		// elsewhere, so the flag byte follows at offset 8 and the first server info is aligned to
 		// offset 12.
-		jpf((rz*)target, (rz*)source);
+		jpf((CredentialProviderSharedPtr*)target, (CredentialProviderSharedPtr*)source);
 		*(byte*)((nint)target + 8) = *(byte*)((nint)source + 8);
 		CServerInfo* ptr;
 		CServerInfo* ptr2 = (CServerInfo*)((nint)source + 12);
@@ -568,7 +568,7 @@ internal partial class Module1
 	internal unsafe static CLocationConfiguration* CopyLocationConfiguration(CLocationConfiguration* target, CLocationConfiguration* source)
 	{
 		jpk((StlString*)target, (StlString*)source);
-		jpf((rz*)((nint)target + 24), (rz*)((nint)source + 24));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 24), (CredentialProviderSharedPtr*)((nint)source + 24));
 		*(ushort*)((nint)target + 32) = *(ushort*)((nint)source + 32);
 		*(ushort*)((nint)target + 34) = *(ushort*)((nint)source + 34);
 		*(int*)((nint)target + 36) = *(int*)((nint)source + 36);
@@ -581,7 +581,7 @@ internal partial class Module1
 		jpk((StlString*)((nint)target + 4), (StlString*)((nint)source + 4));
 		jpk((StlString*)((nint)target + 28), (StlString*)((nint)source + 28));
 		*(int*)((nint)target + 52) = *(int*)((nint)source + 52);
-		jpf((rz*)((nint)target + 56), (rz*)((nint)source + 56));
+		jpf((CredentialProviderSharedPtr*)((nint)target + 56), (CredentialProviderSharedPtr*)((nint)source + 56));
 		jpb((rq*)((nint)target + 64), (rq*)((nint)source + 64));
 		return target;
 	}

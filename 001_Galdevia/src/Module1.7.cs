@@ -382,19 +382,19 @@ internal partial class Module1
         return (IPresenceService*)*(int*)a;
     }
 
-    internal static unsafe CClient* rbe(cfc* a)
+    internal static unsafe CClient* rbe(CClientSharedPtr* a)
     {
         return (CClient*)*(int*)a;
     }
 
-    internal static unsafe CUserFailure* rbf(cio* a)
+    internal static unsafe CUserFailure* rbf(UserFailureSharedPtr* a)
     {
         return (CUserFailure*)*(int*)a;
     }
 
-    internal static unsafe csm* rbm(cim* a, csm* b, cir* _Val)
+    internal static unsafe csm* rbm(UserMap* a, csm* b, cir* _Val)
     {
-        rke((cix*)a, b, _Val);
+        rke((UserTree*)a, b, _Val);
         return b;
     }
 
@@ -636,7 +636,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe btl* rdp(btl* _Arg)
+    internal static unsafe UserSharedPtr* rdp(UserSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -649,17 +649,17 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = 0;
     }
 
-    internal static unsafe cfc* rdr(cfc* _Arg)
+    internal static unsafe CClientSharedPtr* rdr(CClientSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe cit* rdt(cit* _Val)
+    internal static unsafe UserMapElement* rdt(UserMapElement* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe cky* rdu(cky* _Val)
+    internal static unsafe UserTreeValue* rdu(UserTreeValue* _Val)
     {
         return _Val;
     }
@@ -756,7 +756,7 @@ internal partial class Module1
         *(int*)_Right = (int)left;
     }
 
-    internal static unsafe void rem(cik* a, cik* _Right)
+    internal static unsafe void rem(ClientPointerHolder* a, ClientPointerHolder* _Right)
     {
         *(int*)a = *(int*)_Right;
         *(int*)((nint)a + 4) = *(int*)((nint)_Right + 4);
@@ -769,9 +769,9 @@ internal partial class Module1
     /// itself. This self-reference is the empty-list state, which the "== a" checks such as qza
     /// compare against.
     /// </summary>
-    internal static unsafe ckx* ren(cni* _Al)
+    internal static unsafe UserTreeNode* ren(UserTreeNodeAllocator* _Al)
     {
-        ckx* result = rgt(_Al, 1u);
+        UserTreeNode* result = rgt(_Al, 1u);
         *(int*)result = (int)result;
         *(int*)((nint)result + 4) = (int)result;
         *(int*)((nint)result + 8) = (int)result;
@@ -1039,7 +1039,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe ctu* rgm(cfe* l, ctu* r)
+    internal static unsafe ctu* rgm(UserTreeIterator* l, ctu* r)
     {
         *(int*)r = *(int*)l;
         return r;
@@ -1111,9 +1111,9 @@ internal partial class Module1
         return (Client)gCHandle.Target;
     }
 
-    internal static unsafe cky* agsn(cix* p0)
+    internal static unsafe UserTreeValue* agsn(UserTree* p0)
     {
-        return (cky*)p0;
+        return (UserTreeValue*)p0;
     }
 
     /// <summary>
@@ -1121,7 +1121,7 @@ internal partial class Module1
     /// above 153391689 go to jza first, because 153391689 * 28 = 4294967292 is the largest product
     /// that still fits in a uint; one more would wrap to a small size.
     /// </summary>
-    internal unsafe static ckx* rgt(cni* allocator, uint _Count)
+    internal unsafe static UserTreeNode* rgt(UserTreeNodeAllocator* allocator, uint _Count)
     {
         if (_Count > 153391689)
         {
@@ -1147,7 +1147,7 @@ internal partial class Module1
             {
                 result = @new(num);
             }
-            return (ckx*)result;
+            return (UserTreeNode*)result;
         }
     }
 

@@ -60,7 +60,7 @@ internal partial class Module1 {
 		return self;
 	}
 	
-	internal static unsafe ctu* rih(ctu* self, ckx* _Node, cky* _Tree) {
+	internal static unsafe ctu* rih(ctu* self, UserTreeNode* _Node, UserTreeValue* _Tree) {
 		*(int*)self = (int)_Node;
 		return self;
 	}
@@ -165,7 +165,7 @@ internal partial class Module1 {
 		return self;
 	}
 	
-	internal static unsafe void rja(cky* self, ckx* _Ptr) {
+	internal static unsafe void rja(UserTreeValue* self, UserTreeNode* _Ptr) {
 	}
 	
 	internal static unsafe void rjd(cjb* self, uint _Newcapacity) {
@@ -204,11 +204,11 @@ internal partial class Module1 {
 		return rrj(_Other);
 	}
 	
-	internal static unsafe btl* rjv(btl* _Arg) {
+	internal static unsafe UserSharedPtr* rjv(UserSharedPtr* _Arg) {
 		return _Arg;
 	}
 	
-	internal static unsafe cio* rjw(cio* _Arg) {
+	internal static unsafe UserFailureSharedPtr* rjw(UserFailureSharedPtr* _Arg) {
 		return _Arg;
 	}
 	
@@ -216,7 +216,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 	
-	internal static unsafe btl* rka(btl* _Arg) {
+	internal static unsafe UserSharedPtr* rka(UserSharedPtr* _Arg) {
 		return _Arg;
 	}
 	
@@ -229,7 +229,7 @@ internal partial class Module1 {
 	}
 	
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool rkg(cix* self, ckx* _Bound, btl* _Keyval) {
+	internal static unsafe bool rkg(UserTree* self, UserTreeNode* _Bound, UserSharedPtr* _Keyval) {
 		// A node whose byte at offset 13 is nonzero is the sentinel; the bound qualifies only if
 		// it is a real node and its key at offset 16 is not below the key, compared as unsigned
 		// 32-bit values.
@@ -237,23 +237,23 @@ internal partial class Module1 {
 	}
 	
 	/// <summary>postorder traverse tree *_Rootnode and free all nodes</summary>
-	internal static unsafe void rkh(cky* self, cni* _Al, ckx* _Rootnode) {
+	internal static unsafe void rkh(UserTreeValue* self, UserTreeNodeAllocator* _Al, UserTreeNode* _Rootnode) {
 		// Recursion goes down the child link at offset 8 and iteration follows the link at offset
 		// 0, so stack depth grows only along one side of the tree; the loop stops at a sentinel
 		// node, whose byte at offset 13 is nonzero.
 		if ((*(sbyte*)((nint)_Rootnode + 13) == 0)) {
 			do {
-				rkh(self, _Al, (ckx*)(*(int*)((nint)_Rootnode + 8)));
+				rkh(self, _Al, (UserTreeNode*)(*(int*)((nint)_Rootnode + 8)));
 				// The next link is read before the node is freed, because reading it afterwards
 				// would touch released memory.
-				ckx* _Node = _Rootnode;
-				_Rootnode = (ckx*)(*(int*)_Rootnode);
+				UserTreeNode* _Node = _Rootnode;
+				_Rootnode = (UserTreeNode*)(*(int*)_Rootnode);
 				roj(_Al, _Node);
 			} while((*(sbyte*)((nint)_Rootnode + 13) == 0));
 		}
 	}
 	
-	internal static unsafe void rki(cni* _Al, ckx* _Ptr) {
+	internal static unsafe void rki(UserTreeNodeAllocator* _Al, UserTreeNode* _Ptr) {
 		// Unlike roj, this frees the 28-byte node without touching its payload, so it suits only
 		// nodes whose payload was never built or was already torn down.
 		delete(_Ptr, 28u);
@@ -372,7 +372,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 	
-	internal static unsafe void rlp(ckx** _Obj, ckx** _Src) {
+	internal static unsafe void rlp(UserTreeNode** _Obj, UserTreeNode** _Src) {
 		*(int*)_Obj = *(int*)_Src;
 	}
 	
@@ -603,14 +603,14 @@ internal partial class Module1 {
 		return _Arg;
 	}
 	
-	internal static unsafe cky* roi(cky* _Val) {
+	internal static unsafe UserTreeValue* roi(UserTreeValue* _Val) {
 		return _Val;
 	}
 	
-	internal static unsafe void roj(cni* _Al, ckx* _Ptr) {
+	internal static unsafe void roj(UserTreeNodeAllocator* _Al, UserTreeNode* _Ptr) {
 		// The payload at offset 16 is released through rvn before the 28-byte node itself is
 		// deleted, so the node memory outlives the payload teardown.
-		rvn((cit*)((nint)_Ptr + 16), 0u);
+		rvn((UserMapElement*)((nint)_Ptr + 16), 0u);
 		delete(_Ptr, 28u);
 	}
 	
@@ -697,7 +697,7 @@ internal partial class Module1 {
 		return (void*)((nint)self + 4);
 	}
 	
-	internal static unsafe void rox(cwr* self, cil* _Arg1, csl* _Arg2, btl* _Arg3, cio* _Arg4) {
+	internal static unsafe void rox(cwr* self, cil* _Arg1, csl* _Arg2, UserSharedPtr* _Arg3, UserFailureSharedPtr* _Arg4) {
 		qmf((Galdevia.ClientServices.mj.__l2.cin*)((nint)self + 4), rgr(_Arg1), rgn(_Arg2), _Arg3, _Arg4);
 	}
 	

@@ -43,7 +43,7 @@ partial class Module1
         return ((*(int*)((int)a + 36) == 0) != (true)) ? (true) : (false);
     }
 
-    internal static unsafe std.cky* rrk(std.cky* a)
+    internal static unsafe std.UserTreeValue* rrk(std.UserTreeValue* a)
     {
         *(int*)(a) = 0;
         *(int*)((int)a + 4) = 0;
@@ -51,19 +51,19 @@ partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rrl(std.cnj* a, std.btl* _Left, std.btl* _Right)
+    internal static unsafe bool rrl(std.cnj* a, std.UserSharedPtr* _Left, std.UserSharedPtr* _Right)
     {
         // Compares the words as unsigned values so that addresses above 2 GB still order
         // correctly.
         return ((uint)(*(int*)(_Left)) < (uint)(*(int*)(_Right))) != false ? (true) : (false);
     }
 
-    internal static unsafe std.cnj* rrm(std.cix* a)
+    internal static unsafe std.cnj* rrm(std.UserTree* a)
     {
         return (std.cnj*)(a);
     }
 
-    internal static unsafe std.cni* rro(std.cni* a)
+    internal static unsafe std.UserTreeNodeAllocator* rro(std.UserTreeNodeAllocator* a)
     {
         return a;
     }
@@ -380,13 +380,13 @@ partial class Module1
         return true;
     }
 
-    internal static unsafe std.btl* rsh(std.cit* _Val)
+    internal static unsafe std.UserSharedPtr* rsh(std.UserMapElement* _Val)
     {
-        return (std.btl*)(_Val);
+        return (std.UserSharedPtr*)(_Val);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rsi(std.btl* _Left, std.btl* _Right)
+    internal static unsafe bool rsi(std.UserSharedPtr* _Left, std.UserSharedPtr* _Right)
     {
         return ((uint)(*(int*)(_Left)) < (uint)(*(int*)(_Right))) != false ? (true) : (false);
     }
@@ -395,14 +395,14 @@ partial class Module1
     /// Stores the new pointer and returns the old one, as an exchange. The caller takes over
     /// ownership of the returned pointer.
     /// </summary>
-    internal static unsafe std.ckx* rsj(std.ckx** _Val, std.ckx** _New_val)
+    internal static unsafe std.UserTreeNode* rsj(std.UserTreeNode** _Val, std.UserTreeNode** _New_val)
     {
         var exp = *(int*)(_Val);
         *(int*)(_Val) = *(int*)(_New_val);
-        return (std.ckx*)exp;
+        return (std.UserTreeNode*)exp;
     }
 
-    internal static unsafe void rsk(std.ckx** _Obj)
+    internal static unsafe void rsk(std.UserTreeNode** _Obj)
     {
     }
 
@@ -464,12 +464,12 @@ partial class Module1
         aeeb(_Ptr);
     }
 
-    internal static unsafe std.ckx** rsw(std.ckx** _Val)
+    internal static unsafe std.UserTreeNode** rsw(std.UserTreeNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.ckx** rsx(std.ckx** _Arg)
+    internal static unsafe std.UserTreeNode** rsx(std.UserTreeNode** _Arg)
     {
         return _Arg;
     }
@@ -740,7 +740,7 @@ partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ruw(std.cni* __unnamed000, std.cit* _Ptr)
+    internal static unsafe void ruw(std.UserTreeNodeAllocator* __unnamed000, std.UserMapElement* _Ptr)
     {
         rvn(_Ptr, 0u);
     }
@@ -782,7 +782,7 @@ partial class Module1
         return _Val;
     }
 
-    internal static unsafe void rva(Galdevia.ClientServices.mj.__l2.cin* _Obj, cil* _Arg1, csl* a, std.btl* b, std.cio* c)
+    internal static unsafe void rva(Galdevia.ClientServices.mj.__l2.cin* _Obj, cil* _Arg1, csl* a, std.UserSharedPtr* b, std.UserFailureSharedPtr* c)
     {
         qmf(_Obj, rgr(_Arg1), rgn(a), b, c);
     }
@@ -879,16 +879,16 @@ partial class Module1
     /// Hands over ownership of the pointer at offset 4 and clears the field. After this, rwn on the
     /// same holder frees nothing.
     /// </summary>
-    internal static unsafe std.ckx* rvr(std.cyc* a)
+    internal static unsafe std.UserTreeNode* rvr(std.cyc* a)
     {
         var exp = *(int*)((int)a + 4);
         *(int*)((int)a + 4) = 0;
-        return (std.ckx*)exp;
+        return (std.UserTreeNode*)exp;
     }
 
-    internal static unsafe std.btl* rvs(std.cir* _Val)
+    internal static unsafe std.UserSharedPtr* rvs(std.cir* _Val)
     {
-        return (std.btl*)(_Val);
+        return (std.UserSharedPtr*)(_Val);
     }
 
     /// <summary>
@@ -908,7 +908,7 @@ partial class Module1
         return (void*)((int)a + 8);
     }
 
-    internal static unsafe void rvw(std.cye* a, std.btl* b, std.cio* c)
+    internal static unsafe void rvw(std.cye* a, std.UserSharedPtr* b, std.UserFailureSharedPtr* c)
     {
         rbh((g.__l2.csk*)((int)a + 8), b, c);
     }
@@ -930,7 +930,7 @@ partial class Module1
     /// nds is called when the size at offset 4 has reached the fixed limit returned by rww, before
     /// another element can be added.
     /// </summary>
-    internal static unsafe void rwi(std.cix* a)
+    internal static unsafe void rwi(std.UserTree* a)
     {
         if ((int)rww(a) == *(int*)((int)a + 4))
         {
@@ -979,24 +979,24 @@ partial class Module1
     /// <summary>
     /// Returns a constant limit. It does not depend on the container's state.
     /// </summary>
-    internal static unsafe uint rww(std.cix* a)
+    internal static unsafe uint rww(std.UserTree* a)
     {
         return 153391689u;
     }
 
-    internal static unsafe std.cni* agso(std.cix* a)
+    internal static unsafe std.UserTreeNodeAllocator* agso(std.UserTree* a)
     {
-        return (std.cni*)(a);
+        return (std.UserTreeNodeAllocator*)(a);
     }
 
-    internal static unsafe uint rwx(std.cni* A_0)
+    internal static unsafe uint rwx(std.UserTreeNodeAllocator* A_0)
     {
         return 153391689u;
     }
 
-    internal static unsafe std.cni* agsr(std.cpz* a)
+    internal static unsafe std.UserTreeNodeAllocator* agsr(std.cpz* a)
     {
-        return (std.cni*)(a);
+        return (std.UserTreeNodeAllocator*)(a);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1018,21 +1018,21 @@ partial class Module1
         }
     }
 
-    internal static unsafe std.cxt* rxc(std.cxt* a, std.ckx** _Val1, bool* _Val2)
+    internal static unsafe std.cxt* rxc(std.cxt* a, std.UserTreeNode** _Val1, bool* _Val2)
     {
         *(int*)(a) = *(int*)(_Val1);
         *(sbyte*)((int)a + 4) = *(sbyte*)(_Val2);
         return a;
     }
 
-    internal static unsafe std.cxt* rxe(std.cxt* a, std.ckx** _Val1, bool* _Val2)
+    internal static unsafe std.cxt* rxe(std.cxt* a, std.UserTreeNode** _Val1, bool* _Val2)
     {
         *(int*)(a) = *(int*)(_Val1);
         *(sbyte*)((int)a + 4) = *(sbyte*)(_Val2);
         return a;
     }
 
-    internal static unsafe std.cfe* rxf(std.cfe* _Arg)
+    internal static unsafe std.UserTreeIterator* rxf(std.UserTreeIterator* _Arg)
     {
         return _Arg;
     }
@@ -1157,11 +1157,11 @@ partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ckx* rye(std.ckx** _Val, void** _New_val)
+    internal static unsafe std.UserTreeNode* rye(std.UserTreeNode** _Val, void** _New_val)
     {
         var exp = *(int*)(_Val);
         *(int*)(_Val) = *(int*)(_New_val);
-        return (std.ckx*)exp;
+        return (std.UserTreeNode*)exp;
     }
 
     internal static unsafe g.__l2.csk* ryf(g.__l2.csk* _Val)
@@ -1169,7 +1169,7 @@ partial class Module1
         return _Val;
     }
 
-    internal static unsafe void ryg(g.__l2.csk* _Obj, std.btl* _Arg1, std.cio* a)
+    internal static unsafe void ryg(g.__l2.csk* _Obj, std.UserSharedPtr* _Arg1, std.UserFailureSharedPtr* a)
     {
         rbh(_Obj, _Arg1, a);
     }
@@ -1235,29 +1235,29 @@ partial class Module1
     /// Binds the holder to the allocator at offset 0 and starts with no block, so destroying it
     /// right away frees nothing.
     /// </summary>
-    internal static unsafe std.cyc* sak(std.cyc* a, std.cni* _Al_)
+    internal static unsafe std.cyc* sak(std.cyc* a, std.UserTreeNodeAllocator* _Al_)
     {
         *(int*)(a) = (int)_Al_;
         *(int*)((int)a + 4) = 0;
         return a;
     }
 
-    internal static unsafe std.ckx** sam(std.ckx** _Arg)
+    internal static unsafe std.UserTreeNode** sam(std.UserTreeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void san(std.cni* __unnamed000, std.cit* _Ptr, std.cir* a)
+    internal static unsafe void san(std.UserTreeNodeAllocator* __unnamed000, std.UserMapElement* _Ptr, std.cir* a)
     {
         sba(_Ptr, a);
     }
 
-    internal static unsafe void sao(std.ckx** _Obj, std.ckx** a)
+    internal static unsafe void sao(std.UserTreeNode** _Obj, std.UserTreeNode** a)
     {
         *(int*)(_Obj) = *(int*)(a);
     }
 
-    internal static unsafe std.ckx** sap(std.ckx** _Arg)
+    internal static unsafe std.UserTreeNode** sap(std.UserTreeNode** _Arg)
     {
         return _Arg;
     }

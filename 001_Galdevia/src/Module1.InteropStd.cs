@@ -30,8 +30,8 @@ internal static unsafe partial class Module1
         {
             FreeClientHandle((cil*)data);
         }
-        DestroyUserMap((std.cim*)((byte*)data + 4));
-        ReleaseSharedPointer((std.bgk*)((byte*)data + 12));
+        DestroyUserMap((std.UserMap*)((byte*)data + 4));
+        ReleaseSharedPointer((std.ClientSharedPtr*)((byte*)data + 12));
         *(int*)((byte*)data + 12) = 0;
         *(int*)((byte*)data + 16) = 0;
     }
@@ -175,7 +175,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Gives an empty user tree its head node: black, nil, linked to itself.</summary>
-    internal static void qxj(std.cix* tree)
+    internal static void qxj(std.UserTree* tree)
     {
         byte* head = (byte*)@new(UserTreeNodeSize);
         SetStdWord(head, 0, head);
@@ -191,7 +191,7 @@ internal static unsafe partial class Module1
     /// Finds the user-map node whose key (a shared pointer, ordered by its object word) equals
     /// the given one; the head (end) when there is none.
     /// </summary>
-    internal static int rbo(std.cix* tree, std.btl* key)
+    internal static int rbo(std.UserTree* tree, std.UserSharedPtr* key)
     {
         byte* head = StdWord(tree, 0);
         if (head == null)
@@ -219,7 +219,7 @@ internal static unsafe partial class Module1
         {
             UserTreeErase(StdWord(node, 8));
             byte* left = StdWord(node, 0);
-            ReleaseSharedPointer((std.btl*)(node + 16));
+            ReleaseSharedPointer((std.UserSharedPtr*)(node + 16));
             if (*(int*)(node + 24) != 0)
             {
                 FreeUserHandle((cis*)(node + 24));
@@ -230,7 +230,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys a user tree: every node, then the head.</summary>
-    internal static void rbp(std.cky* tree, std.cni* unused)
+    internal static void rbp(std.UserTreeValue* tree, std.UserTreeNodeAllocator* unused)
     {
         byte* head = StdWord(tree, 0);
         if (head == null)

@@ -14,7 +14,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct CertificateManagerSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct btl { }
+    internal struct UserSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct bub { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -54,7 +54,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct DownloadServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cfc { }
+    internal struct CClientSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct chg { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -80,7 +80,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cij { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cik { }
+    internal struct ClientPointerHolder { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ckq { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -90,9 +90,9 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct clb { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cio { }
+    internal struct UserFailureSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct rz { }
+    internal struct CredentialProviderSharedPtr { }
 
     // Lists: the head node at +0, the element count at +4. A node holds the next link at +0, the
     // previous link at +4 and the element from +8.
@@ -103,25 +103,26 @@ namespace std
 
     // Trees (the user map): the head node at +0, the element count at +4.
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cix { }
+    internal struct UserTree { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cky { }
+    internal struct UserTreeValue { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cim { }
+    internal struct UserMap { }
 
-    // Tree nodes: left +0, parent +4, right +8, colour byte +12, nil byte +13, the element (cit) from +16.
+    // The node allocator of the user tree (handed to the node allocation and freeing), and the tree
+    // nodes: left +0, parent +4, right +8, colour byte +12, nil byte +13, the element (UserMapElement) from +16.
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    internal struct cni { }
+    internal struct UserTreeNodeAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    internal struct ckx { }
+    internal struct UserTreeNode { }
 
     // A user-map element: the shared pointer key (8 bytes) at +0, the 32-bit GCHandle slot of the User at +8.
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct cit { }
+    internal struct UserMapElement { }
 
     // Iterators: the 32-bit node address.
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
-    internal struct cfe { }
+    internal struct UserTreeIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     internal struct ciu { }
 

@@ -55,7 +55,7 @@ namespace std
     /// <summary>Shared pointer of the client (8 bytes).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct bgk
+    internal struct ClientSharedPtr
     {
     }
 

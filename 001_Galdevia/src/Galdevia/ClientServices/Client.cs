@@ -57,7 +57,7 @@ namespace Galdevia.ClientServices
         public unsafe void CreateUser(UserConfiguration userConfiguration, CreateUserCompletionHandler completionHandler)
         {
             NativeClients.CreateUser(m_pClient, userConfiguration, (pUser, pFailure) =>
-                Module1.OnUserCreated(null, this, completionHandler, (std.btl*)pUser, (std.cio*)pFailure));
+                Module1.OnUserCreated(null, this, completionHandler, (std.UserSharedPtr*)pUser, (std.UserFailureSharedPtr*)pFailure));
         }
 
         /// <summary>

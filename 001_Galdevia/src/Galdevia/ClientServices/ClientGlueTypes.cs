@@ -13,7 +13,7 @@ namespace Galdevia.ClientServices
 
     /// <summary>
     /// The native data of a Client (24 bytes): the Client's GCHandle slot (cil) at +0, the user
-    /// map (std.cim) at +4, the shared pointer to the native client (std.cik) at +12.
+    /// map (std.UserMap) at +4, the shared pointer to the native client (std.ClientPointerHolder) at +12.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     internal struct ClientData { }

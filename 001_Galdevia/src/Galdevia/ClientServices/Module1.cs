@@ -158,24 +158,24 @@ using Galdevia.ClientServices;
             Client.Log(level, tag, msg);
         }
 
-        internal static unsafe std.cfc* InitEmptyPointer(std.cfc* pointer)
+        internal static unsafe std.CClientSharedPtr* InitEmptyPointer(std.CClientSharedPtr* pointer)
         {
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             return pointer;
         }
 
-        internal static unsafe std.cik* InitEmptyPointer(std.cik* pointer)
+        internal static unsafe std.ClientPointerHolder* InitEmptyPointer(std.ClientPointerHolder* pointer)
         {
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             return pointer;
         }
 
-        internal static unsafe void DestroyUserMap(std.cim* map)
+        internal static unsafe void DestroyUserMap(std.UserMap* map)
         {
             // The map is handled as its underlying tree, so destroying the tree destroys the map.
-            DestroyUserTree((std.cix*)map);
+            DestroyUserTree((std.UserTree*)map);
         }
 
         internal static unsafe void* DeleteClientData(ClientData* data, uint flags)
@@ -190,7 +190,7 @@ using Galdevia.ClientServices;
             return (void*)data;
         }
 
-        internal static unsafe void OnUserCreated(mj.__l2.cin* closure, Client client, Client.CreateUserCompletionHandler completionHandler, std.btl* pUser, std.cio* pFailure)
+        internal static unsafe void OnUserCreated(mj.__l2.cin* closure, Client client, Client.CreateUserCompletionHandler completionHandler, std.UserSharedPtr* pUser, std.UserFailureSharedPtr* pFailure)
         {
             User user = null;
             UserCreatedException failure = null;
@@ -225,7 +225,7 @@ using Galdevia.ClientServices;
             // Byte 0 is copied as a plain value. The pointer pair at +4 is moved, and the source
             // pair is zeroed so that the source no longer owns it. The target pair is cleared and
             // then filled, so anything it held before is not released.
-            std.rz* pointer = (std.rz*)((IntPtr)target + 4);
+            std.CredentialProviderSharedPtr* pointer = (std.CredentialProviderSharedPtr*)((IntPtr)target + 4);
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             *(int*)pointer = *(int*)((IntPtr)source + 4);
@@ -270,11 +270,11 @@ using Galdevia.ClientServices;
             return handleSlot;
         }
 
-        internal static unsafe std.cit* GetIteratorValue(std.cfe* iterator)
+        internal static unsafe std.UserMapElement* GetIteratorValue(std.UserTreeIterator* iterator)
         {
             // The iterator holds a node address, and the element stored in that node starts 16
             // bytes in.
-            return (std.cit*)(*(int*)iterator + 16);
+            return (std.UserMapElement*)(*(int*)iterator + 16);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -295,7 +295,7 @@ using Galdevia.ClientServices;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cio* value)
+        internal static unsafe bool IsSet(std.UserFailureSharedPtr* value)
         {
             // Only the object word is tested, not the control block.
             return *(int*)value != 0;
@@ -322,29 +322,29 @@ using Galdevia.ClientServices;
             return handleSlot;
         }
 
-        internal static unsafe std.cim* InitUserMap(std.cim* map)
+        internal static unsafe std.UserMap* InitUserMap(std.UserMap* map)
         {
             *(int*)map = 0;
             *(int*)((IntPtr)map + 4) = 0;
-            qxj((std.cix*)map);
+            qxj((std.UserTree*)map);
             return map;
         }
 
-        internal static unsafe std.cfe* FindInUserTree(std.cix* tree, std.cfe* result, std.btl* _Keyval)
+        internal static unsafe std.UserTreeIterator* FindInUserTree(std.UserTree* tree, std.UserTreeIterator* result, std.UserSharedPtr* _Keyval)
         {
             *(int*)result = rbo(tree, _Keyval);
             return result;
         }
 
-        internal static unsafe std.cfe* GetUserTreeEnd(std.cix* tree, std.cfe* result)
+        internal static unsafe std.UserTreeIterator* GetUserTreeEnd(std.UserTree* tree, std.UserTreeIterator* result)
         {
             *(int*)result = *(int*)tree;
             return result;
         }
 
-        internal static unsafe void DestroyUserTree(std.cix* tree)
+        internal static unsafe void DestroyUserTree(std.UserTree* tree)
         {
-            rbp((std.cky*)tree, (std.cni*)tree);
+            rbp((std.UserTreeValue*)tree, (std.UserTreeNodeAllocator*)tree);
         }
 
         internal static unsafe void ReleaseSharedPointer(std.cex* pointer)
@@ -502,7 +502,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.bgk* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.ClientSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -754,7 +754,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.btl* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.UserSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -763,7 +763,7 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe std.btl* MoveSharedPointer(std.btl* target, std.btl* _Right)
+        internal static unsafe std.UserSharedPtr* MoveSharedPointer(std.UserSharedPtr* target, std.UserSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -773,12 +773,12 @@ using Galdevia.ClientServices;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cfc* value)
+        internal static unsafe bool IsSet(std.CClientSharedPtr* value)
         {
             return *(int*)value != 0;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cfc* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.CClientSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -787,14 +787,14 @@ using Galdevia.ClientServices;
             }
         }
 
-        internal static unsafe CClient* GetClientPointer(std.cik* holder)
+        internal static unsafe CClient* GetClientPointer(std.ClientPointerHolder* holder)
         {
             // The holder's first word is the client address, and it is returned without being
             // checked for null.
             return *(CClient**)holder;
         }
 
-        internal static unsafe std.cfe* MakeIterator(std.cfe* iterator, std.ckx* node, std.cky* tree)
+        internal static unsafe std.UserTreeIterator* MakeIterator(std.UserTreeIterator* iterator, std.UserTreeNode* node, std.UserTreeValue* tree)
         {
             *(int*)iterator = (int)node;
             return iterator;
@@ -831,7 +831,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.btl* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.UserSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
@@ -845,7 +845,7 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.bgk* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.ClientSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
