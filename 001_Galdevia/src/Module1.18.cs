@@ -265,7 +265,7 @@ internal partial class Module1
     /// and end of storage. Each element is 4 bytes, so the size is the byte distance shifted right
     /// by 2. For example, first 0x1000 and last 0x100C give 3.
     /// </summary>
-    internal unsafe static uint GetCryptoSuiteVectorSize(global::std.bef* a)
+    internal unsafe static uint GetCryptoSuiteVectorSize(global::std.CryptoSuiteVector* a)
     {
         return (uint)((*((global::System.Int32*)((nint)a + 4)) - *((global::System.Int32*)a)) >> 2);
     }
@@ -274,7 +274,7 @@ internal partial class Module1
     /// Clearing only moves the last pointer back to first. The storage and the capacity stay as
     /// they are, so later appends can reuse the buffer.
     /// </summary>
-    internal unsafe static void ClearCryptoSuiteVector(global::std.bef* a)
+    internal unsafe static void ClearCryptoSuiteVector(global::std.CryptoSuiteVector* a)
     {
         int end = *((global::System.Int32*)a);
         if ((nint)end != *((global::System.Int32*)((nint)a + 4)))
@@ -287,7 +287,7 @@ internal partial class Module1
     /// A self-assignment returns early. Without this check the range copy would read from the
     /// buffer it is writing.
     /// </summary>
-    internal unsafe static global::std.bef* CopyAssignCryptoSuiteVector(global::std.bef* a, global::std.bef* _Right)
+    internal unsafe static global::std.CryptoSuiteVector* CopyAssignCryptoSuiteVector(global::std.CryptoSuiteVector* a, global::std.CryptoSuiteVector* _Right)
     {
         if ((nint)a == (nint)_Right)
         {
@@ -300,12 +300,12 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void PushBackCryptoSuite(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val)
+    internal unsafe static void PushBackCryptoSuite(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val)
     {
         global::Module1.EmplaceBackCryptoSuite(a, _Val);
     }
 
-    internal unsafe static void PushBackCryptoSuiteMoved(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val)
+    internal unsafe static void PushBackCryptoSuiteMoved(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val)
     {
         global::Module1.EmplaceBackCryptoSuiteMoved(a, _Val);
     }
@@ -314,7 +314,7 @@ internal partial class Module1
     /// The self-move check matters here. Without it the source words would be zeroed after being
     /// copied into the same object, and the vector would be emptied.
     /// </summary>
-    internal unsafe static global::std.bef* MoveAssignCryptoSuiteVector(global::std.bef* a, global::std.bef* _Right)
+    internal unsafe static global::std.CryptoSuiteVector* MoveAssignCryptoSuiteVector(global::std.CryptoSuiteVector* a, global::std.CryptoSuiteVector* _Right)
     {
         if ((nint)a == (nint)_Right)
         {
@@ -333,7 +333,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static global::std.bef* InitCryptoSuiteVector(global::std.bef* a)
+    internal unsafe static global::std.CryptoSuiteVector* InitCryptoSuiteVector(global::std.CryptoSuiteVector* a)
     {
         *((global::System.Int32*)a) = 0;
         *((global::System.Int32*)((nint)a + 4)) = 0;
@@ -351,7 +351,7 @@ internal partial class Module1
         *((global::System.Int32*)((nint)_Right + 8)) = 0;
     }
 
-    internal unsafe static global::std.bef* ForwardCryptoSuiteVector(global::std.bef* _Val)
+    internal unsafe static global::std.CryptoSuiteVector* ForwardCryptoSuiteVector(global::std.CryptoSuiteVector* _Val)
     {
         return _Val;
     }
@@ -366,7 +366,7 @@ internal partial class Module1
     /// current size and capacity overwrites the existing part and appends the rest. A size at or
     /// below current size overwrites a prefix and moves the last pointer back.
     /// </summary>
-    internal unsafe static void AssignCryptoSuiteRange(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _First, uint _Newsize)
+    internal unsafe static void AssignCryptoSuiteRange(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _First, uint _Newsize)
     {
         int start = *((global::System.Int32*)a);
         // Capacity is (end of storage - first) / 4. For example, 8 elements of capacity and a new
@@ -409,7 +409,7 @@ internal partial class Module1
     /// If last differs from end of storage, there is spare capacity and wzq appends in place.
     /// Otherwise wzr is given the current last position and handles the full buffer.
     /// </summary>
-    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuite(global::std.bef* a, global::clientsdk.media.etCryptoSuite* b)
+    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuite(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* b)
     {
         global::System.UInt32 num = (global::System.UInt32)(*((global::System.Int32*)((nint)a + 4)));
         if (num != (global::System.UInt32)(*((global::System.Int32*)((nint)a + 8))))
@@ -423,7 +423,7 @@ internal partial class Module1
     /// This is the same capacity test as EmplaceBackCryptoSuite, using wzt and wzu for the moved
     /// value.
     /// </summary>
-    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuiteMoved(global::std.bef* a, global::clientsdk.media.etCryptoSuite* b)
+    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuiteMoved(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* b)
     {
         global::System.UInt32 num = (global::System.UInt32)(*((global::System.Int32*)((nint)a + 4)));
         if (num != (global::System.UInt32)(*((global::System.Int32*)((nint)a + 8))))
@@ -433,7 +433,7 @@ internal partial class Module1
         return (global::clientsdk.media.etCryptoSuite*)global::Module1.wzu(a, num, b);
     }
 
-    internal unsafe static global::std.bef* MoveCryptoSuiteVector(global::std.bef* _Val)
+    internal unsafe static global::std.CryptoSuiteVector* MoveCryptoSuiteVector(global::std.CryptoSuiteVector* _Val)
     {
         return _Val;
     }
@@ -473,7 +473,7 @@ internal partial class Module1
     /// The new capacity is the current capacity plus half, but at least the requested size. For
     /// example, capacity 4 with a request of 5 gives 6, and capacity 4 with a request of 9 gives 9.
     /// </summary>
-    internal unsafe static uint CalculateCryptoSuiteGrowth(global::std.bef* a, uint _Newsize)
+    internal unsafe static uint CalculateCryptoSuiteGrowth(global::std.CryptoSuiteVector* a, uint _Newsize)
     {
         uint num = (uint)(*((global::System.Int32*)((nint)a + 8)) - *((global::System.Int32*)a)) >> 2;
         // nsl gives the largest allowed element count, which caps the growth.
@@ -498,7 +498,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static uint GetCryptoSuiteVectorCapacity(global::std.bef* a)
+    internal unsafe static uint GetCryptoSuiteVectorCapacity(global::std.CryptoSuiteVector* a)
     {
         return (uint)(*((global::System.Int32*)((nint)a + 8)) - *((global::System.Int32*)a)) >> 2;
     }
@@ -545,7 +545,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void OrphanCryptoSuiteRange(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val, global::clientsdk.media.etCryptoSuite* _Val_ptr)
+    internal unsafe static void OrphanCryptoSuiteRange(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val, global::clientsdk.media.etCryptoSuite* _Val_ptr)
     {
     }
 

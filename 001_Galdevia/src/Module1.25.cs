@@ -500,16 +500,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void SetEmergencyNumbers(clientsdk.CSIPUserConfiguration* a, std.bcq* sEmergencyNumbers)
+    internal unsafe static void SetEmergencyNumbers(clientsdk.CSIPUserConfiguration* a, std.EmergencyNumberVector* sEmergencyNumbers)
     {
         // Emergency numbers and their ordered form live in separate fields (432 and 440). Setting
         // one does not update the other.
-        Module1.scg((std.bcs*)((long)a + (long)432), (std.bcs*)sEmergencyNumbers);
+        Module1.scg((std.EmergencyNumberStorage*)((long)a + (long)432), (std.EmergencyNumberStorage*)sEmergencyNumbers);
     }
 
-    internal unsafe static void SetEmergencyNumbersOrdered(clientsdk.CSIPUserConfiguration* a, std.bgm* sEmergencyNumbersOrdered)
+    internal unsafe static void SetEmergencyNumbersOrdered(clientsdk.CSIPUserConfiguration* a, std.StringList* sEmergencyNumbersOrdered)
     {
-        Module1.zni((std.bgm*)((long)a + (long)440), sEmergencyNumbersOrdered);
+        Module1.zni((std.StringList*)((long)a + (long)440), sEmergencyNumbersOrdered);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -679,7 +679,7 @@ internal partial class Module1
     {
         // Copies the policy field by field: three members through their own assign helpers, then
         // seven 16-bit values, one int and the port range.
-        Module1.znh((std.bgl*)((long)a + (long)4), (std.bgl*)((long)A_0 + (long)4));
+        Module1.znh((std.SignalingServerList*)((long)a + (long)4), (std.SignalingServerList*)((long)A_0 + (long)4));
         Module1.aeie((clientsdk.CTransportAddress*)((long)a + (long)12), (clientsdk.CTransportAddress*)((long)A_0 + (long)12));
         Module1.zng((std.CertificateManagerSharedPtr*)((long)a + (long)72), (std.CertificateManagerSharedPtr*)((long)A_0 + (long)72));
         *(short*)((long)a + (long)80) = *(short*)((long)A_0 + (long)80);
@@ -705,7 +705,7 @@ internal partial class Module1
     internal unsafe static clientsdk.CSignalingServerGroup* AssignSignalingServerGroup(clientsdk.CSignalingServerGroup* a, clientsdk.CSignalingServerGroup* A_0)
     {
         // Only the member at offset 0 is assigned.
-        Module1.znh((std.bgl*)((void*)a), (std.bgl*)((void*)A_0));
+        Module1.znh((std.SignalingServerList*)((void*)a), (std.SignalingServerList*)((void*)A_0));
         return a;
     }
 
@@ -738,7 +738,7 @@ internal partial class Module1
         *(int*)((long)_Right + (long)4) = (int)ptr;
     }
 
-    internal unsafe static std.ebf* InitEmergencyNumberIterator(std.ebf* a, std.bgm* _Cont)
+    internal unsafe static std.ebf* InitEmergencyNumberIterator(std.ebf* a, std.StringList* _Cont)
     {
         *(int*)((void*)a) = *(int*)((void*)_Cont);
         return a;
@@ -773,7 +773,7 @@ internal partial class Module1
         return (std.StlString*)(*(int*)((void*)_It));
     }
 
-    internal unsafe static std.bgl* ForwardServerList(std.bgl* _Val)
+    internal unsafe static std.SignalingServerList* ForwardServerList(std.SignalingServerList* _Val)
     {
         return _Val;
     }
@@ -785,7 +785,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void AssignServerListRange(std.bgl* a, std.bew _First, std.bew _Last)
+    internal unsafe static void AssignServerListRange(std.SignalingServerList* a, std.bew _First, std.bew _Last)
     {
         Module1.zos(a, _First, _Last);
     }
@@ -795,7 +795,7 @@ internal partial class Module1
         return _It;
     }
 
-    internal unsafe static std.bgm* ForwardEmergencyNumberList(std.bgm* _Val)
+    internal unsafe static std.StringList* ForwardEmergencyNumberList(std.StringList* _Val)
     {
         return _Val;
     }
@@ -804,7 +804,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void AssignEmergencyNumberRange(std.bgm* a, std.bex _First, std.bex _Last)
+    internal unsafe static void AssignEmergencyNumberRange(std.StringList* a, std.bex _First, std.bex _Last)
     {
         Module1.zou(a, _First, _Last);
     }
@@ -845,7 +845,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static std.ebf* GetEmergencyNumberListBegin(std.bgm* a, std.ebf* b)
+    internal unsafe static std.ebf* GetEmergencyNumberListBegin(std.StringList* a, std.ebf* b)
     {
         *(int*)((void*)b) = *(int*)((void*)a);
         return b;

@@ -83,7 +83,7 @@ internal partial class Module1
 	/// unlinked in one step before any node is freed: the node before first is joined straight to
 	/// last. The loop then only walks the forward links of nodes that are already detached.
 	/// </summary>
-	internal static unsafe std.bjk* EraseNodes(std.bgl* list, std.bjk* first, std.bjk* last)
+	internal static unsafe std.bjk* EraseNodes(std.SignalingServerList* list, std.bjk* first, std.bjk* last)
 	{
 		// An empty range changes nothing, so neither the links nor the count at offset 4 are
 		// touched.
@@ -116,7 +116,7 @@ internal partial class Module1
 	/// Same unlink-then-free pattern as the overload above, for a different node type and release
 	/// routine.
 	/// </summary>
-	internal static unsafe std.bji* EraseNodes(std.bgm* list, std.bji* first, std.bji* last)
+	internal static unsafe std.bji* EraseNodes(std.StringList* list, std.bji* first, std.bji* last)
 	{
 		if (first == last)
 		{
@@ -263,7 +263,7 @@ internal partial class Module1
 		*(int*)((byte*)target + 48) = *(int*)((byte*)source + 48);
 		zpw((std.bgo*)((byte*)target + 52), (std.bgo*)((byte*)source + 52));
 		CopyList((std.bgn*)((byte*)target + 60), (std.bgn*)((byte*)source + 60));
-		zni((std.bgm*)((byte*)target + 68), (std.bgm*)((byte*)source + 68));
+		zni((std.StringList*)((byte*)target + 68), (std.StringList*)((byte*)source + 68));
 		*((byte*)target + 76) = *((byte*)source + 76);
 		return target;
 	}

@@ -590,9 +590,9 @@ internal unsafe partial class Module1
         return _Where;
     }
 
-    internal static void pyg(bcq* A_0)
+    internal static void pyg(EmergencyNumberVector* A_0)
     {
-        nib((bcs*)A_0);
+        nib((EmergencyNumberStorage*)A_0);
     }
 
     internal static void pym(bzj* A_0)
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
         return A_0;
     }
 
-    internal static bzl* nla(bgm* A_0, bzl* A_1)
+    internal static bzl* nla(StringList* A_0, bzl* A_1)
     {
         *(int*)A_1 = *(int*)A_0;
         return A_1;

@@ -606,7 +606,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = 0;
     }
 
-    internal static unsafe bcq* rdi(bcq* _Arg)
+    internal static unsafe EmergencyNumberVector* rdi(EmergencyNumberVector* _Arg)
     {
         return _Arg;
     }
@@ -1170,7 +1170,7 @@ internal partial class Module1
     /// Calls rjc when the requested capacity is above the limit that rje returns for this vector.
     /// The call to rjd happens after that check.
     /// </summary>
-    internal static unsafe void rhc(cjb* vector, uint _Newcapacity)
+    internal static unsafe void rhc(AgentSkillVector* vector, uint _Newcapacity)
     {
         if (_Newcapacity > rje(vector))
         {

@@ -168,7 +168,7 @@ internal partial class Module1 {
 	internal static unsafe void rja(UserTreeValue* self, UserTreeNode* _Ptr) {
 	}
 	
-	internal static unsafe void rjd(cjb* self, uint _Newcapacity) {
+	internal static unsafe void rjd(AgentSkillVector* self, uint _Newcapacity) {
 		// Begin and last both start at the new buffer, so the vector is empty, and the
 		// end-of-storage mark sits 12 bytes per element further on; a capacity of 4 puts it 48
 		// bytes past the start.
@@ -179,7 +179,7 @@ internal partial class Module1 {
 	}
 	
 	/// <summary>get allocator max_size</summary>
-	internal static unsafe uint rje(cjb* self) {
+	internal static unsafe uint rje(AgentSkillVector* self) {
 		// This is 0xFFFFFFFF divided by 12, the largest count of 12-byte elements whose byte size
 		// fits in 32 bits.
 		return 357913941u;

@@ -60,10 +60,10 @@ internal static unsafe partial class Module1
     }
 
     internal static void nks(std.bcr* vector) { VectorDestroy(vector); }
-    internal static void nkw(std.bef* vector) { VectorDestroy(vector); }
+    internal static void nkw(std.CryptoSuiteVector* vector) { VectorDestroy(vector); }
 
     /// <summary>Move-constructs a vector: the target takes the three words, the source is left empty.</summary>
-    internal static void qve(std.bcs* target, std.bcs* source)
+    internal static void qve(std.EmergencyNumberStorage* target, std.EmergencyNumberStorage* source)
     {
         MoveVector((std.bcr*)target, (std.bcr*)source);
     }
@@ -72,7 +72,7 @@ internal static unsafe partial class Module1
     /// Constructs the vector from count 12-byte agent skills copied from the range whose first
     /// element's address is the 32-bit word at first (last names the end word).
     /// </summary>
-    internal static void rby(std.cjb* target, uint count, clientsdk.CAgentSkill** first, clientsdk.CAgentSkill** last)
+    internal static void rby(std.AgentSkillVector* target, uint count, clientsdk.CAgentSkill** first, clientsdk.CAgentSkill** last)
     {
         if (count == 0)
         {
@@ -87,7 +87,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Gives an empty list its head node: a node linked to itself.</summary>
-    internal static void qvk(std.bgm* list)
+    internal static void qvk(std.StringList* list)
     {
         byte* head = (byte*)@new(8u);
         SetStdWord(head, 0, head);
@@ -97,7 +97,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Exchanges the contents (head and count) of two lists.</summary>
-    internal static void qvl(std.bgm* list, std.bgm* other)
+    internal static void qvl(std.StringList* list, std.StringList* other)
     {
         int head = *(int*)list;
         int count = *(int*)((byte*)list + 4);
@@ -128,7 +128,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys a list: its nodes and its head.</summary>
-    internal static void qvg(std.bgl* list)
+    internal static void qvg(std.SignalingServerList* list)
     {
         ListClear(list);
         byte* head = StdWord(list, 0);
@@ -141,7 +141,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Assigns a list: the target's nodes are freed, then each source node is copied in order.</summary>
-    internal static void qpg(std.bgl* target, std.bgl* source)
+    internal static void qpg(std.SignalingServerList* target, std.SignalingServerList* source)
     {
         if (target == source)
         {
@@ -149,7 +149,7 @@ internal static unsafe partial class Module1
         }
         if (StdWord(target, 0) == null)
         {
-            qvk((std.bgm*)target);
+            qvk((std.StringList*)target);
         }
         ListClear(target);
         byte* head = StdWord(target, 0);

@@ -97,9 +97,9 @@ namespace std
     // Lists: the head node at +0, the element count at +4. A node holds the next link at +0, the
     // previous link at +4 and the element from +8.
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgl { }
+    internal struct SignalingServerList { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgm { }
+    internal struct StringList { }
 
     // Trees (the user map): the head node at +0, the element count at +4.
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -130,13 +130,13 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
     internal struct bcr { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bef { }
+    internal struct CryptoSuiteVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct cjb { }
+    internal struct AgentSkillVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bcq { }
+    internal struct EmergencyNumberVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bcs { }
+    internal struct EmergencyNumberStorage { }
 
     // std::function values: 36 bytes of storage, the callable's impl word at +36.
     [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]

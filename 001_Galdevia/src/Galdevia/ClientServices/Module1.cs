@@ -10,7 +10,7 @@ using Galdevia.ClientServices;
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
         [SuppressUnmanagedCodeSecurity]
-        internal static extern unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* group, std.bgl* servers);
+        internal static extern unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* group, std.SignalingServerList* servers);
 
         internal static unsafe std.StlString* GetUploadProgressName(CWCSUploadDocumentProgress* progress)
         {
@@ -215,7 +215,7 @@ using Galdevia.ClientServices;
         [SpecialName]
         internal static unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* target, CSignalingServerGroup* source)
         {
-            qpg((std.bgl*)target, (std.bgl*)source);
+            qpg((std.SignalingServerList*)target, (std.SignalingServerList*)source);
             return target;
         }
 
@@ -393,12 +393,12 @@ using Galdevia.ClientServices;
         }
 
         [SpecialName]
-        internal static unsafe std.cjb* CopyAgentSkillVector(std.cjb* target, std.cjb* _Right)
+        internal static unsafe std.AgentSkillVector* CopyAgentSkillVector(std.AgentSkillVector* target, std.AgentSkillVector* _Right)
         {
             *(int*)target = 0;
             *(int*)((IntPtr)target + 4) = 0;
             *(int*)((IntPtr)target + 8) = 0;
-            std.cjb* sourceEnd = (std.cjb*)((IntPtr)_Right + 4);
+            std.AgentSkillVector* sourceEnd = (std.AgentSkillVector*)((IntPtr)_Right + 4);
             // The element count is the byte span divided by 12, the size of one element. For
             // example, begin 1000 and end 1036 give 36 / 12 = 3 elements. The three target words
             // are zeroed first so that rby starts from an empty vector.
@@ -533,12 +533,12 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void DestroyContainer(std.bef* container)
+        internal static unsafe void DestroyContainer(std.CryptoSuiteVector* container)
         {
             nkw(container);
         }
 
-        internal static unsafe std.bef* MoveVector(std.bef* target, std.bef* _Right)
+        internal static unsafe std.CryptoSuiteVector* MoveVector(std.CryptoSuiteVector* target, std.CryptoSuiteVector* _Right)
         {
             int last = *(int*)((IntPtr)_Right + 8);
             *(int*)((IntPtr)_Right + 8) = 0;
@@ -714,9 +714,9 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe std.bcq* MoveContainer(std.bcq* target, std.bcq* _Right)
+        internal static unsafe std.EmergencyNumberVector* MoveContainer(std.EmergencyNumberVector* target, std.EmergencyNumberVector* _Right)
         {
-            qve((std.bcs*)target, (std.bcs*)_Right);
+            qve((std.EmergencyNumberStorage*)target, (std.EmergencyNumberStorage*)_Right);
             return target;
         }
 
@@ -738,12 +738,12 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void DestroyContainer(std.bgl* container)
+        internal static unsafe void DestroyContainer(std.SignalingServerList* container)
         {
             qvg(container);
         }
 
-        internal static unsafe std.bgm* MoveContainer(std.bgm* target, std.bgm* _Right)
+        internal static unsafe std.StringList* MoveContainer(std.StringList* target, std.StringList* _Right)
         {
             *(int*)target = 0;
             *(int*)((IntPtr)target + 4) = 0;
