@@ -29,10 +29,10 @@ sealed class ButtonCustomizationServiceHandle
         if (this.m_pDeleter != null)
         {
             NativeStd.NativeDeleter* pDeleter = this.m_pDeleter;
-            Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pDeleter);
             if (pDeleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)pDeleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)pDeleter);
                 Module1.delete((void*)pDeleter, 40u);
             }
             this.m_pDeleter = null;
@@ -40,11 +40,11 @@ sealed class ButtonCustomizationServiceHandle
         if (this.m_pShared != null)
         {
             // Reads the 32-bit value at byte offset 4 of the shared block. Zero means there is
-            // nothing to hand to jxo.
+            // nothing to hand to ReleaseSharedControlBlock.
             uint controlBlock = *(uint*)((byte*)this.m_pShared + 4);
             if (controlBlock != 0u)
             {
-                Module1.jxo(controlBlock);
+                Module1.ReleaseSharedControlBlock(controlBlock);
             }
             // The block is freed as 8 bytes: the service pointer at offset 0, read by
             // op_MemberSelection, and the value at offset 4.

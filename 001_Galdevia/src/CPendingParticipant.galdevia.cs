@@ -34,10 +34,10 @@ internal sealed unsafe class PendingParticipantHandle
         // The field is read again after the first call, so the second step and the 40-byte delete
         // are skipped if it became null in between.
         if ((void*)pD0 != null) {
-            Module1.jpr((NativeStd.NativeDeleterBase*)pD0);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pD0);
             pD0 = this.m_pDeleter;
             if ((void*)pD0 != null) {
-                Module1.jqm((NativeStd.NativeDeleterBase*)pD0);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)pD0);
                 Module1.delete((void*)pD0, 40u);
             }
             // The field is cleared so that a second release skips the deleter.
@@ -51,7 +51,7 @@ internal sealed unsafe class PendingParticipantHandle
             // A zero value is skipped. Only a nonzero value is passed on before the 8-byte block
             // is deleted.
             if (u0 != 0)
-                Module1.jxo(u0);
+                Module1.ReleaseSharedControlBlock(u0);
             Module1.delete((void*)pS0, 8u);
         }
         // Once this field is null, op_MemberSelection would dereference null, so no member access

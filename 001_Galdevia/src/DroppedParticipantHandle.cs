@@ -18,10 +18,10 @@ internal sealed unsafe class DroppedParticipantHandle {
         NativeStd.NativeDeleter* pD0;
         pD0 = this.m_pDeleter;
         if ((void*)pD0 != null) {
-            Module1.jpr((NativeStd.NativeDeleterBase*)pD0);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pD0);
             pD0 = this.m_pDeleter;
             if ((void*)pD0 != null) {
-                Module1.jqm((NativeStd.NativeDeleterBase*)pD0);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)pD0);
                 Module1.delete((void*)pD0, 40u);
             }
             this.m_pDeleter = null;
@@ -34,7 +34,7 @@ internal sealed unsafe class DroppedParticipantHandle {
             uint u0;
             u0 = (uint)pS0->m_pRep;
             if (u0 != 0)
-                Module1.jxo(u0);
+                Module1.ReleaseSharedControlBlock(u0);
             Module1.delete((void*)pS0, 8u);
         }
         // Cleared so that a repeated release skips the shared block.

@@ -39,11 +39,11 @@ internal sealed class ExchangeServicePtr
 		NativeStd.NativeDeleter* deleter = m_pDeleter;
 		if (deleter != null)
 		{
-			Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+			Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
 			NativeStd.NativeDeleter* deleterToFree = m_pDeleter;
 			if (deleterToFree != null)
 			{
-				Module1.jqm((NativeStd.NativeDeleterBase*)deleterToFree);
+				Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleterToFree);
 				Module1.delete((void*)deleterToFree, 40u);
 			}
 			m_pDeleter = null;
@@ -52,11 +52,11 @@ internal sealed class ExchangeServicePtr
 		if (shared != null)
 		{
 			// The second 32-bit word of the shared block is a handle; zero means none was taken,
-			// so it is only passed to jxo when non-zero.
+			// so it is only passed to ReleaseSharedControlBlock when non-zero.
 			uint handle = (uint)(*(int*)((byte*)shared + 4));
 			if (handle != 0u)
 			{
-				Module1.jxo(handle);
+				Module1.ReleaseSharedControlBlock(handle);
 			}
 			Module1.delete((void*)shared, 8u);
 		}

@@ -56,11 +56,11 @@ internal sealed class ExportServicePtr
         NativeStd.NativeDeleter* deleterPtr = this.m_pDeleter;
         if (deleterPtr != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*) deleterPtr);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*) deleterPtr);
             m_pDeleter = this.m_pDeleter;
             if (m_pDeleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*) m_pDeleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*) m_pDeleter);
                 Module1.delete(m_pDeleter, 40);
             }
             this.m_pDeleter = null;
@@ -71,7 +71,7 @@ internal sealed class ExportServicePtr
             sharedValue = (uint) *(((int*) m_pShared) + 1);
             if (sharedValue != 0)
             {
-                Module1.jxo(sharedValue);
+                Module1.ReleaseSharedControlBlock(sharedValue);
             }
             Module1.delete(m_pShared, 8);
         }

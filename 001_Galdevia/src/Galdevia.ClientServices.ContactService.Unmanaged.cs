@@ -61,7 +61,7 @@ internal partial class Module1
 		// An empty reference slot is skipped so that nothing is released twice.
 		if (num != 0)
 		{
-			jxo(num);
+			ReleaseSharedControlBlock(num);
 		}
 		delete((void*)_Ptr, 28u);
 	}
@@ -280,7 +280,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((int)a + 4));
 		if (num != 0)
 		{
-			jxo(num);
+			ReleaseSharedControlBlock(num);
 		}
 	}
 
@@ -689,7 +689,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((int)a + 4));
 		if (num != 0)
 		{
-			jxo(num);
+			ReleaseSharedControlBlock(num);
 		}
 	}
 

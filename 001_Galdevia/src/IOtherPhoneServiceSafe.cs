@@ -15,12 +15,12 @@ internal sealed unsafe class IOtherPhoneServiceSafe
     NativeStd.NativeDeleter* deleter = m_pDeleter;
     if (deleter != null)
       {
-      Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
-      // Reread after jpr so a deleter cleared during that call is not freed twice.
+      Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
+      // Reread after ReleaseDeleter so a deleter cleared during that call is not freed twice.
       deleter = m_pDeleter;
       if (deleter != null)
         {
-        Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+        Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
         Module1.delete(deleter, 40u);
         }
 
@@ -30,11 +30,11 @@ internal sealed unsafe class IOtherPhoneServiceSafe
     NativeStd.SharedBlock* shared = m_pShared;
     if (shared != null)
       {
-      // The word at offset 4 of the handle is passed to jxo only when non-zero.
+      // The word at offset 4 of the handle is passed to ReleaseSharedControlBlock only when non-zero.
       uint controlBlock = *(uint*)((byte*)shared + 4);
       if (controlBlock != 0u)
         {
-        Module1.jxo(controlBlock);
+        Module1.ReleaseSharedControlBlock(controlBlock);
         }
 
       Module1.delete(shared, 8u);

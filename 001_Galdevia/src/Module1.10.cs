@@ -322,7 +322,7 @@ internal partial class Module1
                 refCount = (uint)(*((int*)((byte*)current + 4)));
                 if (refCount != 0)
                 {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
                 current = (std.wm*)((byte*)current + 8);
             }
@@ -478,7 +478,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -505,7 +505,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -559,7 +559,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -642,7 +642,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -651,7 +651,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -750,7 +750,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4 + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
         }
         if (_Dealloc)
         {
@@ -777,7 +777,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4 + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -790,7 +790,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4 + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -836,7 +836,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -845,7 +845,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -854,7 +854,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -866,7 +866,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -875,7 +875,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -884,7 +884,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -896,7 +896,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -908,7 +908,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)pMobileLink + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }
@@ -963,7 +963,7 @@ internal partial class Module1
         uint ptr = (uint)(*((int*)((byte*)self + 4)));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
             return;
         }
     }

@@ -344,7 +344,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -371,7 +371,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -651,7 +651,7 @@ internal partial class Module1
         uint num = *(uint*)(checked((nint)self + (nint)4 + (nint)4));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -746,7 +746,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -818,7 +818,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -863,7 +863,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -890,7 +890,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -937,7 +937,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -959,7 +959,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1029,7 +1029,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1112,7 +1112,7 @@ internal partial class Module1
         uint num = *(uint*)(unchecked(checked((nint)self + (nint)4)));
         if ((num != 0u))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 

@@ -90,7 +90,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The word at offset 4 holds the allocated pointer. Zero means nothing was allocated or the
-    /// contents were moved out, and in that case jxo is not called. The MoveAssign methods zero
+    /// contents were moved out, and in that case ReleaseSharedControlBlock is not called. The MoveAssign methods zero
     /// this word in the source for that reason.
     /// </summary>
     internal static void FreeBufferIfAllocated(NativeStd.arh* buffer)
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)buffer + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)block + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)array + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)slot + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -371,7 +371,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -386,7 +386,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -401,7 +401,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -410,7 +410,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -439,7 +439,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)block + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 
@@ -523,7 +523,7 @@ internal unsafe partial class Module1
         uint pointer = (uint)(*(int*)((nint)storage + 4));
         if (pointer != 0u)
         {
-            jxo(pointer);
+            ReleaseSharedControlBlock(pointer);
         }
     }
 

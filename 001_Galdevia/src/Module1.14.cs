@@ -936,7 +936,7 @@ internal partial class Module1
     
     /// <summary>
     /// Destroys the range [_First, _Last) of 8-byte elements. Only the second word of each element
-    /// is looked at; it is passed to jxo when it is nonzero.
+    /// is looked at; it is passed to ReleaseSharedControlBlock when it is nonzero.
     /// </summary>
     internal static unsafe void vjq(std.bsq* _First, std.bsq* _Last, std.dme* _Al)
     {
@@ -951,7 +951,7 @@ internal partial class Module1
                 
                 if (value != 0)
                 {
-                    jxo(value);
+                    ReleaseSharedControlBlock(value);
                 }
                 _Next = (std.bsq*)((byte*)_Next + 8);
             }
@@ -1052,7 +1052,7 @@ internal partial class Module1
         
         if (value != 0)
         {
-            jxo(value);
+            ReleaseSharedControlBlock(value);
         }
     }
     
@@ -1088,7 +1088,7 @@ internal partial class Module1
                 value = (uint)(*(int*)((byte*)_Ptr + 4));
                 if (value != 0)
                 {
-                    jxo(value);
+                    ReleaseSharedControlBlock(value);
                 }
                 // Steps one 8-byte element at a time, so the stored positions must stay 8-byte
                 // aligned relative to each other.

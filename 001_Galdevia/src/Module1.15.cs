@@ -108,7 +108,7 @@ internal partial class Module1
 
     /// <summary>
     /// This is a move of a two-word pointer pair. The source is zeroed so its later release sees
-    /// owner 0 and skips jxo, which keeps the count from being dropped twice.
+    /// owner 0 and skips ReleaseSharedControlBlock, which keeps the count from being dropped twice.
     /// </summary>
     internal static unsafe std.bsr* agwi(std.bsr* a, std.bsr* _Right)
     {
@@ -197,7 +197,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Empty pair: both pointer and owner word are 0, so the release path skips jxo.
+    /// Empty pair: both pointer and owner word are 0, so the release path skips ReleaseSharedControlBlock.
     /// </summary>
     internal static unsafe std.btw* vnf(std.btw* a)
     {
@@ -308,7 +308,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(a)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
     }
 
@@ -318,7 +318,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(a)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
     }
 
@@ -346,7 +346,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(a)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
     }
 
@@ -639,7 +639,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(a)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
     }
 
@@ -845,7 +845,7 @@ internal partial class Module1
                 _Owner=((uint)(*(((int*)(current)))));
                 if (_Owner != 0U)
                 {
-                    jxo(_Owner);
+                    ReleaseSharedControlBlock(_Owner);
                 }
                 // Next owner word, 8 bytes on.
                 current = (std.anz*)((byte*)current + 8);
@@ -1021,7 +1021,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(_Ptr)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
     }
 
@@ -1148,7 +1148,7 @@ internal partial class Module1
         _Owner=((uint)(*(((int*)(_Mylock)) + 1)));
         if (_Owner != 0U)
         {
-            jxo(_Owner);
+            ReleaseSharedControlBlock(_Owner);
         }
         if (_Dealloc == true)
         {

@@ -292,7 +292,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -718,7 +718,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
         if (_Dealloc)
         {
@@ -768,7 +768,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
         if ((flags & 1) != 0)
         {
@@ -783,7 +783,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1032,7 +1032,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1102,7 +1102,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
         if (_Dealloc)
         {
@@ -1130,7 +1130,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
         if ((flags & 1) != 0)
         {
@@ -1145,7 +1145,7 @@ internal partial class Module1
         uint counter = (uint)(*((int*)((long)pointer + 4)));
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 

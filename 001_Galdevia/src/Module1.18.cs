@@ -923,12 +923,12 @@ internal partial class Module1
 
     internal unsafe static void ReleaseDqh(global::std.dqh* a)
     {
-        // The second word may be zero, meaning nothing is held. jxo is called only when it is
+        // The second word may be zero, meaning nothing is held. ReleaseSharedControlBlock is called only when it is
         // non-zero.
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
     }
 
@@ -941,7 +941,7 @@ internal partial class Module1
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
         if ((A_0 & 1U) != 0U)
         {
@@ -956,12 +956,12 @@ internal partial class Module1
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
     }
 
     /// <summary>
-    /// Both words start at zero, which makes ReleaseDqi skip jxo on an object that was never
+    /// Both words start at zero, which makes ReleaseDqi skip ReleaseSharedControlBlock on an object that was never
     /// filled.
     /// </summary>
     internal unsafe static global::std.dqi* InitDqi(global::std.dqi* a)

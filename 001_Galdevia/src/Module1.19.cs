@@ -299,10 +299,10 @@ internal partial class Module1
     internal static unsafe void xey(km.__l2.dqq* a)
     {
         uint num = ((uint)(*((int*)(((byte*)a ) + 4))));
-        // A zero second word means nothing was allocated, so jxo is skipped.
+        // A zero second word means nothing was allocated, so ReleaseSharedControlBlock is skipped.
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
         
@@ -404,7 +404,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)message) + 4))));
         if (num != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -585,7 +585,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)msgCollection ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -730,7 +730,7 @@ internal partial class Module1
                     uint num = ((uint)(*((int*)(it ))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     it = ((std.aob*)(((byte*)it ) + 8));
@@ -755,7 +755,7 @@ internal partial class Module1
                     uint num = ((uint)(*((int*)(it ))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     it = ((std.dqw*)(((byte*)it ) + 8));
@@ -891,7 +891,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)_Ptr ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -910,7 +910,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)_Ptr ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -927,12 +927,12 @@ internal partial class Module1
     ///A_0: unsigned int
     internal static unsafe void* xih(std.dqw* a, uint flags)
     {
-        // The element's second word is released through jxo when nonzero, and the 8-byte element
+        // The element's second word is released through ReleaseSharedControlBlock when nonzero, and the 8-byte element
         // itself is deleted only when bit 0 of flags is set.
         uint num = ((uint)(*((int*)(((byte*)a ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         if (0u != (flags & 1u))
@@ -967,7 +967,7 @@ internal partial class Module1
                     num = ((uint)(*((int*)(((byte*)_Myfirst) + 4))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     _Myfirst = ((std.dqw*)(((byte*)_Myfirst) + 8));
@@ -1034,7 +1034,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple)+4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         if (_Dealloc)
@@ -1099,7 +1099,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple ) + 4))));
         if (((uint)(num)) != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         // Bit 0 of the flags decides whether the 16-byte block itself is freed after its contents.
@@ -1118,7 +1118,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple ) + 4))));
         if (num != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     

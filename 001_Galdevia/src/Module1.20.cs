@@ -86,7 +86,7 @@ internal partial class Module1
         // skipped.
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -113,7 +113,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -433,7 +433,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -443,7 +443,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -469,7 +469,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -623,7 +623,7 @@ internal partial class Module1
     // A zero release word means the holder is empty, so nothing is released for it.
     if(I != 0)
     {
-    jxo(I);
+    ReleaseSharedControlBlock(I);
     
     }
     U=(std.bcm*)((nint)(U) + 8);
@@ -664,7 +664,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(_Ptr) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -687,7 +687,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
     if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     // Bit 0 decides whether the 8-byte holder is deallocated after its reference is released.
@@ -706,7 +706,7 @@ internal partial class Module1
     U=(uint)(*((int*)((nint)(I) + 4)));
     if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     // The functor's 16 bytes are freed only when requested, so in-place destruction leaves the
@@ -731,7 +731,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -770,7 +770,7 @@ internal partial class Module1
     U=(uint)(*((int*)((nint)(I) + 4)));
     if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     // Bit 0 of the flag selects deallocation of the 16-byte functor after its captured reference
@@ -788,7 +788,7 @@ internal partial class Module1
     U=(uint)(*((int*)((nint)(I) + 4)));
     if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -798,7 +798,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -951,7 +951,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     
@@ -983,7 +983,7 @@ internal partial class Module1
         uint U=(uint)(*((int*)((nint)(a) + 4)));
         if(U != 0)
     {
-    jxo(U);
+    ReleaseSharedControlBlock(U);
     
     }
     if((A_0 & 1) != 0)

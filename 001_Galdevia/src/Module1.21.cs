@@ -20,12 +20,12 @@ internal partial class Module1
 
     internal static unsafe void xtq(std.dta* self)
     {
-        // The second word is the count pointer. Zero means empty, so jxo is called only when
+        // The second word is the count pointer. Zero means empty, so ReleaseSharedControlBlock is called only when
         // something is held.
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -55,7 +55,7 @@ internal partial class Module1
 
     /// <summary>
     /// This is a move of a two-word pointer-and-count pair. The source is zeroed so that only the
-    /// destination passes its second word to jxo later.
+    /// destination passes its second word to ReleaseSharedControlBlock later.
     /// </summary>
     internal static unsafe void xtx(std.dta* self, std.dta* _Right)
     {
@@ -91,7 +91,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -142,7 +142,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -194,7 +194,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -228,7 +228,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -280,7 +280,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -314,7 +314,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -406,7 +406,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -415,7 +415,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -424,7 +424,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -433,7 +433,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -442,7 +442,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -451,7 +451,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)self + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -674,14 +674,14 @@ internal partial class Module1
         if (_First != _Last)
         {
             // Walks the second word of each 8-byte element, starting at _First + 4, and passes
-            // each nonzero value to jxo. Zero words are skipped.
+            // each nonzero value to ReleaseSharedControlBlock. Zero words are skipped.
             std.aoa* ptr = (std.aoa*)((nint)_First + 4);
             do
             {
                 uint num = (uint)(*(int*)ptr);
                 if (num != 0u)
                 {
-                    jxo(num);
+                    ReleaseSharedControlBlock(num);
                 }
                 ptr = (std.aoa*)((nint)ptr + 8);
             }
@@ -694,14 +694,14 @@ internal partial class Module1
         if (_First != _Last)
         {
             // This is the same walk as xxq, for std.aod elements. Only the second word of each
-            // element is passed to jxo.
+            // element is passed to ReleaseSharedControlBlock.
             std.aod* ptr = (std.aod*)((nint)_First + 4);
             do
             {
                 uint num = (uint)(*(int*)ptr);
                 if (num != 0u)
                 {
-                    jxo(num);
+                    ReleaseSharedControlBlock(num);
                 }
                 ptr = (std.aod*)((nint)ptr + 8);
             }
@@ -931,12 +931,12 @@ internal partial class Module1
 
     internal static unsafe void yak(std.dtt* __unnamed000, std.aoa* _Ptr)
     {
-        // Only the second word of the element is checked and passed to jxo. The first word is left
+        // Only the second word of the element is checked and passed to ReleaseSharedControlBlock. The first word is left
         // as it is.
         uint num = (uint)(*(int*)((nint)_Ptr + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -951,7 +951,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)_Ptr + 4));
         if (num != 0u)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 

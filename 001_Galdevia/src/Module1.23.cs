@@ -34,12 +34,12 @@ internal partial class Module1 {
     internal static unsafe void ReleaseReference(std.wl* self) {
         {
             // The control-block pointer sits in the second slot at offset 4, and zero means the
-            // pair owns nothing. Only a nonzero value is handed to jxo, so releasing an empty or
+            // pair owns nothing. Only a nonzero value is handed to ReleaseSharedControlBlock, so releasing an empty or
             // already-moved pair does nothing.
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -50,7 +50,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -61,7 +61,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -72,7 +72,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -80,7 +80,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Move semantics: both slots are copied to self, then the source is zeroed. A later release of
-    /// the source then sees a zero control block and skips jxo, so the reference is released once
+    /// the source then sees a zero control block and skips ReleaseSharedControlBlock, so the reference is released once
     /// only, through self. Copying without the zeroing would release it twice.
     /// </summary>
     internal static unsafe std.abu* MovePair(std.abu* self, std.dvb* _Right) {
@@ -341,7 +341,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -432,7 +432,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -461,7 +461,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -483,7 +483,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -718,7 +718,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -880,7 +880,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -906,7 +906,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -925,7 +925,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }

@@ -65,7 +65,7 @@ internal unsafe partial class Module1
         *(int*)((nint)self + 0x20) = (int)unTimeout;
     }
     /// <summary>
-    /// Only a nonzero value at offset 4 is passed to jxo. Zero means there is nothing to release.
+    /// Only a nonzero value at offset 4 is passed to ReleaseSharedControlBlock. Zero means there is nothing to release.
     /// </summary>
     internal static void yrw(lm.__l2.dzf* self)
     {
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -210,7 +210,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -303,7 +303,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -499,7 +499,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -526,7 +526,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -927,7 +927,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -986,7 +986,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;

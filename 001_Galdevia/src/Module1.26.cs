@@ -476,7 +476,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -680,7 +680,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if (deallocate)
 		{
@@ -708,7 +708,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -726,7 +726,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -833,7 +833,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -875,7 +875,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if (deallocate)
 		{
@@ -910,7 +910,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -925,7 +925,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -1066,7 +1066,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 

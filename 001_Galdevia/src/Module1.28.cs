@@ -270,7 +270,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)a + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 
@@ -336,7 +336,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)a + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
         if ((flags & 1u) != 0u)
         {
@@ -350,7 +350,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)a + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 
@@ -359,7 +359,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)a + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 
@@ -408,7 +408,7 @@ internal partial class Module1
                 uint controlBlock = (uint)(*(int*)current);
                 if (controlBlock != 0u)
                 {
-                    jxo(controlBlock);
+                    ReleaseSharedControlBlock(controlBlock);
                 }
                 current = (std.ehm*)((long)current + 8L);
             }
@@ -443,7 +443,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)_Ptr + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 
@@ -457,7 +457,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)holder + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
         if (_Dealloc)
         {
@@ -484,7 +484,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)holder + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
         if ((flags & 1u) != 0u)
         {
@@ -499,7 +499,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)holder + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 
@@ -862,7 +862,7 @@ internal partial class Module1
         uint controlBlock = (uint)(*(int*)((long)a + 4L));
         if (controlBlock != 0u)
         {
-            jxo(controlBlock);
+            ReleaseSharedControlBlock(controlBlock);
         }
     }
 

@@ -65,7 +65,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)allocator + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
         // The 16-byte block is deleted only when asked, so the same destructor body works for
         // objects on the stack and in place.
@@ -91,7 +91,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)allocator + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
         // Bit 0 of flags asks for the object's own 16-byte block to be freed after its storage is
         // released.
@@ -108,7 +108,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)allocator + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -581,7 +581,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -596,7 +596,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -611,7 +611,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -641,7 +641,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -726,7 +726,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -740,7 +740,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 
@@ -754,7 +754,7 @@ internal partial class Module1
         uint storage = (uint)*(int*)((byte*)self + 4);
         if (storage != 0u)
         {
-            jxo(storage);
+            ReleaseSharedControlBlock(storage);
         }
     }
 

@@ -404,7 +404,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -424,7 +424,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -979,13 +979,13 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
     /// <summary>
     /// Move for amg: self takes the pointer and the reference word, and _Right is left empty, so
-    /// its lvg call skips jxo.
+    /// its lvg call skips ReleaseSharedControlBlock.
     /// </summary>
     internal static unsafe global::std.amg* agmq(global::std.amg* self, global::std.amg* _Right)
     {
@@ -1037,7 +1037,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -1104,7 +1104,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
 
         if ((_Flags & 1u) != 0)
@@ -1120,7 +1120,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -1141,7 +1141,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 

@@ -259,7 +259,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -268,7 +268,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -309,7 +309,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -323,7 +323,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -728,7 +728,7 @@ internal partial class Module1
 				uint refCount = (uint)(*(int*)ptr);
 				if (refCount != 0U)
 				{
-					Module1.jxo(refCount);
+					Module1.ReleaseSharedControlBlock(refCount);
 				}
 				ptr = (std.MessageSharedPtr*)((nint)ptr + 8);
 			}
@@ -823,7 +823,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)_Ptr + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -858,7 +858,7 @@ internal partial class Module1
 				refCount = (uint)(*(int*)((nint)ptr + 4));
 				if (refCount != 0U)
 				{
-					Module1.jxo(refCount);
+					Module1.ReleaseSharedControlBlock(refCount);
 				}
 				ptr = (std.MessageSharedPtr*)((nint)ptr + 8);
 			}
@@ -935,7 +935,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -944,7 +944,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)self + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 	}
 
@@ -1088,7 +1088,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)ptr + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 		if (_Dealloc)
 		{
@@ -1120,7 +1120,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)ptr + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 		if (_Dealloc)
 		{
@@ -1173,7 +1173,7 @@ internal partial class Module1
 		uint refCount = (uint)(*(int*)((nint)ptr + 4));
 		if (refCount != 0U)
 		{
-			Module1.jxo(refCount);
+			Module1.ReleaseSharedControlBlock(refCount);
 		}
 		if ((flags & 1U) != 0U)
 		{

@@ -25,11 +25,11 @@ internal partial class Module1
 	internal static unsafe void FreePtrVectorStorage(PtrVectorHeader* self)
 	{
 		// The control block is the second word of the handle. A zero word means nothing is owned,
-		// so jxo is never called with 0.
+		// so ReleaseSharedControlBlock is never called with 0.
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -38,7 +38,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -47,14 +47,14 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
 	/// <summary>
 	/// Takes over both words, the object pointer and the control block. Zeroing _Right is what
 	/// stops a double release, because the free helpers skip a zero control block. A later free of
-	/// _Right therefore passes nothing to jxo.
+	/// _Right therefore passes nothing to ReleaseSharedControlBlock.
 	/// </summary>
 	internal static unsafe MoveOnlyHandle* MoveSharedHandle(MoveOnlyHandle* self, MoveOnlyHandle* _Right)
 	{
@@ -81,13 +81,13 @@ internal partial class Module1
 
 	internal static unsafe void* DestroyCallLogItemHolder(CallLogItemHolder* self, uint flags)
 	{
-		// Runs jxo on a nonzero control block before the optional delete, because delete frees the
+		// Runs ReleaseSharedControlBlock on a nonzero control block before the optional delete, because delete frees the
 		// memory that holds that word. Bit 1 of flags decides whether the 8-byte holder itself is
 		// freed. The same pointer is returned either way.
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -108,7 +108,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -122,7 +122,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -136,7 +136,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -150,7 +150,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -164,7 +164,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -196,7 +196,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -260,7 +260,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -269,7 +269,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -283,7 +283,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -292,7 +292,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -335,7 +335,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -344,7 +344,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -353,7 +353,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -362,7 +362,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -400,7 +400,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -461,7 +461,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)self + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -744,7 +744,7 @@ internal partial class Module1
 				uint controlBlock = (uint)(*(int*)cursor);
 				if (controlBlock != 0u)
 				{
-					jxo(controlBlock);
+					ReleaseSharedControlBlock(controlBlock);
 				}
 				cursor += 8;
 			}
@@ -762,7 +762,7 @@ internal partial class Module1
 				uint controlBlock = (uint)(*(int*)cursor);
 				if (controlBlock != 0u)
 				{
-					jxo(controlBlock);
+					ReleaseSharedControlBlock(controlBlock);
 				}
 				cursor += 8;
 			}
@@ -780,7 +780,7 @@ internal partial class Module1
 				uint controlBlock = (uint)(*(int*)cursor);
 				if (controlBlock != 0u)
 				{
-					jxo(controlBlock);
+					ReleaseSharedControlBlock(controlBlock);
 				}
 				cursor += 8;
 			}
@@ -817,7 +817,7 @@ internal partial class Module1
 				uint controlBlock = (uint)(*(int*)cursor);
 				if (controlBlock != 0u)
 				{
-					jxo(controlBlock);
+					ReleaseSharedControlBlock(controlBlock);
 				}
 				cursor += 8;
 			}
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)_Ptr + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -1271,7 +1271,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)_Ptr + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -1285,7 +1285,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)_Ptr + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 
@@ -1304,7 +1304,7 @@ internal partial class Module1
 		uint controlBlock = (uint)(*(int*)((nint)_Ptr + 4));
 		if (controlBlock != 0u)
 		{
-			jxo(controlBlock);
+			ReleaseSharedControlBlock(controlBlock);
 		}
 	}
 

@@ -94,9 +94,9 @@ internal unsafe partial class Module1
             uint num = (uint)(*(int*)((int)ptr2 + 4));
             if (num != 0u)
             {
-                // A zero control-block word means an empty pointer and is skipped. jxo is called
+                // A zero control-block word means an empty pointer and is skipped. ReleaseSharedControlBlock is called
                 // only with a nonzero value.
-                jxo(num);
+                ReleaseSharedControlBlock(num);
             }
         }
     }
@@ -601,7 +601,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -702,7 +702,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -722,7 +722,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -763,7 +763,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = _Dealloc;
         if (flag2)
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -908,7 +908,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1016,7 +1016,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1051,7 +1051,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1066,7 +1066,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 

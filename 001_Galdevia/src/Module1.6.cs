@@ -7,13 +7,13 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseAndFreeCeh(NativeStd.NativeSharedBlock* self, uint flags)
     {
-        // The word at offset 4 is passed to jxo only when it is nonzero, where zero marks an empty
+        // The word at offset 4 is passed to ReleaseSharedControlBlock only when it is nonzero, where zero marks an empty
         // slot. It is read before the delete below, because the block cannot be read after it is
         // freed.
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -34,7 +34,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -53,7 +53,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -72,7 +72,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -91,7 +91,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -110,7 +110,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -129,7 +129,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -164,7 +164,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -183,7 +183,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -202,7 +202,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -221,7 +221,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -240,7 +240,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
 
         if ((flags & 1u) != 0)
@@ -252,7 +252,7 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// Zeroes both words without passing the offset-4 word to jxo. If that word must be released,
+    /// Zeroes both words without passing the offset-4 word to ReleaseSharedControlBlock. If that word must be released,
     /// call FreeBufferCkr first, because afterwards this pair no longer refers to it.
     /// </summary>
     internal static unsafe NativeStd.ckr* ResetCkr(NativeStd.ckr* self)
@@ -470,14 +470,14 @@ internal static partial class Module1
 
     /// <summary>
     /// Same release step as ReleaseAndFreeCdt, but the block is never deleted. The word is left
-    /// unchanged, so a second call passes the same value to jxo again.
+    /// unchanged, so a second call passes the same value to ReleaseSharedControlBlock again.
     /// </summary>
     internal static unsafe void FreeBufferCdt(NativeStd.cdt* self)
     {
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -486,7 +486,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -495,7 +495,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -504,7 +504,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -523,7 +523,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -532,7 +532,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -541,7 +541,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -550,7 +550,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -562,7 +562,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -591,7 +591,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -600,7 +600,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -619,7 +619,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -628,7 +628,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -637,7 +637,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -646,7 +646,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -729,7 +729,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -738,7 +738,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -747,7 +747,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -777,7 +777,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -786,7 +786,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -795,7 +795,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -812,7 +812,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -824,7 +824,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -841,7 +841,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -855,7 +855,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -864,7 +864,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -873,7 +873,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -882,7 +882,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -894,7 +894,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -911,7 +911,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -920,7 +920,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -929,7 +929,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -938,7 +938,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -947,7 +947,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -956,7 +956,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -965,7 +965,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -974,7 +974,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -983,7 +983,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1056,7 +1056,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1071,7 +1071,7 @@ internal static partial class Module1
 
     /// <summary>
     /// Both words are copied, then _Right is zeroed so that it gives up the pair. Whatever self
-    /// held before is overwritten without going to jxo. If self and _Right are the same address,
+    /// held before is overwritten without going to ReleaseSharedControlBlock. If self and _Right are the same address,
     /// both words end as 0.
     /// </summary>
     internal static unsafe NativeStd.cfc* MoveAssignCfc(NativeStd.cfc* self, NativeStd.cfc* _Right)
@@ -1093,7 +1093,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1102,7 +1102,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1138,7 +1138,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1147,7 +1147,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1156,7 +1156,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1165,7 +1165,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1189,7 +1189,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1198,7 +1198,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1207,7 +1207,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1216,7 +1216,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1225,7 +1225,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1258,7 +1258,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1267,7 +1267,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1288,7 +1288,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1297,7 +1297,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1306,7 +1306,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1398,7 +1398,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 
@@ -1417,7 +1417,7 @@ internal static partial class Module1
         uint counter = *(uint*)((byte*)(void*)self + 4);
         if (counter != 0)
         {
-            jxo(counter);
+            ReleaseSharedControlBlock(counter);
         }
     }
 

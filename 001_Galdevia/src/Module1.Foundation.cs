@@ -4,7 +4,7 @@ using NativeClientSdk;
 
 /// <summary>
 /// The native memory operations and holder teardown the built code calls: operator new and
-/// delete, memmove, the three teardown steps of the holders (jpr, jqm, jxo) and the destroy and
+/// delete, memmove, the three teardown steps of the holders (ReleaseDeleter, DestroyDeleter, ReleaseSharedControlBlock) and the destroy and
 /// copy helpers of the native value structs. Native blocks come from the stand-in's arena, which
 /// keeps every address below 2 GiB so that the 32-bit pointer words of the native layouts hold
 /// them.
@@ -91,7 +91,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 1: runs the 40-byte deleter block's callable (what the holder's
     /// owner registered to happen when it lets go of the native object).
     /// </summary>
-    internal static void jpr(void* deleter)
+    internal static void ReleaseDeleter(void* deleter)
     {
         NativeDeleters.Release(deleter);
     }
@@ -100,7 +100,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 2: destroys the deleter block's callable; the caller then deletes
     /// the 40-byte block.
     /// </summary>
-    internal static void jqm(void* deleter)
+    internal static void DestroyDeleter(void* deleter)
     {
         NativeDeleters.Destroy(deleter);
     }
@@ -109,7 +109,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 3: releases one use of the shared-pointer control block whose
     /// address is the word at +4 of an 8-byte shared block. The last use destroys the object.
     /// </summary>
-    internal static void jxo(uint controlBlock)
+    internal static void ReleaseSharedControlBlock(uint controlBlock)
     {
         NativeShared.Release(controlBlock);
     }
@@ -135,7 +135,7 @@ internal static unsafe partial class Module1
         uint ctrl = (uint)*(int*)((byte*)sharedPointer + 4);
         if (ctrl != 0)
         {
-            jxo(ctrl);
+            ReleaseSharedControlBlock(ctrl);
         }
     }
 
@@ -218,7 +218,7 @@ internal static unsafe partial class Module1
             uint ctrl = (uint)*(int*)(node + 20);
             if (ctrl != 0)
             {
-                jxo(ctrl);
+                ReleaseSharedControlBlock(ctrl);
             }
             delete(node, MapNodeSize);
             node = left;
@@ -275,7 +275,7 @@ internal static unsafe partial class Module1
         *(uint*)(p + FeatureStatusSharedControl) = 0;
         if (ctrl != 0)
         {
-            jxo(ctrl);
+            ReleaseSharedControlBlock(ctrl);
         }
     }
 }

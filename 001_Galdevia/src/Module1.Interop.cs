@@ -63,7 +63,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static void FreeGCHandle(uint controlBlock)
     {
-        jxo(controlBlock);
+        ReleaseSharedControlBlock(controlBlock);
     }
 
     /// <summary>
@@ -71,7 +71,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static void NativeDeleterRelease(NativeStd.NativeDeleterBase* deleter)
     {
-        jpr(deleter);
+        ReleaseDeleter(deleter);
     }
 
     /// <summary>
@@ -79,7 +79,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static void NativeDeleterDestruct(NativeStd.NativeDeleterBase* deleter)
     {
-        jqm(deleter);
+        DestroyDeleter(deleter);
     }
 
     /// <summary>

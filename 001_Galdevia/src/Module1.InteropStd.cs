@@ -37,14 +37,14 @@ internal static unsafe partial class Module1
     }
 
     // std::function destruction: the callable is destroyed and the value left empty.
-    internal static void qtr(std.ciw* function) { jqm(function); }
-    internal static void qtq(std.civ* function) { jqm(function); }
-    internal static void qwv(std.cnf* function) { jqm(function); }
-    internal static void qwt(std.cnd* function) { jqm(function); }
-    internal static void qwp(std.cnb* function) { jqm(function); }
-    internal static void qwn(std.cmz* function) { jqm(function); }
-    internal static void qwl(std.cmx* function) { jqm(function); }
-    internal static void qwj(std.cmv* function) { jqm(function); }
+    internal static void qtr(std.ciw* function) { DestroyDeleter(function); }
+    internal static void qtq(std.civ* function) { DestroyDeleter(function); }
+    internal static void qwv(std.cnf* function) { DestroyDeleter(function); }
+    internal static void qwt(std.cnd* function) { DestroyDeleter(function); }
+    internal static void qwp(std.cnb* function) { DestroyDeleter(function); }
+    internal static void qwn(std.cmz* function) { DestroyDeleter(function); }
+    internal static void qwl(std.cmx* function) { DestroyDeleter(function); }
+    internal static void qwj(std.cmv* function) { DestroyDeleter(function); }
 
     /// <summary>Frees a vector's storage and leaves it empty.</summary>
     private static void VectorDestroy(void* vector)

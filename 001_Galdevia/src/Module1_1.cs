@@ -98,7 +98,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -136,7 +136,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -390,7 +390,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -404,7 +404,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -432,7 +432,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -478,7 +478,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -537,7 +537,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -546,7 +546,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -638,7 +638,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -721,7 +721,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -754,7 +754,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -768,7 +768,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -782,7 +782,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -795,7 +795,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -809,7 +809,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
         if ((flags & 1) != 0)
         {
@@ -983,7 +983,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -992,7 +992,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1010,7 +1010,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1028,7 +1028,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1057,7 +1057,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1101,7 +1101,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1110,7 +1110,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1119,7 +1119,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 
@@ -1128,7 +1128,7 @@ internal partial class Module1
         std.StlStringStorage* ptr = (std.StlStringStorage*)(*(int*)((nint)self + 4));
         if (ptr != null)
         {
-            jxo((uint)ptr);
+            ReleaseSharedControlBlock((uint)ptr);
         }
     }
 

@@ -20,11 +20,11 @@ internal sealed class NativeContactWrapper
 		NativeStd.NativeDeleter* deleter = m_pDeleter;
 		if (deleter != null)
 		{
-			Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+			Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
 			NativeStd.NativeDeleter* deleterToFree = m_pDeleter;
 			if (deleterToFree != null)
 			{
-				Module1.jqm((NativeStd.NativeDeleterBase*)deleterToFree);
+				Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleterToFree);
 				Module1.delete(deleterToFree, 40u);
 			}
 			m_pDeleter = null;
@@ -33,10 +33,10 @@ internal sealed class NativeContactWrapper
 		if (shared != null)
 		{
 			uint num;
-			// A zero value is skipped; only a non-zero value is passed to jxo.
+			// A zero value is skipped; only a non-zero value is passed to ReleaseSharedControlBlock.
 			if ((num = (uint)(*(int*)((long)(ulong)shared + 4L))) != 0)
 			{
-				Module1.jxo(num);
+				Module1.ReleaseSharedControlBlock(num);
 			}
 			Module1.delete(shared, 8u);
 		}

@@ -23,11 +23,11 @@ internal sealed class NativeDownloadHandle
 
         if ((m_pDeleter != null))
         {
-            Module1.jpr(((NativeStd.NativeDeleterBase*) (m_pDeleter)));
+            Module1.ReleaseDeleter(((NativeStd.NativeDeleterBase*) (m_pDeleter)));
             deleter = m_pDeleter;
             if ((deleter != null))
             {
-                Module1.jqm(((NativeStd.NativeDeleterBase*) (deleter)));
+                Module1.DestroyDeleter(((NativeStd.NativeDeleterBase*) (deleter)));
                 // The sizes 40 and 8 must match the sizes the deleter and shared block were
                 // allocated with.
                 Module1.delete(((void*) (deleter)), ((uint) (40)));
@@ -37,12 +37,12 @@ internal sealed class NativeDownloadHandle
         shared = m_pShared;
         if ((shared != null))
         {
-            // Zero at offset 4 skips jxo, but the block itself is still deleted.
+            // Zero at offset 4 skips ReleaseSharedControlBlock, but the block itself is still deleted.
             int value = *(int*)((byte*)shared + 4);
             uint count = ((uint) (value));
             if ((count != 0U))
             {
-                Module1.jxo(count);
+                Module1.ReleaseSharedControlBlock(count);
             }
             Module1.delete(((void*) (shared)), ((uint) (8)));
         }

@@ -25,54 +25,54 @@ internal static unsafe class NativeMethods
     /// <summary>Holder teardown, step 1 on the 40-byte deleter block.</summary>
     internal static void RunDeleter(void* deleter)
     {
-        Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+        Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     internal static void InvokeDeleter(void* deleter)
     {
-        Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+        Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     internal static void DecrementReference(void* deleter)
     {
-        Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+        Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     internal static void DetachDeleter(void* deleter)
     {
-        Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+        Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     internal static void ClearDeleter(void* deleter)
     {
-        Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+        Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     /// <summary>Holder teardown, step 2 on the 40-byte deleter block.</summary>
     internal static void DestroyDeleter(void* deleter)
     {
-        Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+        Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     internal static void DeleteThis(void* deleter)
     {
-        Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+        Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
     }
 
     /// <summary>Holder teardown, step 3: the control block at +4 of an 8-byte shared block.</summary>
     internal static void ReleaseHandle(uint controlBlock)
     {
-        Module1.jxo(controlBlock);
+        Module1.ReleaseSharedControlBlock(controlBlock);
     }
 
     internal static void ReleaseControlBlock(uint controlBlock)
     {
-        Module1.jxo(controlBlock);
+        Module1.ReleaseSharedControlBlock(controlBlock);
     }
 
     internal static void ReleaseReference(void* controlBlock)
     {
-        Module1.jxo((uint)(ulong)controlBlock);
+        Module1.ReleaseSharedControlBlock((uint)(ulong)controlBlock);
     }
 
     /// <summary>

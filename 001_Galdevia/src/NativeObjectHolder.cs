@@ -67,8 +67,8 @@ internal unsafe class NativeObjectHolder
         NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
-            Module1.jpr(deleter);
-            Module1.jqm(deleter);
+            Module1.ReleaseDeleter(deleter);
+            Module1.DestroyDeleter(deleter);
             Module1.delete(deleter, 40u);
             m_pDeleter = null;
         }
@@ -77,7 +77,7 @@ internal unsafe class NativeObjectHolder
         {
             if (shared->m_pRep != 0u)
             {
-                Module1.jxo(shared->m_pRep);
+                Module1.ReleaseSharedControlBlock(shared->m_pRep);
             }
             Module1.delete(shared, 8u);
         }

@@ -46,12 +46,12 @@ internal sealed class NativeResource
 
         if (current != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)current);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)current);
             deleter = m_pDeleter;
 
             if (deleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
                 Module1.delete(deleter, 40);
             }
 
@@ -63,13 +63,13 @@ internal sealed class NativeResource
 
         if (shared != null)
         {
-            // A nonzero 32-bit value at offset 4 of the shared block goes to jxo before the 8-byte
+            // A nonzero 32-bit value at offset 4 of the shared block goes to ReleaseSharedControlBlock before the 8-byte
             // block itself is deleted.
             handle = (uint)*(int*)((nint)shared + 4);
 
             if (handle != 0)
             {
-                Module1.jxo(handle);
+                Module1.ReleaseSharedControlBlock(handle);
             }
 
             Module1.delete(shared, 8);

@@ -12,11 +12,11 @@ internal sealed class NativeResource2
 		nint deleter = (nint)m_pDeleter;
 		if (deleter != 0)
 		{
-			Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+			Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
 			nint deleterToFree = (nint)m_pDeleter;
 			if (deleterToFree != 0)
 			{
-				Module1.jqm((NativeStd.NativeDeleterBase*)deleterToFree);
+				Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleterToFree);
 				Module1.delete((void*)deleterToFree, 40u);
 			}
 			m_pDeleter = null;
@@ -27,7 +27,7 @@ internal sealed class NativeResource2
 			uint handle = (uint)(*(int*)(shared + 4L));
 			if (handle != 0)
 			{
-				Module1.jxo(handle);
+				Module1.ReleaseSharedControlBlock(handle);
 			}
 			Module1.delete((void*)shared, 8u);
 		}

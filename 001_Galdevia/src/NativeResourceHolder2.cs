@@ -13,12 +13,12 @@ internal sealed class NativeResourceHolder2
         NativeStd.NativeDeleter* temp8 = m_pDeleter;
         if (temp8 != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)temp8);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)temp8);
 
             NativeStd.NativeDeleter* temp9 = m_pDeleter;
             if (temp9 != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)temp9);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)temp9);
                 Module1.delete(temp9, 40U);
             }
 
@@ -29,11 +29,11 @@ internal sealed class NativeResourceHolder2
 
         if (tempShared != null)
         {
-            // A nonzero second word of the counter is passed to jxo before the block is freed.
+            // A nonzero second word of the counter is passed to ReleaseSharedControlBlock before the block is freed.
             uint temp11 = *((uint*)tempShared + 1);
             if (temp11 != 0)
             {
-                Module1.jxo(temp11);
+                Module1.ReleaseSharedControlBlock(temp11);
             }
 
             Module1.delete(tempShared, 8U);

@@ -16,11 +16,11 @@ internal sealed class NativeSharedHolder
 		NativeStd.NativeDeleter* ptr = m_pDeleter;
 		if (ptr != null)
 		{
-			Module1.jpr((NativeStd.NativeDeleterBase*)ptr);
+			Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)ptr);
 			NativeStd.NativeDeleter* ptr2 = m_pDeleter;
 			if (ptr2 != null)
 			{
-				Module1.jqm((NativeStd.NativeDeleterBase*)ptr2);
+				Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)ptr2);
 				Module1.delete(ptr2, 40u);
 			}
 			m_pDeleter = null;
@@ -28,12 +28,12 @@ internal sealed class NativeSharedHolder
 		NativeStd.SharedBlock* ptr3 = m_pShared;
 		if (ptr3 != null)
 		{
-			// The 32-bit value 4 bytes into the shared state is passed to Module1.jxo only when it
+			// The 32-bit value 4 bytes into the shared state is passed to Module1.ReleaseSharedControlBlock only when it
 			// is nonzero. The 8-byte block is freed in either case.
 			uint num = (uint)*(int*)((byte*)ptr3 + 4);
 			if (num != 0u)
 			{
-				Module1.jxo(num);
+				Module1.ReleaseSharedControlBlock(num);
 			}
 			Module1.delete(ptr3, 8u);
 		}

@@ -32,11 +32,11 @@ internal sealed class PresenceAccessControlListHandle
         // non-zero.
         if (m_pDeleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)m_pDeleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)m_pDeleter);
             m_pMyDeleter = m_pDeleter;
             if (m_pMyDeleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)m_pMyDeleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)m_pMyDeleter);
                 Module1.delete((void*)m_pMyDeleter, 40u);
             }
             m_pDeleter = null;
@@ -48,7 +48,7 @@ internal sealed class PresenceAccessControlListHandle
             dwVal_0 = *(uint*)((byte*)m_pMyShared + 4);
             if (dwVal_0 != 0u)
             {
-                Module1.jxo(dwVal_0);
+                Module1.ReleaseSharedControlBlock(dwVal_0);
             }
             Module1.delete((void*)m_pMyShared, 8u);
         }

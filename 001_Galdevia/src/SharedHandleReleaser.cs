@@ -21,11 +21,11 @@ internal sealed class SharedHandleReleaser
     
         if ((m_pDeleter != null))
         {
-            Module1.jpr(((NativeStd.NativeDeleterBase*) (m_pDeleter)));
+            Module1.ReleaseDeleter(((NativeStd.NativeDeleterBase*) (m_pDeleter)));
             deleter = m_pDeleter;
             if ((deleter != null))
             {
-                Module1.jqm(((NativeStd.NativeDeleterBase*) (deleter)));
+                Module1.DestroyDeleter(((NativeStd.NativeDeleterBase*) (deleter)));
                 // The size passed to delete, 40 here and 8 below, must match the size of the
                 // allocated object.
                 Module1.delete(((void*) (deleter)), ((uint) (40)));
@@ -35,13 +35,13 @@ internal sealed class SharedHandleReleaser
         shared = m_pShared;
         if ((shared != null))
         {
-            // Reads the int at byte offset 4 of the shared block. When it is zero, the jxo call is
+            // Reads the int at byte offset 4 of the shared block. When it is zero, the ReleaseSharedControlBlock call is
             // skipped.
             int value = *(int*)((byte*)shared + 4);
             uint count = ((uint) (value));
             if ((count != 0U))
             {
-                Module1.jxo(count);
+                Module1.ReleaseSharedControlBlock(count);
             }
             Module1.delete(((void*) (shared)), ((uint) (8)));
         }

@@ -14,10 +14,10 @@ internal sealed class SharedNativeHandle
 		NativeStd.NativeDeleter* val = m_pDeleter;
 		if (val != null)
 		{
-			Module1.jpr((NativeStd.NativeDeleterBase*)val);
+			Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)val);
 			if (m_pDeleter != null)
 			{
-				Module1.jqm((NativeStd.NativeDeleterBase*)m_pDeleter);
+				Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)m_pDeleter);
 				Module1.delete((void*)m_pDeleter, 40u);
 			}
 			m_pDeleter = null;
@@ -28,7 +28,7 @@ internal sealed class SharedNativeHandle
 			uint val3 = (uint)(*(int*)((nint)val2 + 4));
 			if (val3 != 0)
 			{
-				Module1.jxo(val3);
+				Module1.ReleaseSharedControlBlock(val3);
 			}
 			Module1.delete((void*)m_pShared, 8u);
 		}

@@ -13,11 +13,11 @@ internal sealed class UnmanagedHandleHolder
     NativeStd.NativeDeleter* rnPtr1 = this.m_pDeleter;
     if ((IntPtr) rnPtr1 != IntPtr.Zero)
     {
-      Module1.jpr((NativeStd.NativeDeleterBase*) rnPtr1);
+      Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*) rnPtr1);
       NativeStd.NativeDeleter* rnPtr2 = this.m_pDeleter;
       if ((IntPtr) rnPtr2 != IntPtr.Zero)
       {
-        Module1.jqm((NativeStd.NativeDeleterBase*) rnPtr2);
+        Module1.DestroyDeleter((NativeStd.NativeDeleterBase*) rnPtr2);
         Module1.delete((void*) rnPtr2, 40U);
       }
       // Zeroed fields make a repeated call a no-op.
@@ -29,7 +29,7 @@ internal sealed class UnmanagedHandleHolder
       // Second 32-bit field of the 8-byte block; zero skips the release call.
       uint i = (uint) *(int*) ((IntPtr) ceaPtr1 + 4);
       if (i != 0U)
-        Module1.jxo(i);
+        Module1.ReleaseSharedControlBlock(i);
       Module1.delete((void*) ceaPtr1, 8U);
     }
     this.m_pShared = (NativeStd.SharedBlock*) IntPtr.Zero;

@@ -18,22 +18,22 @@ sealed class VisualVoiceMailServiceHandle
       if (m_pDeleter != null)
       {
          var pDeleter = this.m_pDeleter;
-         Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+         Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pDeleter);
          if (pDeleter != null)
          {
-            Module1.jqm((NativeStd.NativeDeleterBase*)pDeleter);
+            Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)pDeleter);
             Module1.delete((void*)pDeleter, 40u);
          }
          m_pDeleter = null;
       }
       if (m_pShared != null)
       {
-         // Reads the 32-bit value at byte offset 4. jxo is called only when that value is
+         // Reads the 32-bit value at byte offset 4. ReleaseSharedControlBlock is called only when that value is
          // non-zero.
          var controlBlock = *(uint*)((byte*)m_pShared + 4);
          if (controlBlock != 0u)
          {
-            Module1.jxo(controlBlock);
+            Module1.ReleaseSharedControlBlock(controlBlock);
          }
          Module1.delete((void*)m_pShared, 8u);
       }

@@ -21,14 +21,14 @@ internal sealed class WhiteboardSurfaceSharedPointer
         NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
-            // The deleter is handled through Module1.jpr and Module1.jqm before its 40-byte block
-            // is freed. The field is reread after jpr, and nulled whether or not the block was
+            // The deleter is handled through Module1.ReleaseDeleter and Module1.DestroyDeleter before its 40-byte block
+            // is freed. The field is reread after ReleaseDeleter, and nulled whether or not the block was
             // freed.
-            Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
             deleter = m_pDeleter;
             if (deleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
                 Module1.delete(deleter, 40u);
             }
             m_pDeleter = null;
@@ -36,12 +36,12 @@ internal sealed class WhiteboardSurfaceSharedPointer
         NativeStd.SharedBlock* shared = m_pShared;
         if (shared != null)
         {
-            // A nonzero value at offset 4 is passed to Module1.jxo before the 8-byte block is
+            // A nonzero value at offset 4 is passed to Module1.ReleaseSharedControlBlock before the 8-byte block is
             // freed.
             uint handle = *(uint*)((byte*)shared + 4);
             if (handle != 0u)
             {
-                Module1.jxo(handle);
+                Module1.ReleaseSharedControlBlock(handle);
             }
             Module1.delete(shared, 8u);
         }

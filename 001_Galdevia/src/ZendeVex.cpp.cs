@@ -348,14 +348,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands a nonzero pointer at offset 4 to jxo. A zero slot is skipped.
+    /// Hands a nonzero pointer at offset 4 to ReleaseSharedControlBlock. A zero slot is skipped.
     /// </summary>
     internal static unsafe void ojp(lu.__l2.bph* holder)
     {
         uint ptr = (uint)(*(int*)((nint)holder + 4));
         if (ptr != 0)
         {
-            jxo(ptr);
+            ReleaseSharedControlBlock(ptr);
         }
         return;
     }

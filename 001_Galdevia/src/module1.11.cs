@@ -96,7 +96,7 @@ internal partial class Module1 {
     {
         uint refCount = (uint)(*(int*)((int)self + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
     }
@@ -117,7 +117,7 @@ internal partial class Module1 {
     {
         uint refCount = (uint)(*(int*)((int)self + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
     }
@@ -126,7 +126,7 @@ internal partial class Module1 {
     {
         uint refCount = (uint)(*(int*)((int)self + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
     }
@@ -405,9 +405,9 @@ internal partial class Module1 {
             do {
                 uint refCount = (uint)(*(int*)(refSlot));
                 // A null reference-count pointer marks an empty reference and is skipped; only
-                // non-null counts are released through jxo.
+                // non-null counts are released through ReleaseSharedControlBlock.
                 if ((refCount != 0)) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
 
                 refSlot = (std.wh*)((int)refSlot + 8);
@@ -468,7 +468,7 @@ internal partial class Module1 {
             do {
                 uint refCount = (uint)(*(int*)(refSlot));
                 if ((refCount != 0)) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
 
                 refSlot = (std.wh*)((int)refSlot + 8);
@@ -782,7 +782,7 @@ internal partial class Module1 {
     {
         uint refCount = (uint)(*(int*)((int)_Ptr + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
     }
@@ -834,7 +834,7 @@ internal partial class Module1 {
             do {
                 uint refCount = (uint)(*(int*)((int)current + 4));
                 if ((refCount != 0)) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
 
                 current = (std.wh*)((int)current + 8);
@@ -942,7 +942,7 @@ internal partial class Module1 {
         Galdevia.ClientServices.mt.__l2.ddj* stored = (Galdevia.ClientServices.mt.__l2.ddj*)((int)self + 4);
         uint refCount = (uint)(*(int*)((int)stored + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
         if (_Dealloc) {
@@ -1025,7 +1025,7 @@ internal partial class Module1 {
         Galdevia.ClientServices.mt.__l2.ddj* stored = (Galdevia.ClientServices.mt.__l2.ddj*)((int)self + 4);
         uint refCount = (uint)(*(int*)((int)stored + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
         if (((flags & 1) != 0)) {
@@ -1045,7 +1045,7 @@ internal partial class Module1 {
         Galdevia.ClientServices.mt.__l2.ddj* stored = (Galdevia.ClientServices.mt.__l2.ddj*)((int)self + 4);
         uint refCount = (uint)(*(int*)((int)stored + 4));
         if ((refCount != 0)) {
-            jxo(refCount);
+            ReleaseSharedControlBlock(refCount);
         }
 
     }

@@ -5,7 +5,7 @@ namespace NativeStd
 {
     /// <summary>
     /// The 40-byte deleter block of the holders: a callable run once when the holder lets go of
-    /// its native object (Module1.jpr), destroyed (Module1.jqm) before the block is deleted.
+    /// its native object (Module1.ReleaseDeleter), destroyed (Module1.DestroyDeleter) before the block is deleted.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     [NativeCppClass]

@@ -35,11 +35,11 @@ internal sealed class NativeHandleHolder
 		NativeStd.NativeDeleter* pDeleter = m_pDeleter;
 		if (pDeleter != null)
 		{
-			global::Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+			global::Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pDeleter);
 			NativeStd.NativeDeleter* ptr = m_pDeleter;
 			if (ptr != null)
 			{
-				global::Module1.jqm((NativeStd.NativeDeleterBase*)ptr);
+				global::Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)ptr);
 				global::Module1.delete((void*)ptr, 40u);
 			}
 			m_pDeleter = null;
@@ -51,7 +51,7 @@ internal sealed class NativeHandleHolder
 			uint num = (uint)(*(int*)((byte*)pShared + 4));
 			if (num != 0)
 			{
-				global::Module1.jxo(num);
+				global::Module1.ReleaseSharedControlBlock(num);
 			}
 			global::Module1.delete((void*)pShared, 8u);
 		}

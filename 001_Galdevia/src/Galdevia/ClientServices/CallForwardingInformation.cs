@@ -90,11 +90,11 @@ internal sealed class SharedCallPointer
         dg_Deleter = this.m_pDeleter;
         if (dg_Deleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)dg_Deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)dg_Deleter);
             context__ = this.m_pDeleter;
             if (context__ != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)context__);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)context__);
                 Module1.delete(context__, 40u);
             }
             this.m_pDeleter = null;
@@ -102,11 +102,11 @@ internal sealed class SharedCallPointer
         ut = this.m_pShared;
         if (ut != null)
         {
-            // Reads the second 32-bit word of the shared block; zero means jxo is skipped.
+            // Reads the second 32-bit word of the shared block; zero means ReleaseSharedControlBlock is skipped.
             num = *((uint*)ut + 1);
             if (num != 0)
             {
-                Module1.jxo(num);
+                Module1.ReleaseSharedControlBlock(num);
             }
             Module1.delete(ut, 8u);
         }

@@ -110,7 +110,7 @@ namespace Galdevia.ClientServices
             uint value = *((uint*)((byte*)pContactGroup + 4));
             if (value != 0)
             {
-                Module1.jxo(value);
+                Module1.ReleaseSharedControlBlock(value);
             }
             // Keeps this object reachable until the native work above has finished.
             GC.KeepAlive(this);

@@ -350,13 +350,13 @@ using Galdevia.ClientServices;
         internal static unsafe void ReleaseSharedPointer(std.cex* pointer)
         {
             // A shared pointer here is two 32-bit words: the object at +0 and its control block at
-            // +4. Only a nonzero control block is handed to jxo, so an empty or moved-from pointer
+            // +4. Only a nonzero control block is handed to ReleaseSharedControlBlock, so an empty or moved-from pointer
             // is a no-op. The words themselves are left as they are, so the pointer must not be
             // released again or read afterwards.
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -365,7 +365,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -388,7 +388,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -411,7 +411,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -420,7 +420,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -429,7 +429,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -444,7 +444,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -462,7 +462,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -471,7 +471,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -480,7 +480,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -489,7 +489,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -498,7 +498,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -507,7 +507,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -557,7 +557,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -575,7 +575,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -593,7 +593,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -602,7 +602,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -620,7 +620,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -638,7 +638,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -656,7 +656,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -674,7 +674,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -701,7 +701,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -725,7 +725,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -759,7 +759,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -783,7 +783,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -805,7 +805,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             // Flag bit 0 asks for the 8-byte holder itself to be freed after its control block is
             // handled. Without it, only the reference is dropped and the storage stays with the
@@ -822,7 +822,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -836,7 +836,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -850,7 +850,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -864,7 +864,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -878,7 +878,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -892,7 +892,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -906,7 +906,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -920,7 +920,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -934,7 +934,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -960,7 +960,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -974,7 +974,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -988,7 +988,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1007,7 +1007,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1021,7 +1021,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1035,7 +1035,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1049,7 +1049,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1063,7 +1063,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {

@@ -24,19 +24,19 @@ namespace Galdevia.ClientServices
         /// <summary>Holder teardown, step 1 on the 40-byte deleter block.</summary>
         internal static void ReleaseDeleter(NativeStd.NativeDeleterBase* deleter)
         {
-            Module1.jpr(deleter);
+            Module1.ReleaseDeleter(deleter);
         }
 
         /// <summary>Holder teardown, step 2 on the 40-byte deleter block.</summary>
         internal static void DestroyDeleter(NativeStd.NativeDeleterBase* deleter)
         {
-            Module1.jqm(deleter);
+            Module1.DestroyDeleter(deleter);
         }
 
         /// <summary>Holder teardown, step 3: the control block at +4 of an 8-byte shared block.</summary>
         internal static void FreeChunk(uint controlBlock)
         {
-            Module1.jxo(controlBlock);
+            Module1.ReleaseSharedControlBlock(controlBlock);
         }
 
         /// <summary>

@@ -32,11 +32,11 @@ namespace Galdevia.ClientServices
             NativeStd.NativeDeleter* pDeleter = this.m_pDeleter;
             if (pDeleter != null)
             {
-                Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+                Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pDeleter);
                 NativeStd.NativeDeleter* temp = this.m_pDeleter;
                 if (temp != null)
                 {
-                    Module1.jqm((NativeStd.NativeDeleterBase*)temp);
+                    Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)temp);
                     Module1.delete(temp);
                 }
                 this.m_pDeleter = null;
@@ -49,7 +49,7 @@ namespace Galdevia.ClientServices
                 uint refCount = *(uint*)((byte*)pShared + 4);
                 if (refCount != 0u)
                 {
-                    Module1.jxo(refCount);
+                    Module1.ReleaseSharedControlBlock(refCount);
                 }
                 // The shared_ptr holder itself is freed whether or not a count was released.
                 Module1.delete(pShared);

@@ -18,11 +18,11 @@ namespace Galdevia.ClientServices
             NativeStd.NativeDeleter* pDeleter = this.m_pDeleter;
             if (pDeleter != null)
             {
-                Module1.jpr((NativeStd.NativeDeleterBase*)pDeleter);
+                Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)pDeleter);
                 NativeStd.NativeDeleter* temp = this.m_pDeleter;
                 if (temp != null)
                 {
-                    Module1.jqm((NativeStd.NativeDeleterBase*)temp);
+                    Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)temp);
                     Module1.delete(temp);
                 }
                 this.m_pDeleter = null;
@@ -35,7 +35,7 @@ namespace Galdevia.ClientServices
                 uint refCount = *(uint*)((byte*)pShared + 4);
                 if (refCount != 0u)
                 {
-                    Module1.jxo(refCount);
+                    Module1.ReleaseSharedControlBlock(refCount);
                 }
                 Module1.delete(pShared);
             }

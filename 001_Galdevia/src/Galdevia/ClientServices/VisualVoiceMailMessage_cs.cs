@@ -185,11 +185,11 @@ internal sealed unsafe class VisualVoiceMailMessagePtr
         // sizes they were allocated with (40 and 8 bytes).
         if (m_pDeleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)m_pDeleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)m_pDeleter);
             NativeStd.NativeDeleter* pDeleter = m_pDeleter;
             if (pDeleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)pDeleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)pDeleter);
                 Module1.delete((void*)pDeleter, 40u);
             }
             // Nulling the pointers makes a repeated Release a no-op.
@@ -204,7 +204,7 @@ internal sealed unsafe class VisualVoiceMailMessagePtr
             uint unSharedHandle = *(uint*)((byte*)pShared + 4);
             if (unSharedHandle != 0u)
             {
-                Module1.jxo(unSharedHandle);
+                Module1.ReleaseSharedControlBlock(unSharedHandle);
             }
             Module1.delete((void*)pShared, 8u);
         }

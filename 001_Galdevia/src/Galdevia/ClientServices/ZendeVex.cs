@@ -165,11 +165,11 @@ internal sealed unsafe class NativeHandleReleaser
         NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
             deleter = m_pDeleter;
             if (deleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
                 // The size passed to delete (40 here, 8 for the shared block) must match the size
                 // of the native allocation.
                 Module1.delete((void*)deleter, 40u);
@@ -184,7 +184,7 @@ internal sealed unsafe class NativeHandleReleaser
             uint handle = (uint)(*(int*)((byte*)shared + 4));
             if (handle != 0u)
             {
-                Module1.jxo(handle);
+                Module1.ReleaseSharedControlBlock(handle);
             }
             Module1.delete((void*)shared, 8u);
         }
@@ -221,11 +221,11 @@ internal sealed unsafe class LibraryManagerHandle
         NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
             deleter = m_pDeleter;
             if (deleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
                 Module1.delete((void*)deleter, 40u);
             }
             m_pDeleter = null;
@@ -236,7 +236,7 @@ internal sealed unsafe class LibraryManagerHandle
             uint handle = (uint)(*(int*)((byte*)shared + 4));
             if (handle != 0u)
             {
-                Module1.jxo(handle);
+                Module1.ReleaseSharedControlBlock(handle);
             }
             Module1.delete((void*)shared, 8u);
         }
@@ -278,11 +278,11 @@ internal sealed unsafe class AbstractShapeHandle
         NativeStd.NativeDeleter* deleter = m_pDeleter;
         if (deleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)deleter);
             deleter = m_pDeleter;
             if (deleter != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)deleter);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)deleter);
                 Module1.delete((void*)deleter, 40u);
             }
             m_pDeleter = null;
@@ -293,7 +293,7 @@ internal sealed unsafe class AbstractShapeHandle
             uint handle = (uint)(*(int*)((byte*)shared + 4));
             if (handle != 0u)
             {
-                Module1.jxo(handle);
+                Module1.ReleaseSharedControlBlock(handle);
             }
             Module1.delete((void*)shared, 8u);
         }
