@@ -118,7 +118,7 @@ internal static unsafe partial class Module1
     /// Destroys a 4-byte GCHandle slot (the NativeHandle value): frees the handle stored in it
     /// as a 32-bit int and zeroes the slot.
     /// </summary>
-    internal static void olt(int* holder)
+    internal static void FreeHandleSlot(int* holder)
     {
         IntPtr handle = new IntPtr(*holder);
         if (handle != IntPtr.Zero)
@@ -130,7 +130,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys an 8-byte shared pointer {obj, ctrl}: releases the control block at +4.</summary>
-    internal static void oma(NativeStd.SharedBlock* sharedPointer)
+    internal static void DestroySharedBlock(NativeStd.SharedBlock* sharedPointer)
     {
         uint ctrl = (uint)*(int*)((byte*)sharedPointer + 4);
         if (ctrl != 0)
@@ -229,13 +229,13 @@ internal static unsafe partial class Module1
     private const uint FeatureParamsSize = 80;
 
     /// <summary>Copy-constructs a CFeatureParams at target from source.</summary>
-    internal static void agqa(void* target, void* source)
+    internal static void CopyFeatureParams(void* target, void* source)
     {
         memmove(target, source, FeatureParamsSize);
     }
 
     /// <summary>Destroys a CFeatureParams in place.</summary>
-    internal static void oju(void* featureParams)
+    internal static void DestroyFeatureParams(void* featureParams)
     {
         for (uint i = 0; i < FeatureParamsSize; i += 4)
         {
@@ -264,7 +264,7 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Destroys a CFeatureStatusParams in place: frees its strings and releases its shared pointer.
     /// </summary>
-    internal static void ojl(void* featureStatus)
+    internal static void DestroyFeatureStatusParams(void* featureStatus)
     {
         byte* p = (byte*)featureStatus;
         foreach (uint offset in s_featureStatusStrings)

@@ -11,6 +11,6 @@ internal struct NativeHandle
     public static unsafe void Destroy(NativeHandle* A_0)
     {
         // Hands the handle back to native code; call once per handle.
-        Module1.olt((int*)A_0);
+        Module1.FreeHandleSlot((int*)A_0);
     }
 }

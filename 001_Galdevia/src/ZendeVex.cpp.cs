@@ -242,7 +242,7 @@ internal partial class Module1
 
     internal static unsafe void oik(std.bpb* value)
     {
-        oma((std.bpz*)value);
+        DestroySharedBlock((std.bpz*)value);
         return;
     }
 

@@ -16,7 +16,7 @@ namespace clientsdk
             // fault.
             if (A_0 != null)
             {
-                global::Module1.agqa((void*)A_0, (void*)A_1);
+                global::Module1.CopyFeatureParams((void*)A_0, (void*)A_1);
             }
         }
 
@@ -24,7 +24,7 @@ namespace clientsdk
         public static unsafe void Destroy(CFeatureParams* A_0)
         {
             // Frees what the native copy placed in this storage.
-            global::Module1.oju((void*)A_0);
+            global::Module1.DestroyFeatureParams((void*)A_0);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace clientsdk
         {
             // Native cleanup runs on the raw storage; call once per instance, never on memory
             // already destroyed.
-            global::Module1.ojl((void*)A_0);
+            global::Module1.DestroyFeatureStatusParams((void*)A_0);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace std
         {
             // Releases the native share held in this slot; a second call on the same slot is not
             // guarded here.
-            Module1.oma((NativeStd.SharedBlock*)A_0);
+            Module1.DestroySharedBlock((NativeStd.SharedBlock*)A_0);
         }
     }
 }
