@@ -320,10 +320,10 @@ internal partial class Module1
         {
             return a;
         }
-        // nkw runs on the target before its three words are overwritten, so whatever the target
+        // DestroyVector runs on the target before its three words are overwritten, so whatever the target
         // held is dealt with first. The source is then zeroed, so it no longer refers to the
         // buffer it handed over.
-        global::Module1.nkw(a);
+        global::Module1.DestroyVector(a);
         *((global::System.Int32*)a) = *((global::System.Int32*)_Right);
         *((global::System.Int32*)((nint)a + 4)) = *((global::System.Int32*)((nint)_Right + 4));
         *((global::System.Int32*)((nint)a + 8)) = *((global::System.Int32*)((nint)_Right + 8));

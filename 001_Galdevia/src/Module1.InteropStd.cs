@@ -24,7 +24,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys a Client's native data: its GCHandle slot, its user map and its client pointer.</summary>
-    internal static void qme(ClientData* data)
+    internal static void DestroyClientData(ClientData* data)
     {
         if (*(int*)data != 0)
         {
@@ -37,14 +37,14 @@ internal static unsafe partial class Module1
     }
 
     // std::function destruction: the callable is destroyed and the value left empty.
-    internal static void qtr(std.ciw* function) { DestroyDeleter(function); }
-    internal static void qtq(std.civ* function) { DestroyDeleter(function); }
-    internal static void qwv(std.cnf* function) { DestroyDeleter(function); }
-    internal static void qwt(std.cnd* function) { DestroyDeleter(function); }
-    internal static void qwp(std.cnb* function) { DestroyDeleter(function); }
-    internal static void qwn(std.cmz* function) { DestroyDeleter(function); }
-    internal static void qwl(std.cmx* function) { DestroyDeleter(function); }
-    internal static void qwj(std.cmv* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.ciw* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.civ* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cnf* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cnd* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cnb* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cmz* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cmx* function) { DestroyDeleter(function); }
+    internal static void DestroyStdFunction(std.cmv* function) { DestroyDeleter(function); }
 
     /// <summary>Frees a vector's storage and leaves it empty.</summary>
     private static void VectorDestroy(void* vector)
@@ -59,11 +59,11 @@ internal static unsafe partial class Module1
         *(int*)((byte*)vector + 8) = 0;
     }
 
-    internal static void nks(std.bcr* vector) { VectorDestroy(vector); }
-    internal static void nkw(std.CryptoSuiteVector* vector) { VectorDestroy(vector); }
+    internal static void DestroyVector(std.bcr* vector) { VectorDestroy(vector); }
+    internal static void DestroyVector(std.CryptoSuiteVector* vector) { VectorDestroy(vector); }
 
     /// <summary>Move-constructs a vector: the target takes the three words, the source is left empty.</summary>
-    internal static void qve(std.EmergencyNumberStorage* target, std.EmergencyNumberStorage* source)
+    internal static void MoveConstructVector(std.EmergencyNumberStorage* target, std.EmergencyNumberStorage* source)
     {
         MoveVector((std.bcr*)target, (std.bcr*)source);
     }
@@ -72,7 +72,7 @@ internal static unsafe partial class Module1
     /// Constructs the vector from count 12-byte agent skills copied from the range whose first
     /// element's address is the 32-bit word at first (last names the end word).
     /// </summary>
-    internal static void rby(std.AgentSkillVector* target, uint count, clientsdk.CAgentSkill** first, clientsdk.CAgentSkill** last)
+    internal static void ConstructAgentSkillVector(std.AgentSkillVector* target, uint count, clientsdk.CAgentSkill** first, clientsdk.CAgentSkill** last)
     {
         if (count == 0)
         {
@@ -87,7 +87,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Gives an empty list its head node: a node linked to itself.</summary>
-    internal static void qvk(std.StringList* list)
+    internal static void InitListHead(std.StringList* list)
     {
         byte* head = (byte*)@new(8u);
         SetStdWord(head, 0, head);
@@ -97,7 +97,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Exchanges the contents (head and count) of two lists.</summary>
-    internal static void qvl(std.StringList* list, std.StringList* other)
+    internal static void SwapLists(std.StringList* list, std.StringList* other)
     {
         int head = *(int*)list;
         int count = *(int*)((byte*)list + 4);
@@ -128,7 +128,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys a list: its nodes and its head.</summary>
-    internal static void qvg(std.SignalingServerList* list)
+    internal static void DestroyList(std.SignalingServerList* list)
     {
         ListClear(list);
         byte* head = StdWord(list, 0);
@@ -141,7 +141,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Assigns a list: the target's nodes are freed, then each source node is copied in order.</summary>
-    internal static void qpg(std.SignalingServerList* target, std.SignalingServerList* source)
+    internal static void CopyAssignList(std.SignalingServerList* target, std.SignalingServerList* source)
     {
         if (target == source)
         {
@@ -149,7 +149,7 @@ internal static unsafe partial class Module1
         }
         if (StdWord(target, 0) == null)
         {
-            qvk((std.StringList*)target);
+            InitListHead((std.StringList*)target);
         }
         ListClear(target);
         byte* head = StdWord(target, 0);
@@ -175,7 +175,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Gives an empty user tree its head node: black, nil, linked to itself.</summary>
-    internal static void qxj(std.UserTree* tree)
+    internal static void InitUserTreeHead(std.UserTree* tree)
     {
         byte* head = (byte*)@new(UserTreeNodeSize);
         SetStdWord(head, 0, head);
@@ -191,7 +191,7 @@ internal static unsafe partial class Module1
     /// Finds the user-map node whose key (a shared pointer, ordered by its object word) equals
     /// the given one; the head (end) when there is none.
     /// </summary>
-    internal static int rbo(std.UserTree* tree, std.UserSharedPtr* key)
+    internal static int FindUserTreeNode(std.UserTree* tree, std.UserSharedPtr* key)
     {
         byte* head = StdWord(tree, 0);
         if (head == null)
@@ -230,7 +230,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys a user tree: every node, then the head.</summary>
-    internal static void rbp(std.UserTreeValue* tree, std.UserTreeNodeAllocator* unused)
+    internal static void DestroyUserTreeValue(std.UserTreeValue* tree, std.UserTreeNodeAllocator* unused)
     {
         byte* head = StdWord(tree, 0);
         if (head == null)

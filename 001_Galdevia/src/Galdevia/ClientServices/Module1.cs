@@ -180,7 +180,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void* DeleteClientData(ClientData* data, uint flags)
         {
-            qme(data);
+            DestroyClientData(data);
             // The same flag rule applies here, for a 24-byte block. The returned pointer must not
             // be dereferenced when bit 0 was set.
             if ((flags & 1) != 0)
@@ -215,7 +215,7 @@ using Galdevia.ClientServices;
         [SpecialName]
         internal static unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* target, CSignalingServerGroup* source)
         {
-            qpg((std.SignalingServerList*)target, (std.SignalingServerList*)source);
+            CopyAssignList((std.SignalingServerList*)target, (std.SignalingServerList*)source);
             return target;
         }
 
@@ -237,12 +237,12 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cip* container)
         {
-            qtr((std.ciw*)container);
+            DestroyStdFunction((std.ciw*)container);
         }
 
         internal static unsafe void DestroyContainer(std.ciq* container)
         {
-            qtq((std.civ*)container);
+            DestroyStdFunction((std.civ*)container);
         }
 
         [SecuritySafeCritical]
@@ -286,12 +286,12 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.civ* container)
         {
-            qtq(container);
+            DestroyStdFunction(container);
         }
 
         internal static unsafe void DestroyContainer(std.ciw* container)
         {
-            qtr(container);
+            DestroyStdFunction(container);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -326,13 +326,13 @@ using Galdevia.ClientServices;
         {
             *(int*)map = 0;
             *(int*)((IntPtr)map + 4) = 0;
-            qxj((std.UserTree*)map);
+            InitUserTreeHead((std.UserTree*)map);
             return map;
         }
 
         internal static unsafe std.UserTreeIterator* FindInUserTree(std.UserTree* tree, std.UserTreeIterator* result, std.UserSharedPtr* _Keyval)
         {
-            *(int*)result = rbo(tree, _Keyval);
+            *(int*)result = FindUserTreeNode(tree, _Keyval);
             return result;
         }
 
@@ -344,7 +344,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyUserTree(std.UserTree* tree)
         {
-            rbp((std.UserTreeValue*)tree, (std.UserTreeNodeAllocator*)tree);
+            DestroyUserTreeValue((std.UserTreeValue*)tree, (std.UserTreeNodeAllocator*)tree);
         }
 
         internal static unsafe void ReleaseSharedPointer(std.cex* pointer)
@@ -401,8 +401,8 @@ using Galdevia.ClientServices;
             std.AgentSkillVector* sourceEnd = (std.AgentSkillVector*)((IntPtr)_Right + 4);
             // The element count is the byte span divided by 12, the size of one element. For
             // example, begin 1000 and end 1036 give 36 / 12 = 3 elements. The three target words
-            // are zeroed first so that rby starts from an empty vector.
-            rby(target, (uint)((*(int*)sourceEnd - *(int*)_Right) / 12), (CAgentSkill**)_Right, (CAgentSkill**)sourceEnd);
+            // are zeroed first so that ConstructAgentSkillVector starts from an empty vector.
+            ConstructAgentSkillVector(target, (uint)((*(int*)sourceEnd - *(int*)_Right) / 12), (CAgentSkill**)_Right, (CAgentSkill**)sourceEnd);
             return target;
         }
 
@@ -513,7 +513,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.bcr* container)
         {
-            nks(container);
+            DestroyVector(container);
         }
 
         internal static unsafe std.bcr* MoveVector(std.bcr* target, std.bcr* _Right)
@@ -535,7 +535,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.CryptoSuiteVector* container)
         {
-            nkw(container);
+            DestroyVector(container);
         }
 
         internal static unsafe std.CryptoSuiteVector* MoveVector(std.CryptoSuiteVector* target, std.CryptoSuiteVector* _Right)
@@ -716,7 +716,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe std.EmergencyNumberVector* MoveContainer(std.EmergencyNumberVector* target, std.EmergencyNumberVector* _Right)
         {
-            qve((std.EmergencyNumberStorage*)target, (std.EmergencyNumberStorage*)_Right);
+            MoveConstructVector((std.EmergencyNumberStorage*)target, (std.EmergencyNumberStorage*)_Right);
             return target;
         }
 
@@ -740,17 +740,17 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.SignalingServerList* container)
         {
-            qvg(container);
+            DestroyList(container);
         }
 
         internal static unsafe std.StringList* MoveContainer(std.StringList* target, std.StringList* _Right)
         {
             *(int*)target = 0;
             *(int*)((IntPtr)target + 4) = 0;
-            // The target is zeroed before qvk and qvl are called in that order. Reordering these
+            // The target is zeroed before InitListHead and SwapLists are called in that order. Reordering these
             // calls would hand one of them uninitialised words.
-            qvk(target);
-            qvl(target, _Right);
+            InitListHead(target);
+            SwapLists(target, _Right);
             return target;
         }
 
@@ -952,7 +952,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.ciz* container)
         {
-            qwv((std.cnf*)container);
+            DestroyStdFunction((std.cnf*)container);
         }
 
         internal static unsafe void* DeleteSharedPointer(std.HIDServiceSharedPtr* pointer, uint flags)
@@ -999,7 +999,7 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjd* container)
         {
-            qwt((std.cnd*)container);
+            DestroyStdFunction((std.cnd*)container);
         }
 
         internal static unsafe void* DeleteSharedPointer(std.UnifiedPortalServiceSharedPtr* pointer, uint flags)
@@ -1074,17 +1074,17 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjh* container)
         {
-            qwp((std.cnb*)container);
+            DestroyStdFunction((std.cnb*)container);
         }
 
         internal static unsafe void DestroyContainer(std.cjk* container)
         {
-            qwn((std.cmz*)container);
+            DestroyStdFunction((std.cmz*)container);
         }
 
         internal static unsafe void DestroyContainer(std.cjn* container)
         {
-            qwl((std.cmx*)container);
+            DestroyStdFunction((std.cmx*)container);
         }
 
         internal static unsafe std.cla* InitEmptyPointer(std.cla* pointer)
@@ -1103,6 +1103,6 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjt* container)
         {
-            qwj((std.cmv*)container);
+            DestroyStdFunction((std.cmv*)container);
         }
     }
