@@ -12,13 +12,13 @@ using NativeClientSdk;
 internal static unsafe partial class Module1
 {
     /// <summary>Accepts a pending participant into the conference.</summary>
-    internal static void aehi(void* participant, void* context)
+    internal static void AcceptPendingParticipant(void* participant, void* context)
     {
         DecidePendingParticipant(participant, PendingParticipantState.Accepted, context);
     }
 
     /// <summary>Denies a pending participant entry to the conference.</summary>
-    internal static void aehh(void* participant, void* context)
+    internal static void DenyPendingParticipant(void* participant, void* context)
     {
         DecidePendingParticipant(participant, PendingParticipantState.Denied, context);
     }
@@ -37,7 +37,7 @@ internal static unsafe partial class Module1
             state.Decision = decision;
         }
         BridgeStandIn.Decide(participant, decision == PendingParticipantState.Accepted);
-        PendingParticipant.ParticipantActionCompletionHandler handler = yli(context);
+        PendingParticipant.ParticipantActionCompletionHandler handler = AppContext_GetParticipantActionHandler(context);
         DeleteContextCell(context);
         if (handler != null)
         {
@@ -112,13 +112,13 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>The completion handler whose GCHandle the PendingParticipant context holds.</summary>
-    internal static PendingParticipant.ParticipantActionCompletionHandler yli(void* context)
+    internal static PendingParticipant.ParticipantActionCompletionHandler AppContext_GetParticipantActionHandler(void* context)
     {
         return ContextCellTarget(context) as PendingParticipant.ParticipantActionCompletionHandler;
     }
 
     /// <summary>Frees the GCHandle of a PendingParticipant context; the cell stays.</summary>
-    internal static void ylj(void* context)
+    internal static void AppContext_FreeParticipantActionHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
@@ -127,7 +127,7 @@ internal static unsafe partial class Module1
     /// The listener block through which the native library manager (the object of the shared
     /// pointer) calls the LibraryManager back; it is registered with that object.
     /// </summary>
-    internal static void* absm(LibraryManager libraryManager, void* pLibraryManager)
+    internal static void* CreateLibraryManagerListener(LibraryManager libraryManager, void* pLibraryManager)
     {
         void* listener = NativeListeners.Create(libraryManager);
         if (pLibraryManager != null)
@@ -137,72 +137,72 @@ internal static unsafe partial class Module1
         return listener;
     }
 
-    internal static LibraryManager.LibraryManagerGetContentHandler abtp(void* context)
+    internal static LibraryManager.LibraryManagerGetContentHandler AppContext_GetLibraryManagerGetContentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerGetContentHandler;
     }
 
-    internal static void abtq(void* context)
+    internal static void AppContext_FreeLibraryManagerGetContentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerGetDocumentHandler abtm(void* context)
+    internal static LibraryManager.LibraryManagerGetDocumentHandler AppContext_GetLibraryManagerGetDocumentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerGetDocumentHandler;
     }
 
-    internal static void abtn(void* context)
+    internal static void AppContext_FreeLibraryManagerGetDocumentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerRenameDocumentHandler abtj(void* context)
+    internal static LibraryManager.LibraryManagerRenameDocumentHandler AppContext_GetLibraryManagerRenameDocumentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerRenameDocumentHandler;
     }
 
-    internal static void abtk(void* context)
+    internal static void AppContext_FreeLibraryManagerRenameDocumentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerDeleteDocumentHandler abtg(void* context)
+    internal static LibraryManager.LibraryManagerDeleteDocumentHandler AppContext_GetLibraryManagerDeleteDocumentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerDeleteDocumentHandler;
     }
 
-    internal static void abth(void* context)
+    internal static void AppContext_FreeLibraryManagerDeleteDocumentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerUploadDocumentHandler abtd(void* context)
+    internal static LibraryManager.LibraryManagerUploadDocumentHandler AppContext_GetLibraryManagerUploadDocumentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerUploadDocumentHandler;
     }
 
-    internal static void abte(void* context)
+    internal static void AppContext_FreeLibraryManagerUploadDocumentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerGetUploadDocumentProgressHandler abta(void* context)
+    internal static LibraryManager.LibraryManagerGetUploadDocumentProgressHandler AppContext_GetLibraryManagerGetUploadDocumentProgressHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerGetUploadDocumentProgressHandler;
     }
 
-    internal static void abtb(void* context)
+    internal static void AppContext_FreeLibraryManagerGetUploadDocumentProgressHandle(void* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static LibraryManager.LibraryManagerCancelUploadDocumentHandler absx(void* context)
+    internal static LibraryManager.LibraryManagerCancelUploadDocumentHandler AppContext_GetLibraryManagerCancelUploadDocumentHandler(void* context)
     {
         return ContextCellTarget(context) as LibraryManager.LibraryManagerCancelUploadDocumentHandler;
     }
 
-    internal static void absy(void* context)
+    internal static void AppContext_FreeLibraryManagerCancelUploadDocumentHandle(void* context)
     {
         FreeContextCellHandle(context);
     }

@@ -16,7 +16,7 @@ namespace Galdevia.ClientServices
         private EventHandler<LibraryDocumentUploadEventArgs> m_eUploadDocumentProgress;
         /// <summary>
         /// Wraps the native library manager together with the object built from this instance by
-        /// Module1.absm, so native calls can reach back into this class.
+        /// Module1.CreateLibraryManagerListener, so native calls can reach back into this class.
         /// </summary>
         private readonly LibraryManagerHandle m_pLibraryManager;
         /// <summary>
@@ -65,7 +65,7 @@ namespace Galdevia.ClientServices
         {
             // Every context field starts as null, so the first ToContextPointer call of each kind
             // finds nothing to delete.
-            m_pLibraryManager = new LibraryManagerHandle(libraryManager, Module1.absm(this, libraryManager));
+            m_pLibraryManager = new LibraryManagerHandle(libraryManager, Module1.CreateLibraryManagerListener(this, libraryManager));
             m_pCurrentGetContentContext = null;
             m_pCurrentGetDocumentContext = null;
             m_pCurrentRenameDocumentContext = null;
@@ -380,10 +380,10 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentGetContentContext == pContext)
             {
-                // The delegate is read out before Module1.abtq runs on the block, and the block is
+                // The delegate is read out before Module1.AppContext_FreeLibraryManagerGetContentHandle runs on the block, and the block is
                 // deleted only after both calls.
-                LibraryManagerGetContentHandler result = Module1.abtp((egn*)pContext);
-                Module1.abtq((egn*)pContext);
+                LibraryManagerGetContentHandler result = Module1.AppContext_GetLibraryManagerGetContentHandler((egn*)pContext);
+                Module1.AppContext_FreeLibraryManagerGetContentHandle((egn*)pContext);
                 Module1.delete(pContext, 4u);
                 // Clearing the field keeps the next ToContextPointer call from deleting this freed
                 // block a second time.
@@ -399,8 +399,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentGetDocumentContext == pContext)
             {
-                LibraryManagerGetDocumentHandler result = Module1.abtm((ego*)pContext);
-                Module1.abtn((ego*)pContext);
+                LibraryManagerGetDocumentHandler result = Module1.AppContext_GetLibraryManagerGetDocumentHandler((ego*)pContext);
+                Module1.AppContext_FreeLibraryManagerGetDocumentHandle((ego*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentGetDocumentContext = null;
                 return result;
@@ -414,8 +414,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentRenameDocumentContext == pContext)
             {
-                LibraryManagerRenameDocumentHandler result = Module1.abtj((egp*)pContext);
-                Module1.abtk((egp*)pContext);
+                LibraryManagerRenameDocumentHandler result = Module1.AppContext_GetLibraryManagerRenameDocumentHandler((egp*)pContext);
+                Module1.AppContext_FreeLibraryManagerRenameDocumentHandle((egp*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentRenameDocumentContext = null;
                 return result;
@@ -429,8 +429,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentDeleteDocumentContext == pContext)
             {
-                LibraryManagerDeleteDocumentHandler result = Module1.abtg((egq*)pContext);
-                Module1.abth((egq*)pContext);
+                LibraryManagerDeleteDocumentHandler result = Module1.AppContext_GetLibraryManagerDeleteDocumentHandler((egq*)pContext);
+                Module1.AppContext_FreeLibraryManagerDeleteDocumentHandle((egq*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentDeleteDocumentContext = null;
                 return result;
@@ -444,8 +444,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentUploadDocumentContext == pContext)
             {
-                LibraryManagerUploadDocumentHandler result = Module1.abtd((egr*)pContext);
-                Module1.abte((egr*)pContext);
+                LibraryManagerUploadDocumentHandler result = Module1.AppContext_GetLibraryManagerUploadDocumentHandler((egr*)pContext);
+                Module1.AppContext_FreeLibraryManagerUploadDocumentHandle((egr*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentUploadDocumentContext = null;
                 return result;
@@ -459,8 +459,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentGetUploadDocumentProgressContext == pContext)
             {
-                LibraryManagerGetUploadDocumentProgressHandler result = Module1.abta((egs*)pContext);
-                Module1.abtb((egs*)pContext);
+                LibraryManagerGetUploadDocumentProgressHandler result = Module1.AppContext_GetLibraryManagerGetUploadDocumentProgressHandler((egs*)pContext);
+                Module1.AppContext_FreeLibraryManagerGetUploadDocumentProgressHandle((egs*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentGetUploadDocumentProgressContext = null;
                 return result;
@@ -474,8 +474,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null && m_pCurrentCancelUploadDocumentContext == pContext)
             {
-                LibraryManagerCancelUploadDocumentHandler result = Module1.absx((egt*)pContext);
-                Module1.absy((egt*)pContext);
+                LibraryManagerCancelUploadDocumentHandler result = Module1.AppContext_GetLibraryManagerCancelUploadDocumentHandler((egt*)pContext);
+                Module1.AppContext_FreeLibraryManagerCancelUploadDocumentHandle((egt*)pContext);
                 Module1.delete(pContext, 4u);
                 m_pCurrentCancelUploadDocumentContext = null;
                 return result;

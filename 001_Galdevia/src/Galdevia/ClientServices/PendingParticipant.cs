@@ -91,7 +91,7 @@ namespace Galdevia.ClientServices
             // The context carries the completion handler into the native call. It is null when no
             // handler was given.
             void* context = this.ParticipantActionCompletionHandlerToContextPointer(completionHandler);
-            Module1.aehi(participant, context);
+            Module1.AcceptPendingParticipant(participant, context);
             // Keeps this object, and with it the handle owning the native participant, from being
             // finalized while the native call runs.
             GC.KeepAlive(this);
@@ -109,7 +109,7 @@ namespace Galdevia.ClientServices
             // The context is built the same way as in Accept. It is null when no handler was
             // given.
             void* context = this.ParticipantActionCompletionHandlerToContextPointer(completionHandler);
-            Module1.aehh(participant, context);
+            Module1.DenyPendingParticipant(participant, context);
             // Keeps the handle owning the native participant reachable until the native call has
             // returned.
             GC.KeepAlive(this);
@@ -181,8 +181,8 @@ namespace Galdevia.ClientServices
             {
                 // The handler is taken out before the context is released and its block deleted.
                 // Reversing this order would read freed memory.
-                ParticipantActionCompletionHandler completionHandler = Module1.yli((NativeParticipantContext*)pContext);
-                Module1.ylj((NativeParticipantContext*)pContext);
+                ParticipantActionCompletionHandler completionHandler = Module1.AppContext_GetParticipantActionHandler((NativeParticipantContext*)pContext);
+                Module1.AppContext_FreeParticipantActionHandle((NativeParticipantContext*)pContext);
                 // After this the pointer is dangling, so each context may be passed here at most
                 // once.
                 Module1.delete(pContext, 4u);
