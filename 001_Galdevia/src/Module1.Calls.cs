@@ -493,19 +493,19 @@ internal static partial class Module1
     #region CCallForwardingInformation getters
 
     /// <summary>Forwarder display name: the std::string at +0.</summary>
-    internal static unsafe NativeStd.NativeString* adzr(clientsdk.CCallForwardingInformation* info)
+    internal static unsafe NativeStd.NativeString* GetForwarderDisplayName(clientsdk.CCallForwardingInformation* info)
     {
         return (NativeStd.NativeString*)info;
     }
 
     /// <summary>Forwarder user: the std::string at +24.</summary>
-    internal static unsafe NativeStd.NativeString* aebc(clientsdk.CCallForwardingInformation* info)
+    internal static unsafe NativeStd.NativeString* GetForwarderUser(clientsdk.CCallForwardingInformation* info)
     {
         return (NativeStd.NativeString*)((byte*)info + 24);
     }
 
     /// <summary>Forwarding cause: the int at +48.</summary>
-    internal static unsafe int aebb(clientsdk.CCallForwardingInformation* info)
+    internal static unsafe int GetForwardingCause(clientsdk.CCallForwardingInformation* info)
     {
         return *(int*)((byte*)info + 48);
     }
@@ -523,32 +523,32 @@ namespace clientsdk
         // Agent service contexts: 4-byte cells allocated with new(4); the second function of each
         // pair frees the handle and the cell.
 
-        internal static unsafe Galdevia.ClientServices.AgentService.AgentServiceCompletionHandler aanx(void* pContext)
+        internal static unsafe Galdevia.ClientServices.AgentService.AgentServiceCompletionHandler AppContext_GetAgentServiceHandler(void* pContext)
         {
             return global::Module1.ContextCellTarget(pContext) as Galdevia.ClientServices.AgentService.AgentServiceCompletionHandler;
         }
 
-        internal static unsafe void aany(void* pContext)
+        internal static unsafe void AppContext_PopAgentService(void* pContext)
         {
             global::Module1.DeleteContextCell(pContext);
         }
 
-        internal static unsafe Galdevia.ClientServices.AgentService.AgentFeatureButtonLampCompletionHandler aanz(void* pContext)
+        internal static unsafe Galdevia.ClientServices.AgentService.AgentFeatureButtonLampCompletionHandler AppContext_GetAgentFeatureButtonLampHandler(void* pContext)
         {
             return global::Module1.ContextCellTarget(pContext) as Galdevia.ClientServices.AgentService.AgentFeatureButtonLampCompletionHandler;
         }
 
-        internal static unsafe void aaoa(void* pContext)
+        internal static unsafe void AppContext_PopAgentFeatureButtonLamp(void* pContext)
         {
             global::Module1.DeleteContextCell(pContext);
         }
 
-        internal static unsafe Galdevia.ClientServices.AgentService.SupervisorAssistCompletionHandler aaob(void* pContext)
+        internal static unsafe Galdevia.ClientServices.AgentService.SupervisorAssistCompletionHandler AppContext_GetSupervisorAssistHandler(void* pContext)
         {
             return global::Module1.ContextCellTarget(pContext) as Galdevia.ClientServices.AgentService.SupervisorAssistCompletionHandler;
         }
 
-        internal static unsafe void aaoc(void* pContext)
+        internal static unsafe void AppContext_PopSupervisorAssist(void* pContext)
         {
             global::Module1.DeleteContextCell(pContext);
         }

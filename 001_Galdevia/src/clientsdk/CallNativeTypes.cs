@@ -45,7 +45,7 @@ namespace clientsdk
     /// <summary>
     /// Native call forwarding information: forwarder display name (std::string at +0), forwarder
     /// user (std::string at +24) and the forwarding cause (int at +48), read through
-    /// Module1.adzr, aebc and aebb.
+    /// Module1.GetForwarderDisplayName, GetForwarderUser and GetForwardingCause.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 52)]
     [NativeCppClass]

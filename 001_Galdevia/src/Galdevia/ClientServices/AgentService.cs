@@ -585,10 +585,10 @@ namespace Galdevia.ClientServices
         internal unsafe void OnAgentFeatureInvocationSucceeded(void* pContext)
         {
             AgentService.AgentServiceCompletionHandler handler;
-            // The handler is read out before the aany call on the same context, and pContext is
+            // The handler is read out before the AppContext_PopAgentService call on the same context, and pContext is
             // not touched after that call. A null handler means the result is silently dropped.
-            handler = Module1.aanx(pContext);
-            Module1.aany(pContext);
+            handler = Module1.AppContext_GetAgentServiceHandler(pContext);
+            Module1.AppContext_PopAgentService(pContext);
             if (handler != null)
             {
                 handler(null);
@@ -600,8 +600,8 @@ namespace Galdevia.ClientServices
         internal unsafe void OnAgentFeatureInvocationFailed(etAgentFeatureInvocationFailure eFailure, void* pContext)
         {
             AgentService.AgentServiceCompletionHandler handler;
-            handler = Module1.aanx(pContext);
-            Module1.aany(pContext);
+            handler = Module1.AppContext_GetAgentServiceHandler(pContext);
+            Module1.AppContext_PopAgentService(pContext);
             if (handler != null)
             {
                 // The cast keeps the numeric value. Each native failure therefore becomes the
@@ -613,14 +613,14 @@ namespace Galdevia.ClientServices
         }
 
         /// <summary>
-        /// Uses the aanz/aaoa pair where the plain completions use aanx/aany. The handler read here
+        /// Uses the AppContext_GetAgentFeatureButtonLampHandler/AppContext_PopAgentFeatureButtonLamp pair where the plain completions use AppContext_GetAgentServiceHandler/AppContext_PopAgentService. The handler read here
         /// is an AgentFeatureButtonLampCompletionHandler, not an AgentServiceCompletionHandler.
         /// </summary>
         internal unsafe void OnAgentFeatureInvocationSucceededWithButtonLampState(etButtonLampState eButtonLamp, void* pContext)
         {
             AgentService.AgentFeatureButtonLampCompletionHandler handler;
-            handler = Module1.aanz(pContext);
-            Module1.aaoa(pContext);
+            handler = Module1.AppContext_GetAgentFeatureButtonLampHandler(pContext);
+            Module1.AppContext_PopAgentFeatureButtonLamp(pContext);
             if (handler != null)
             {
                 // On success the result is built from the lamp state alone.
@@ -632,8 +632,8 @@ namespace Galdevia.ClientServices
         internal unsafe void OnAgentFeatureInvocationFailedWithButtonLampState(etButtonLampState eButtonLamp, etAgentFeatureInvocationFailure eFailure, void* pContext)
         {
             AgentService.AgentFeatureButtonLampCompletionHandler handler;
-            handler = Module1.aanz(pContext);
-            Module1.aaoa(pContext);
+            handler = Module1.AppContext_GetAgentFeatureButtonLampHandler(pContext);
+            Module1.AppContext_PopAgentFeatureButtonLamp(pContext);
             if (handler != null)
             {
                 // On failure the lamp state is still reported, together with the failure code, so
@@ -646,8 +646,8 @@ namespace Galdevia.ClientServices
         internal unsafe void OnSupervisorAssistanceRequestFailed(etAgentFeatureInvocationFailure failure, void* pContext)
         {
             AgentService.SupervisorAssistCompletionHandler handler;
-            handler = Module1.aaob(pContext);
-            Module1.aaoc(pContext);
+            handler = Module1.AppContext_GetSupervisorAssistHandler(pContext);
+            Module1.AppContext_PopSupervisorAssist(pContext);
             if (handler != null)
             {
                 // No call object exists on failure, so callWithSupervisor is always null on this

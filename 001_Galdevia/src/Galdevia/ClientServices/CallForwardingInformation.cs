@@ -59,9 +59,9 @@ namespace Galdevia.ClientServices
             // Values are copied into managed fields here, so later changes to the native call data
             // do not show up in this object. The pointer only needs to stay valid while the
             // constructor runs.
-            this.m_ForwarderDisplayName = Module1.STLStringToString(Module1.adzr(callForwardInfo));
-            this.m_ForwarderUser = Module1.STLStringToString(Module1.aebc(callForwardInfo));
-            this.m_Cause = (CallForwardingCause)Module1.aebb(callForwardInfo);
+            this.m_ForwarderDisplayName = Module1.STLStringToString(Module1.GetForwarderDisplayName(callForwardInfo));
+            this.m_ForwarderUser = Module1.STLStringToString(Module1.GetForwarderUser(callForwardInfo));
+            this.m_Cause = (CallForwardingCause)Module1.GetForwardingCause(callForwardInfo);
             GC.KeepAlive(this);
         }
         #endregion
