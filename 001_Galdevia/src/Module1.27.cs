@@ -609,7 +609,7 @@ internal partial class Module1
 		// the encrypted copy receives exactly that many units, so no terminator is included unless
 		// it is counted in that length.
 		uint length = (uint)*(int*)((nint)sData + 16);
-		dataPtr = agjz((StlStringStorage*)sData);
+		dataPtr = GetStringCStr((StlStringStorage*)sData);
 		aedq(encryptedString, (void*)dataPtr, length);
 	}
 

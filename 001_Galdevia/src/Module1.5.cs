@@ -1119,7 +1119,7 @@ internal unsafe partial class Module1
 
     internal static sbyte* qcb(CSecureString* A_0)
     {
-        return agjz((StlStringStorage*)A_0);
+        return GetStringCStr((StlStringStorage*)A_0);
     }
 
     internal static sbyte* qcd(CSecureString* A_0, uint A_1)

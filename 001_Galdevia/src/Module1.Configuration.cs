@@ -118,43 +118,43 @@ internal static unsafe partial class Module1
     // 12, spaces server 40, client id 68, secret 92, redirect URI 116, scope 140.
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool aeje(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static bool IsCalvitorProviderEnabled(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return *((byte*)config + 8) != 0;
     }
 
-    internal static clientsdk.CServerInfo* aejd(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static clientsdk.CServerInfo* GetCalvitorAuthorizationServer(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (clientsdk.CServerInfo*)((byte*)config + 12);
     }
 
-    internal static clientsdk.CServerInfo* aejc(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static clientsdk.CServerInfo* GetCalvitorSpacesServer(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (clientsdk.CServerInfo*)((byte*)config + 40);
     }
 
-    internal static std.StlString* aejb(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* GetCalvitorClientId(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (std.StlString*)((byte*)config + 68);
     }
 
-    internal static std.StlString* aeja(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* GetCalvitorClientSecret(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (std.StlString*)((byte*)config + 92);
     }
 
-    internal static std.StlString* aeiz(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* GetCalvitorRedirectUri(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (std.StlString*)((byte*)config + 116);
     }
 
-    internal static std.StlString* aeiy(clientsdk.CCalvitorProviderConfiguration* config)
+    internal static std.StlString* GetCalvitorScope(clientsdk.CCalvitorProviderConfiguration* config)
     {
         return (std.StlString*)((byte*)config + 140);
     }
 
     /// <summary>The zero-terminated text of a native std::string, in place.</summary>
-    internal static sbyte* agjz(std.StlStringStorage* str)
+    internal static sbyte* GetStringCStr(std.StlStringStorage* str)
     {
         return (sbyte*)StdStringData(str);
     }
@@ -163,22 +163,22 @@ internal static unsafe partial class Module1
     // first function of each pair reads the handler, the second frees the handle (the caller
     // deletes the cell).
 
-    internal static CalendarFetchCompletionHandler acyx(ejt* context)
+    internal static CalendarFetchCompletionHandler AppContext_GetCalendarFetchHandler(ejt* context)
     {
         return ContextCellTarget(context) as CalendarFetchCompletionHandler;
     }
 
-    internal static void acyy(ejt* context)
+    internal static void AppContext_FreeCalendarFetchHandle(ejt* context)
     {
         FreeContextCellHandle(context);
     }
 
-    internal static MeetingFetchCompletionHandler acyu(eju* context)
+    internal static MeetingFetchCompletionHandler AppContext_GetMeetingFetchHandler(eju* context)
     {
         return ContextCellTarget(context) as MeetingFetchCompletionHandler;
     }
 
-    internal static void acyv(eju* context)
+    internal static void AppContext_FreeMeetingFetchHandle(eju* context)
     {
         FreeContextCellHandle(context);
     }

@@ -192,7 +192,7 @@ internal partial class Module1
         checked
         {
             uint num = (uint)(*(int*)((nint)_Str + 16));
-            sbyte* value = agjz((std.StlStringStorage*)_Str);
+            sbyte* value = GetStringCStr((std.StlStringStorage*)_Str);
             return lyw(_Ostr, value, num);
         }
     }
@@ -296,7 +296,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* mai(std.StlString* self)
     {
-        return agjz((std.StlStringStorage*)self);
+        return GetStringCStr((std.StlStringStorage*)self);
     }
 
     /// <summary>

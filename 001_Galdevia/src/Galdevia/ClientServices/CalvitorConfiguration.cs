@@ -137,21 +137,21 @@ namespace Galdevia.ClientServices
         {
             // The fields here are read through accessor calls rather than fixed offsets, so this
             // class does not depend on the native field layout directly.
-            this._Enabled = Module1.aeje(config);
+            this._Enabled = Module1.IsCalvitorProviderEnabled(config);
             // Each server info is a new managed object built from the native data, and replacing
             // it through the setter does not touch the native configuration.
-            this._AuthorizationServerInfo = new ClientServices.ServerInfo(Module1.aejd(config));
-            this._SpacesServerInfo = new ClientServices.ServerInfo(Module1.aejc(config));
+            this._AuthorizationServerInfo = new ClientServices.ServerInfo(Module1.GetCalvitorAuthorizationServer(config));
+            this._SpacesServerInfo = new ClientServices.ServerInfo(Module1.GetCalvitorSpacesServer(config));
 
             // The client ID, secret, redirect URI and scope are each a native string converted to
             // a managed string.
-            std.StlString* clientID = Module1.aejb(config);
+            std.StlString* clientID = Module1.GetCalvitorClientId(config);
             this._ClientId = Module1.STLStringToString(clientID);
-            std.StlString* secret = Module1.aeja(config);
+            std.StlString* secret = Module1.GetCalvitorClientSecret(config);
             this._Secret = Module1.STLStringToString(secret);
-            std.StlString* redirectUri = Module1.aeiz(config);
+            std.StlString* redirectUri = Module1.GetCalvitorRedirectUri(config);
             this._RedirectUri = Module1.STLStringToString(redirectUri);
-            std.StlString* scope = Module1.aeiy(config);
+            std.StlString* scope = Module1.GetCalvitorScope(config);
             this._Scope = Module1.STLStringToString(scope);
             // Keeps this object reachable until the native reads above are done.
             GC.KeepAlive(this);

@@ -95,11 +95,11 @@ namespace Galdevia.ClientServices
             this._Enabled = *((bool*)config);
             // Domain is a native string at offset 4, turned into a C string pointer and then
             // copied into a managed string.
-            sbyte* domain = Module1.agjz((std.StlStringStorage*)((nint)config + 4));
+            sbyte* domain = Module1.GetStringCStr((std.StlStringStorage*)((nint)config + 4));
             this._Domain = new string(domain);
             // The server URL is the same kind of native string at offset 28, so each such string
             // takes 24 bytes: 4 plus 24 gives 28, and 28 plus 24 gives 52.
-            sbyte* serverUrl = Module1.agjz((std.StlStringStorage*)((nint)config + 28));
+            sbyte* serverUrl = Module1.GetStringCStr((std.StlStringStorage*)((nint)config + 28));
             this._ServerUrl = new string(serverUrl);
             // The polling interval is four bytes at offset 52; it is read as signed and cast to
             // uint.

@@ -162,8 +162,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null)
             {
-                CalendarFetchCompletionHandler result = Module1.acyx((ejt*)pContext);
-                Module1.acyy((ejt*)pContext);
+                CalendarFetchCompletionHandler result = Module1.AppContext_GetCalendarFetchHandler((ejt*)pContext);
+                Module1.AppContext_FreeCalendarFetchHandle((ejt*)pContext);
                 Module1.delete(pContext, 4u);
                 GC.KeepAlive(this);
                 return result;
@@ -210,8 +210,8 @@ namespace Galdevia.ClientServices
         {
             if (pContext != null)
             {
-                MeetingFetchCompletionHandler result = Module1.acyu((eju*)pContext);
-                Module1.acyv((eju*)pContext);
+                MeetingFetchCompletionHandler result = Module1.AppContext_GetMeetingFetchHandler((eju*)pContext);
+                Module1.AppContext_FreeMeetingFetchHandle((eju*)pContext);
                 Module1.delete(pContext, 4u);
                 GC.KeepAlive(this);
                 return result;
