@@ -12,7 +12,7 @@ internal static unsafe partial class Module1
     /// Whether the editable contact can be saved: it must carry at least one value, a non-empty
     /// string field or a phone number, e-mail address or IM address.
     /// </summary>
-    internal static bool aehb(void* editableContact)
+    internal static bool ContactIsSavable(void* editableContact)
     {
         ContactState state = ContactState.For(editableContact);
         lock (state)
@@ -24,7 +24,7 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Whether the extended details of the contact have been fetched.
     /// </summary>
-    internal static bool aeha(void* editableContact)
+    internal static bool ContactExtendedDetailsAvailable(void* editableContact)
     {
         ContactState state = ContactState.For(editableContact);
         lock (state)
@@ -37,7 +37,7 @@ internal static unsafe partial class Module1
     /// Whether another IM address can be added; the native contact sets no limit on them, so any
     /// contact can.
     /// </summary>
-    internal static bool aegz(void* editableContact)
+    internal static bool ContactCanAddIMAddress(void* editableContact)
     {
         return editableContact != null;
     }
@@ -45,7 +45,7 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Whether a phone number of the type can be added: a contact holds one number of each type.
     /// </summary>
-    internal static bool aegy(void* editableContact, clientsdk.etContactPhoneNumberType type)
+    internal static bool ContactCanAddPhoneNumberOfType(void* editableContact, clientsdk.etContactPhoneNumberType type)
     {
         ContactState state = ContactState.For(editableContact);
         lock (state)
@@ -58,7 +58,7 @@ internal static unsafe partial class Module1
     /// Whether an e-mail address of the type can be added: a contact holds one address of each
     /// type.
     /// </summary>
-    internal static bool aegx(void* editableContact, clientsdk.etContactEmailAddressType type)
+    internal static bool ContactCanAddEmailAddressOfType(void* editableContact, clientsdk.etContactEmailAddressType type)
     {
         ContactState state = ContactState.For(editableContact);
         lock (state)
@@ -83,7 +83,7 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Drops the cached picture of the contact; the next retrieval fetches it again.
     /// </summary>
-    internal static void wlb(void* editableContact)
+    internal static void ContactRemovePictureFromCache(void* editableContact)
     {
         ContactState state = ContactState.For(editableContact);
         lock (state)

@@ -12,7 +12,7 @@ namespace clientsdk
         {
             fixed (CContact* self = &this)
             {
-                return global::Module1.aeha(self);
+                return global::Module1.ContactExtendedDetailsAvailable(self);
             }
         }
 
@@ -20,7 +20,7 @@ namespace clientsdk
         {
             fixed (CContact* self = &this)
             {
-                return global::Module1.aegz(self);
+                return global::Module1.ContactCanAddIMAddress(self);
             }
         }
 
@@ -28,7 +28,7 @@ namespace clientsdk
         {
             fixed (CContact* self = &this)
             {
-                return global::Module1.aegy(self, type);
+                return global::Module1.ContactCanAddPhoneNumberOfType(self, type);
             }
         }
 
@@ -36,7 +36,7 @@ namespace clientsdk
         {
             fixed (CContact* self = &this)
             {
-                return global::Module1.aegx(self, type);
+                return global::Module1.ContactCanAddEmailAddressOfType(self, type);
             }
         }
 
@@ -44,7 +44,7 @@ namespace clientsdk
         {
             fixed (CContact* self = &this)
             {
-                global::Module1.wlb(self);
+                global::Module1.ContactRemovePictureFromCache(self);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Galdevia.ClientServices
                 // Pushes managed edits to the native contact first, so the answer reflects unsaved
                 // changes.
                 this.UpdateNativeContact();
-                bool result = Module1.aehb(this.m_pNativeEditableContact.op_MemberSelection());
+                bool result = Module1.ContactIsSavable(this.m_pNativeEditableContact.op_MemberSelection());
                 // Keeps this object and its native contact alive until the native call returns.
                 GC.KeepAlive(this);
                 return result;
@@ -32,7 +32,7 @@ namespace Galdevia.ClientServices
             {
                 // Syncs first so the native answer matches the current managed field values.
                 this.UpdateNativeContact();
-                bool result = Module1.aeha(this.m_pNativeEditableContact.op_MemberSelection());
+                bool result = Module1.ContactExtendedDetailsAvailable(this.m_pNativeEditableContact.op_MemberSelection());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -46,7 +46,7 @@ namespace Galdevia.ClientServices
                 // Whether another chat address may be added depends on what is already set, so
                 // sync first.
                 this.UpdateNativeContact();
-                bool result = Module1.aegz(this.m_pNativeEditableContact.op_MemberSelection());
+                bool result = Module1.ContactCanAddIMAddress(this.m_pNativeEditableContact.op_MemberSelection());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -58,7 +58,7 @@ namespace Galdevia.ClientServices
             // Syncs before asking, since the allowed phone types depend on the numbers already
             // present.
             this.UpdateNativeContact();
-            bool result = Module1.aegy(this.m_pNativeEditableContact.op_MemberSelection(), (clientsdk.etContactPhoneNumberType)type);
+            bool result = Module1.ContactCanAddPhoneNumberOfType(this.m_pNativeEditableContact.op_MemberSelection(), (clientsdk.etContactPhoneNumberType)type);
             GC.KeepAlive(this);
             return result;
         }
@@ -69,7 +69,7 @@ namespace Galdevia.ClientServices
             // Syncs before asking, since allowed email types depend on the addresses already
             // present.
             this.UpdateNativeContact();
-            bool result = Module1.aegx(this.m_pNativeEditableContact.op_MemberSelection(), (clientsdk.etContactEmailAddressType)type);
+            bool result = Module1.ContactCanAddEmailAddressOfType(this.m_pNativeEditableContact.op_MemberSelection(), (clientsdk.etContactEmailAddressType)type);
             GC.KeepAlive(this);
             return result;
         }
@@ -86,7 +86,7 @@ namespace Galdevia.ClientServices
         {
             // Acts on the native contact directly without syncing managed edits, since only cached
             // picture data is affected.
-            Module1.wlb(this.m_pNativeEditableContact.op_MemberSelection());
+            Module1.ContactRemovePictureFromCache(this.m_pNativeEditableContact.op_MemberSelection());
             GC.KeepAlive(this);
         }
 
