@@ -94,9 +94,9 @@ internal unsafe partial class Module1
             uint num = (uint)(*(int*)((int)ptr2 + 4));
             if (num != 0u)
             {
-                // A zero control-block word means an empty pointer and is skipped. jxo is called
+                // A zero control-block word means an empty pointer and is skipped. ReleaseSharedControlBlock is called
                 // only with a nonzero value.
-                jxo(num);
+                ReleaseSharedControlBlock(num);
             }
         }
     }
@@ -590,9 +590,9 @@ internal unsafe partial class Module1
         return _Where;
     }
 
-    internal static void pyg(bcq* A_0)
+    internal static void pyg(EmergencyNumberVector* A_0)
     {
-        nib((bcs*)A_0);
+        nib((EmergencyNumberStorage*)A_0);
     }
 
     internal static void pym(bzj* A_0)
@@ -601,16 +601,16 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
     /// <summary>
     /// Returns the address 8 bytes into the object that A_0 points to.
     /// </summary>
-    internal static rw* pyo(bzl* A_0)
+    internal static StlString* pyo(bzl* A_0)
     {
-        return (rw*)((int)(*(int*)A_0) + 8);
+        return (StlString*)((int)(*(int*)A_0) + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
         return A_0;
     }
 
-    internal static bzl* nla(bgm* A_0, bzl* A_1)
+    internal static bzl* nla(StringList* A_0, bzl* A_1)
     {
         *(int*)A_1 = *(int*)A_0;
         return A_1;
@@ -702,7 +702,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -722,7 +722,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -763,7 +763,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = _Dealloc;
         if (flag2)
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -908,7 +908,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1016,7 +1016,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
         bool flag2 = (A_1 & 1u) != 0u;
         if (flag2)
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1051,7 +1051,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1066,7 +1066,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -1113,20 +1113,20 @@ internal unsafe partial class Module1
     {
         // jok runs on A_0 before agjo copies A_1's contents into it.
         jok(A_0);
-        agjo((rw*)A_0, (rw*)A_1);
+        agjo((StlString*)A_0, (StlString*)A_1);
         return A_0;
     }
 
     internal static sbyte* qcb(CSecureString* A_0)
     {
-        return agjz((sq*)A_0);
+        return GetStringCStr((StlStringStorage*)A_0);
     }
 
     internal static sbyte* qcd(CSecureString* A_0, uint A_1)
     {
         // Address A_1 characters past the start of the string's buffer. No bounds check is made,
         // so A_1 must be within the string's length.
-        return (sbyte*)jxq((sq*)A_0) + (int)A_1;
+        return (sbyte*)jxq((StlStringStorage*)A_0) + (int)A_1;
     }
 
     internal static void* qce(CCertificateValidationRequest* A_0)
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
         bool flag = num != 0u;
         if (flag)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 

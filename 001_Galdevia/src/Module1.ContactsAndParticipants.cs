@@ -404,7 +404,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -424,7 +424,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -773,7 +773,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe global::std.rw* lsg(global::std.rw* _Val)
+    internal static unsafe global::std.StlString* lsg(global::std.StlString* _Val)
     {
         return _Val;
     }
@@ -786,7 +786,7 @@ internal partial class Module1
     /// Copy-assign. The self check matters because jzx clears self before jxz copies from _Right,
     /// so assigning an object to itself would copy from data that has already been cleared.
     /// </summary>
-    internal static unsafe global::std.rw* agjo(global::std.rw* self, global::std.rw* _Right)
+    internal static unsafe global::std.StlString* agjo(global::std.StlString* self, global::std.StlString* _Right)
     {
         if (self == _Right)
         {
@@ -814,7 +814,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool lsj(global::std.rw* self)
+    internal static unsafe bool lsj(global::std.StlString* self)
     {
         // Reports the object as empty when the int at offset 16 is 0.
         return *(int*)((byte*)self + 16) == 0;
@@ -835,7 +835,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the two leading int fields, then copies the rw member at offset 8 through jya rather
+    /// Copies the two leading int fields, then copies the StlString member at offset 8 through jya rather
     /// than as raw bytes.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
@@ -843,7 +843,7 @@ internal partial class Module1
     {
         *(int*)self = *(int*)_Right;
         *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
-        jya((global::std.rw*)((byte*)self + 8), (global::std.rw*)((byte*)_Right + 8));
+        jya((global::std.StlString*)((byte*)self + 8), (global::std.StlString*)((byte*)_Right + 8));
         return self;
     }
 
@@ -854,7 +854,7 @@ internal partial class Module1
     {
         *(int*)self = *(int*)_Right;
         *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
-        agkb((global::std.rw*)((byte*)self + 8), (global::std.rw*)((byte*)_Right + 8));
+        agkb((global::std.StlString*)((byte*)self + 8), (global::std.StlString*)((byte*)_Right + 8));
         return self;
     }
 
@@ -979,13 +979,13 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
     /// <summary>
     /// Move for amg: self takes the pointer and the reference word, and _Right is left empty, so
-    /// its lvg call skips jxo.
+    /// its lvg call skips ReleaseSharedControlBlock.
     /// </summary>
     internal static unsafe global::std.amg* agmq(global::std.amg* self, global::std.amg* _Right)
     {
@@ -1032,12 +1032,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void lvn(global::std.amj* self)
+    internal static unsafe void lvn(global::std.MessageServiceSharedPtr* self)
     {
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -1104,7 +1104,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
 
         if ((_Flags & 1u) != 0)
@@ -1120,7 +1120,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 
@@ -1141,7 +1141,7 @@ internal partial class Module1
         void* _Rep = *(void**)((byte*)self + 4);
         if (_Rep != null)
         {
-            jxo(_Rep);
+            ReleaseSharedControlBlock(_Rep);
         }
     }
 

@@ -4,7 +4,7 @@ using NativeClientSdk;
 
 /// <summary>
 /// The native memory operations and holder teardown the built code calls: operator new and
-/// delete, memmove, the three teardown steps of the holders (jpr, jqm, jxo) and the destroy and
+/// delete, memmove, the three teardown steps of the holders (ReleaseDeleter, DestroyDeleter, ReleaseSharedControlBlock) and the destroy and
 /// copy helpers of the native value structs. Native blocks come from the stand-in's arena, which
 /// keeps every address below 2 GiB so that the 32-bit pointer words of the native layouts hold
 /// them.
@@ -91,7 +91,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 1: runs the 40-byte deleter block's callable (what the holder's
     /// owner registered to happen when it lets go of the native object).
     /// </summary>
-    internal static void jpr(void* deleter)
+    internal static void ReleaseDeleter(void* deleter)
     {
         NativeDeleters.Release(deleter);
     }
@@ -100,7 +100,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 2: destroys the deleter block's callable; the caller then deletes
     /// the 40-byte block.
     /// </summary>
-    internal static void jqm(void* deleter)
+    internal static void DestroyDeleter(void* deleter)
     {
         NativeDeleters.Destroy(deleter);
     }
@@ -109,7 +109,7 @@ internal static unsafe partial class Module1
     /// Holder teardown, step 3: releases one use of the shared-pointer control block whose
     /// address is the word at +4 of an 8-byte shared block. The last use destroys the object.
     /// </summary>
-    internal static void jxo(uint controlBlock)
+    internal static void ReleaseSharedControlBlock(uint controlBlock)
     {
         NativeShared.Release(controlBlock);
     }
@@ -118,7 +118,7 @@ internal static unsafe partial class Module1
     /// Destroys a 4-byte GCHandle slot (the NativeHandle value): frees the handle stored in it
     /// as a 32-bit int and zeroes the slot.
     /// </summary>
-    internal static void olt(int* holder)
+    internal static void FreeHandleSlot(int* holder)
     {
         IntPtr handle = new IntPtr(*holder);
         if (handle != IntPtr.Zero)
@@ -130,12 +130,12 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Destroys an 8-byte shared pointer {obj, ctrl}: releases the control block at +4.</summary>
-    internal static void oma(NativeStd.SharedBlock* sharedPointer)
+    internal static void DestroySharedBlock(NativeStd.SharedBlock* sharedPointer)
     {
         uint ctrl = (uint)*(int*)((byte*)sharedPointer + 4);
         if (ctrl != 0)
         {
-            jxo(ctrl);
+            ReleaseSharedControlBlock(ctrl);
         }
     }
 
@@ -218,7 +218,7 @@ internal static unsafe partial class Module1
             uint ctrl = (uint)*(int*)(node + 20);
             if (ctrl != 0)
             {
-                jxo(ctrl);
+                ReleaseSharedControlBlock(ctrl);
             }
             delete(node, MapNodeSize);
             node = left;
@@ -229,13 +229,13 @@ internal static unsafe partial class Module1
     private const uint FeatureParamsSize = 80;
 
     /// <summary>Copy-constructs a CFeatureParams at target from source.</summary>
-    internal static void agqa(void* target, void* source)
+    internal static void CopyFeatureParams(void* target, void* source)
     {
         memmove(target, source, FeatureParamsSize);
     }
 
     /// <summary>Destroys a CFeatureParams in place.</summary>
-    internal static void oju(void* featureParams)
+    internal static void DestroyFeatureParams(void* featureParams)
     {
         for (uint i = 0; i < FeatureParamsSize; i += 4)
         {
@@ -264,7 +264,7 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Destroys a CFeatureStatusParams in place: frees its strings and releases its shared pointer.
     /// </summary>
-    internal static void ojl(void* featureStatus)
+    internal static void DestroyFeatureStatusParams(void* featureStatus)
     {
         byte* p = (byte*)featureStatus;
         foreach (uint offset in s_featureStatusStrings)
@@ -275,7 +275,7 @@ internal static unsafe partial class Module1
         *(uint*)(p + FeatureStatusSharedControl) = 0;
         if (ctrl != 0)
         {
-            jxo(ctrl);
+            ReleaseSharedControlBlock(ctrl);
         }
     }
 }

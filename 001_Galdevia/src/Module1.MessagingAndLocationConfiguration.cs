@@ -160,12 +160,12 @@ internal partial class Module1
     }
     
     /// Return Type: void
-    ///sServerURL: std::rw*
-    internal static unsafe void xdy(clientsdk.CLocationConfiguration* thisPointer, std.rw* sServerURL)
+    ///sServerURL: std::StlString*
+    internal static unsafe void xdy(clientsdk.CLocationConfiguration* thisPointer, std.StlString* sServerURL)
     {
         // The server URL string is the first field, at offset 0, so the configuration pointer is
         // used directly as the string pointer.
-        jpk(((std.rw*)(thisPointer )), sServerURL);
+        jpk(((std.StlString*)(thisPointer )), sServerURL);
     }        
 
     internal static unsafe ushort xea(clientsdk.CLocationConfiguration* a)
@@ -299,10 +299,10 @@ internal partial class Module1
     internal static unsafe void xey(km.__l2.dqq* a)
     {
         uint num = ((uint)(*((int*)(((byte*)a ) + 4))));
-        // A zero second word means nothing was allocated, so jxo is skipped.
+        // A zero second word means nothing was allocated, so ReleaseSharedControlBlock is skipped.
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
         
@@ -404,7 +404,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)message) + 4))));
         if (num != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -585,7 +585,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)msgCollection ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
 
@@ -730,7 +730,7 @@ internal partial class Module1
                     uint num = ((uint)(*((int*)(it ))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     it = ((std.aob*)(((byte*)it ) + 8));
@@ -755,7 +755,7 @@ internal partial class Module1
                     uint num = ((uint)(*((int*)(it ))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     it = ((std.dqw*)(((byte*)it ) + 8));
@@ -891,7 +891,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)_Ptr ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -910,7 +910,7 @@ internal partial class Module1
         uint num = ((uint)(*((int*)(((byte*)_Ptr ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -927,12 +927,12 @@ internal partial class Module1
     ///A_0: unsigned int
     internal static unsafe void* xih(std.dqw* a, uint flags)
     {
-        // The element's second word is released through jxo when nonzero, and the 8-byte element
+        // The element's second word is released through ReleaseSharedControlBlock when nonzero, and the 8-byte element
         // itself is deleted only when bit 0 of flags is set.
         uint num = ((uint)(*((int*)(((byte*)a ) + 4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         if (0u != (flags & 1u))
@@ -967,7 +967,7 @@ internal partial class Module1
                     num = ((uint)(*((int*)(((byte*)_Myfirst) + 4))));
                     if ((num != 0))
                     {
-                        jxo(num);
+                        ReleaseSharedControlBlock(num);
                     }
 
                     _Myfirst = ((std.dqw*)(((byte*)_Myfirst) + 8));
@@ -1034,7 +1034,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple)+4))));
         if ((num != 0))
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         if (_Dealloc)
@@ -1099,7 +1099,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple ) + 4))));
         if (((uint)(num)) != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
 
         // Bit 0 of the flags decides whether the 16-byte block itself is freed after its contents.
@@ -1118,7 +1118,7 @@ internal partial class Module1
         num = ((uint)(*((int*)(((byte*)_Mytuple ) + 4))));
         if (num != 0)
         {
-            jxo(num);
+            ReleaseSharedControlBlock(num);
         }
     }
     
@@ -1239,20 +1239,20 @@ internal partial class Module1
         return _Where;
     }
     
-    internal static unsafe std.rw* xkd(clientsdk.CSIPMessageBodyPart* part)
+    internal static unsafe std.StlString* xkd(clientsdk.CSIPMessageBodyPart* part)
     {
             // The three string fields sit at offsets 8, 32 and 56, so each string takes 24 bytes.
-            return (((std.rw*)(((byte*)part) + 8)));
+            return (((std.StlString*)(((byte*)part) + 8)));
     }
 
-    internal static unsafe std.rw* xke(clientsdk.CSIPMessageBodyPart* contents)
+    internal static unsafe std.StlString* xke(clientsdk.CSIPMessageBodyPart* contents)
     {
-        return ((std.rw*)(((byte*)contents) + 32));
+        return ((std.StlString*)(((byte*)contents) + 32));
     }
 
-    internal static unsafe std.rw* xkf(clientsdk.CSIPMessageBodyPart* thisPointer)
+    internal static unsafe std.StlString* xkf(clientsdk.CSIPMessageBodyPart* thisPointer)
     {
-        return (((std.rw*)(((byte*)thisPointer) + 56)));
+        return (((std.StlString*)(((byte*)thisPointer) + 56)));
     }
 
     internal static unsafe void* xkg(clientsdk.CSIPMessageBodyPart* thisPointer)

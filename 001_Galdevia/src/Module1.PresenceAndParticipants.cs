@@ -34,12 +34,12 @@ internal partial class Module1 {
     internal static unsafe void ReleaseReference(std.wl* self) {
         {
             // The control-block pointer sits in the second slot at offset 4, and zero means the
-            // pair owns nothing. Only a nonzero value is handed to jxo, so releasing an empty or
+            // pair owns nothing. Only a nonzero value is handed to ReleaseSharedControlBlock, so releasing an empty or
             // already-moved pair does nothing.
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -50,7 +50,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -61,7 +61,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -72,7 +72,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -80,7 +80,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Move semantics: both slots are copied to self, then the source is zeroed. A later release of
-    /// the source then sees a zero control block and skips jxo, so the reference is released once
+    /// the source then sees a zero control block and skips ReleaseSharedControlBlock, so the reference is released once
     /// only, through self. Copying without the zeroing would release it twice.
     /// </summary>
     internal static unsafe std.abu* MovePair(std.abu* self, std.dvb* _Right) {
@@ -341,7 +341,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -432,7 +432,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -461,7 +461,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -483,7 +483,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -629,8 +629,8 @@ internal partial class Module1 {
         *(int*)self = (int)options;
     }
 
-    internal static unsafe std.rw* GetPresencePrimaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 72)));
+    internal static unsafe std.StlString* GetPresencePrimaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 72)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceOverallState(clientsdk.CPresence* self) {
@@ -653,8 +653,8 @@ internal partial class Module1 {
         *(int*)((nint)self + 12) = (int)eState;
     }
 
-    internal static unsafe std.rw* GetPresenceSecondaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 96)));
+    internal static unsafe std.StlString* GetPresenceSecondaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 96)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceFourthState(clientsdk.CPresence* self) {
@@ -673,8 +673,8 @@ internal partial class Module1 {
         *(int*)((nint)self + 20) = (int)eState;
     }
 
-    internal static unsafe std.rw* GetPresenceTertiaryText(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 144)));
+    internal static unsafe std.StlString* GetPresenceTertiaryText(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 144)));
     }
 
     internal static unsafe clientsdk.etPresenceState GetPresenceSixthState(clientsdk.CPresence* self) {
@@ -701,16 +701,16 @@ internal partial class Module1 {
         *(int*)((nint)self + 28) = (int)eLocationMode;
     }
 
-    internal static unsafe std.rw* GetPresenceNote(clientsdk.CPresence* self) {
-        return (((std.rw*)((nint)self + 48)));
+    internal static unsafe std.StlString* GetPresenceNote(clientsdk.CPresence* self) {
+        return (((std.StlString*)((nint)self + 48)));
     }
 
     /// <summary>
     /// The note is set through jpk on the embedded field at offset 48, not by a raw pointer write.
     /// Writing the pointer directly would bypass the field's own management of its storage.
     /// </summary>
-    internal static unsafe void SetPresenceNote(clientsdk.CPresence* self, std.rw* sNote) {
-        jpk(((std.rw*)((nint)self + 48)), sNote);
+    internal static unsafe void SetPresenceNote(clientsdk.CPresence* self, std.StlString* sNote) {
+        jpk(((std.StlString*)((nint)self + 48)), sNote);
     }
 
     internal static unsafe void ReleaseReference(mc.__l2.dyv* self) {
@@ -718,7 +718,7 @@ internal partial class Module1 {
             uint refCount = (uint)(*(int*)((nint)self + 4));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -849,15 +849,15 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsSet(std.cei* _Left, void* unused) {
+    internal static unsafe bool IsSet(std.PresenceAccessControlListSharedPtr* _Left, void* unused) {
         return *(int*)_Left != 0;
     }
 
-    internal static unsafe clientsdk.CPresenceAccessControlList* GetAccessControlList(std.cei* self) {
+    internal static unsafe clientsdk.CPresenceAccessControlList* GetAccessControlList(std.PresenceAccessControlListSharedPtr* self) {
         return (((clientsdk.CPresenceAccessControlList*)(*(int*)self)));
     }
 
-    internal static unsafe std.czo* GetWatcherList(std.cej* self) {
+    internal static unsafe std.czo* GetWatcherList(std.WatcherListSharedPtr* self) {
         return (((std.czo*)(*(int*)self)));
     }
 
@@ -880,7 +880,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -906,7 +906,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }
@@ -925,7 +925,7 @@ internal partial class Module1 {
             refCount = ((uint)(*(int*)((nint)functor + 4)));
             {
                 if (refCount != 0) {
-                    jxo(refCount);
+                    ReleaseSharedControlBlock(refCount);
                 }
             }
         }

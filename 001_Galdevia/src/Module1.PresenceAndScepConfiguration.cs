@@ -24,15 +24,15 @@ internal unsafe partial class Module1
     /// The server address string sits at offset 4, directly after the one-byte flag and its
     /// padding.
     /// </summary>
-    internal static std.rw* yrl(clientsdk.CPresenceConfiguration* self)
+    internal static std.StlString* yrl(clientsdk.CPresenceConfiguration* self)
     {
-        return (std.rw*)((byte*)self + 4);
+        return (std.StlString*)((byte*)self + 4);
     }
-    internal static void yrm(clientsdk.CPresenceConfiguration* self, std.rw* sServerAddress)
+    internal static void yrm(clientsdk.CPresenceConfiguration* self, std.StlString* sServerAddress)
     {
         // Passes the string field at offset 4, together with the source string, to jpk. The getter
         // yrl returns this same field.
-        jpk((std.rw*)((nint)self + 4), sServerAddress);
+        jpk((std.StlString*)((nint)self + 4), sServerAddress);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool yrn(clientsdk.CPresenceConfiguration* self)
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
         *(int*)((nint)self + 0x20) = (int)unTimeout;
     }
     /// <summary>
-    /// Only a nonzero value at offset 4 is passed to jxo. Zero means there is nothing to release.
+    /// Only a nonzero value at offset 4 is passed to ReleaseSharedControlBlock. Zero means there is nothing to release.
     /// </summary>
     internal static void yrw(lm.__l2.dzf* self)
     {
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -210,7 +210,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -303,7 +303,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -381,7 +381,7 @@ internal unsafe partial class Module1
         *(int*)self = p.ToInt32();
         return self;
     }
-    internal static std.cei* agse(std.cei* self, std.cei* _Right)
+    internal static std.PresenceAccessControlListSharedPtr* agse(std.PresenceAccessControlListSharedPtr* self, std.PresenceAccessControlListSharedPtr* _Right)
     {
         *(int*)self = *(int*)_Right;
         *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
         return (std.dzp*)self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool yul(std.cek* _Left, void* unused)
+    internal static bool yul(std.PresenceServiceSharedPtr* _Left, void* unused)
     {
         return *(int*)_Left != 0;
     }
@@ -468,7 +468,7 @@ internal unsafe partial class Module1
     {
         return _Val;
     }
-    internal static std.cei* yur(std.cei* _Arg)
+    internal static std.PresenceAccessControlListSharedPtr* yur(std.PresenceAccessControlListSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -499,7 +499,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -526,7 +526,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -741,29 +741,29 @@ internal unsafe partial class Module1
     /// The six strings in the enrollment settings are laid out 24 bytes apart, at offsets 0, 24,
     /// 48, 72, 96 and 120. For example, the fifth string is at 4 × 24 = 96.
     /// </summary>
-    internal static void yxm(clientsdk.CSCEPConfiguration* self, std.rw* serverUrl)
+    internal static void yxm(clientsdk.CSCEPConfiguration* self, std.StlString* serverUrl)
     {
-        jpk((std.rw*)self, serverUrl);
+        jpk((std.StlString*)self, serverUrl);
     }
-    internal static void yxo(clientsdk.CSCEPConfiguration* self, std.rw* httpProxy)
+    internal static void yxo(clientsdk.CSCEPConfiguration* self, std.StlString* httpProxy)
     {
-        jpk((std.rw*)((nint)self + 24), httpProxy);
+        jpk((std.StlString*)((nint)self + 24), httpProxy);
     }
-    internal static void yxq(clientsdk.CSCEPConfiguration* self, std.rw* certCN)
+    internal static void yxq(clientsdk.CSCEPConfiguration* self, std.StlString* certCN)
     {
-        jpk((std.rw*)((nint)self + 48), certCN);
+        jpk((std.StlString*)((nint)self + 48), certCN);
     }
-    internal static void yxs(clientsdk.CSCEPConfiguration* self, std.rw* certDN)
+    internal static void yxs(clientsdk.CSCEPConfiguration* self, std.StlString* certDN)
     {
-        jpk((std.rw*)((nint)self + 72), certDN);
+        jpk((std.StlString*)((nint)self + 72), certDN);
     }
-    internal static void yxu(clientsdk.CSCEPConfiguration* self, std.rw* certCAIdentifier)
+    internal static void yxu(clientsdk.CSCEPConfiguration* self, std.StlString* certCAIdentifier)
     {
-        jpk((std.rw*)((nint)self + 96), certCAIdentifier);
+        jpk((std.StlString*)((nint)self + 96), certCAIdentifier);
     }
-    internal static void yxw(clientsdk.CSCEPConfiguration* self, std.rw* scepPassword)
+    internal static void yxw(clientsdk.CSCEPConfiguration* self, std.StlString* scepPassword)
     {
-        jpk((std.rw*)((nint)self + 120), scepPassword);
+        jpk((std.StlString*)((nint)self + 120), scepPassword);
     }
     internal static int yxx(clientsdk.CSCEPConfiguration* self)
     {
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;
@@ -927,7 +927,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if (_Dealloc)
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             if ((flags & 1) != 0)
@@ -986,7 +986,7 @@ internal unsafe partial class Module1
             {
                 if (_MyCap != 0)
                 {
-                    jxo(_MyCap);
+                    ReleaseSharedControlBlock(_MyCap);
                 }
             }
             return;

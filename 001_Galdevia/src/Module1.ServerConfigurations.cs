@@ -77,7 +77,7 @@ internal partial class Module1
     /// Moves a two-word object by copying both words and then zeroing the source. The zeroed source
     /// then owns nothing, so destroying it does not release what the target now holds.
     /// </summary>
-    internal unsafe static global::std.cer* MoveAssignCer(global::std.cer* a, global::std.cer* _Right)
+    internal unsafe static global::std.HIDServiceSharedPtr* MoveAssignCer(global::std.HIDServiceSharedPtr* a, global::std.HIDServiceSharedPtr* _Right)
     {
         *((global::System.Int32*)a) = *((global::System.Int32*)_Right);
         *((global::System.Int32*)((nint)a + 4)) = *((global::System.Int32*)((nint)_Right + 4));
@@ -86,7 +86,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static global::std.cer* ForwardCer(global::std.cer* _Arg)
+    internal unsafe static global::std.HIDServiceSharedPtr* ForwardCer(global::std.HIDServiceSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -229,11 +229,11 @@ internal partial class Module1
         *((global::System.Int32*)((nint)a + 20)) = (global::System.Int32)eVoIPCallingPreference;
     }
 
-    internal unsafe static void SetHttpUserId(global::clientsdk.CHTTPUserConfiguration* a, global::std.rw* sUserId)
+    internal unsafe static void SetHttpUserId(global::clientsdk.CHTTPUserConfiguration* a, global::std.StlString* sUserId)
     {
         // The user id string lives inline 44 bytes into the user configuration. jpk assigns into
         // it in place.
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 44);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 44);
         global::Module1.jpk(p0, sUserId);
     }
 
@@ -265,7 +265,7 @@ internal partial class Module1
     /// and end of storage. Each element is 4 bytes, so the size is the byte distance shifted right
     /// by 2. For example, first 0x1000 and last 0x100C give 3.
     /// </summary>
-    internal unsafe static uint GetCryptoSuiteVectorSize(global::std.bef* a)
+    internal unsafe static uint GetCryptoSuiteVectorSize(global::std.CryptoSuiteVector* a)
     {
         return (uint)((*((global::System.Int32*)((nint)a + 4)) - *((global::System.Int32*)a)) >> 2);
     }
@@ -274,7 +274,7 @@ internal partial class Module1
     /// Clearing only moves the last pointer back to first. The storage and the capacity stay as
     /// they are, so later appends can reuse the buffer.
     /// </summary>
-    internal unsafe static void ClearCryptoSuiteVector(global::std.bef* a)
+    internal unsafe static void ClearCryptoSuiteVector(global::std.CryptoSuiteVector* a)
     {
         int end = *((global::System.Int32*)a);
         if ((nint)end != *((global::System.Int32*)((nint)a + 4)))
@@ -287,7 +287,7 @@ internal partial class Module1
     /// A self-assignment returns early. Without this check the range copy would read from the
     /// buffer it is writing.
     /// </summary>
-    internal unsafe static global::std.bef* CopyAssignCryptoSuiteVector(global::std.bef* a, global::std.bef* _Right)
+    internal unsafe static global::std.CryptoSuiteVector* CopyAssignCryptoSuiteVector(global::std.CryptoSuiteVector* a, global::std.CryptoSuiteVector* _Right)
     {
         if ((nint)a == (nint)_Right)
         {
@@ -300,12 +300,12 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void PushBackCryptoSuite(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val)
+    internal unsafe static void PushBackCryptoSuite(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val)
     {
         global::Module1.EmplaceBackCryptoSuite(a, _Val);
     }
 
-    internal unsafe static void PushBackCryptoSuiteMoved(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val)
+    internal unsafe static void PushBackCryptoSuiteMoved(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val)
     {
         global::Module1.EmplaceBackCryptoSuiteMoved(a, _Val);
     }
@@ -314,16 +314,16 @@ internal partial class Module1
     /// The self-move check matters here. Without it the source words would be zeroed after being
     /// copied into the same object, and the vector would be emptied.
     /// </summary>
-    internal unsafe static global::std.bef* MoveAssignCryptoSuiteVector(global::std.bef* a, global::std.bef* _Right)
+    internal unsafe static global::std.CryptoSuiteVector* MoveAssignCryptoSuiteVector(global::std.CryptoSuiteVector* a, global::std.CryptoSuiteVector* _Right)
     {
         if ((nint)a == (nint)_Right)
         {
             return a;
         }
-        // nkw runs on the target before its three words are overwritten, so whatever the target
+        // DestroyVector runs on the target before its three words are overwritten, so whatever the target
         // held is dealt with first. The source is then zeroed, so it no longer refers to the
         // buffer it handed over.
-        global::Module1.nkw(a);
+        global::Module1.DestroyVector(a);
         *((global::System.Int32*)a) = *((global::System.Int32*)_Right);
         *((global::System.Int32*)((nint)a + 4)) = *((global::System.Int32*)((nint)_Right + 4));
         *((global::System.Int32*)((nint)a + 8)) = *((global::System.Int32*)((nint)_Right + 8));
@@ -333,7 +333,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static global::std.bef* InitCryptoSuiteVector(global::std.bef* a)
+    internal unsafe static global::std.CryptoSuiteVector* InitCryptoSuiteVector(global::std.CryptoSuiteVector* a)
     {
         *((global::System.Int32*)a) = 0;
         *((global::System.Int32*)((nint)a + 4)) = 0;
@@ -351,7 +351,7 @@ internal partial class Module1
         *((global::System.Int32*)((nint)_Right + 8)) = 0;
     }
 
-    internal unsafe static global::std.bef* ForwardCryptoSuiteVector(global::std.bef* _Val)
+    internal unsafe static global::std.CryptoSuiteVector* ForwardCryptoSuiteVector(global::std.CryptoSuiteVector* _Val)
     {
         return _Val;
     }
@@ -366,7 +366,7 @@ internal partial class Module1
     /// current size and capacity overwrites the existing part and appends the rest. A size at or
     /// below current size overwrites a prefix and moves the last pointer back.
     /// </summary>
-    internal unsafe static void AssignCryptoSuiteRange(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _First, uint _Newsize)
+    internal unsafe static void AssignCryptoSuiteRange(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _First, uint _Newsize)
     {
         int start = *((global::System.Int32*)a);
         // Capacity is (end of storage - first) / 4. For example, 8 elements of capacity and a new
@@ -409,7 +409,7 @@ internal partial class Module1
     /// If last differs from end of storage, there is spare capacity and wzq appends in place.
     /// Otherwise wzr is given the current last position and handles the full buffer.
     /// </summary>
-    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuite(global::std.bef* a, global::clientsdk.media.etCryptoSuite* b)
+    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuite(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* b)
     {
         global::System.UInt32 num = (global::System.UInt32)(*((global::System.Int32*)((nint)a + 4)));
         if (num != (global::System.UInt32)(*((global::System.Int32*)((nint)a + 8))))
@@ -423,7 +423,7 @@ internal partial class Module1
     /// This is the same capacity test as EmplaceBackCryptoSuite, using wzt and wzu for the moved
     /// value.
     /// </summary>
-    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuiteMoved(global::std.bef* a, global::clientsdk.media.etCryptoSuite* b)
+    internal unsafe static global::clientsdk.media.etCryptoSuite* EmplaceBackCryptoSuiteMoved(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* b)
     {
         global::System.UInt32 num = (global::System.UInt32)(*((global::System.Int32*)((nint)a + 4)));
         if (num != (global::System.UInt32)(*((global::System.Int32*)((nint)a + 8))))
@@ -433,7 +433,7 @@ internal partial class Module1
         return (global::clientsdk.media.etCryptoSuite*)global::Module1.wzu(a, num, b);
     }
 
-    internal unsafe static global::std.bef* MoveCryptoSuiteVector(global::std.bef* _Val)
+    internal unsafe static global::std.CryptoSuiteVector* MoveCryptoSuiteVector(global::std.CryptoSuiteVector* _Val)
     {
         return _Val;
     }
@@ -473,7 +473,7 @@ internal partial class Module1
     /// The new capacity is the current capacity plus half, but at least the requested size. For
     /// example, capacity 4 with a request of 5 gives 6, and capacity 4 with a request of 9 gives 9.
     /// </summary>
-    internal unsafe static uint CalculateCryptoSuiteGrowth(global::std.bef* a, uint _Newsize)
+    internal unsafe static uint CalculateCryptoSuiteGrowth(global::std.CryptoSuiteVector* a, uint _Newsize)
     {
         uint num = (uint)(*((global::System.Int32*)((nint)a + 8)) - *((global::System.Int32*)a)) >> 2;
         // nsl gives the largest allowed element count, which caps the growth.
@@ -498,7 +498,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static uint GetCryptoSuiteVectorCapacity(global::std.bef* a)
+    internal unsafe static uint GetCryptoSuiteVectorCapacity(global::std.CryptoSuiteVector* a)
     {
         return (uint)(*((global::System.Int32*)((nint)a + 8)) - *((global::System.Int32*)a)) >> 2;
     }
@@ -507,7 +507,7 @@ internal partial class Module1
     /// Pointer and control block go in adjacent words at offsets 0 and 4. No reference count is
     /// touched here, so the caller must already have accounted for this reference.
     /// </summary>
-    internal unsafe static void SetGuestCredentialProviderPointer(global::std.rz* a, global::clientsdk.CHTTPGuestCredentialProvider* _Px, global::std._Ref_count_base* _Rx)
+    internal unsafe static void SetGuestCredentialProviderPointer(global::std.CredentialProviderSharedPtr* a, global::clientsdk.CHTTPGuestCredentialProvider* _Px, global::std._Ref_count_base* _Rx)
     {
         *((global::System.Int32*)a) = ((global::System.Int32)_Px);
         *((global::System.Int32*)((nint)a + 4)) = ((global::System.Int32)_Rx);
@@ -545,7 +545,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void OrphanCryptoSuiteRange(global::std.bef* a, global::clientsdk.media.etCryptoSuite* _Val, global::clientsdk.media.etCryptoSuite* _Val_ptr)
+    internal unsafe static void OrphanCryptoSuiteRange(global::std.CryptoSuiteVector* a, global::clientsdk.media.etCryptoSuite* _Val, global::clientsdk.media.etCryptoSuite* _Val_ptr)
     {
     }
 
@@ -672,17 +672,17 @@ internal partial class Module1
         global::clientsdk.CServerInfo* ptr = (global::clientsdk.CServerInfo*)((nint)a + 8);
         // The string is assigned first through jpk, then the two plain fields are copied one by
         // one. Any field added to the server info layout must also be copied here.
-        global::Module1.jpk((global::std.rw*)ptr, (global::std.rw*)server);
+        global::Module1.jpk((global::std.StlString*)ptr, (global::std.StlString*)server);
         *((global::System.UInt16*)((nint)ptr + 24)) = *((global::System.UInt16*)((nint)server + 24));
         *((global::System.Boolean*)((nint)ptr + 26)) = *((global::System.Boolean*)((nint)server + 26));
     }
 
-    internal unsafe static void SetIpoCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.rz* credentialProvider)
+    internal unsafe static void SetIpoCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.CredentialProviderSharedPtr* credentialProvider)
     {
         // The credential provider holder (pointer plus control-block word, see
         // SetGuestCredentialProviderPointer) sits at offset 36. jpf assigns it in place rather
         // than overwriting the raw words.
-        global::std.rz* p0 = (global::std.rz*)((nint)a + 36);
+        global::std.CredentialProviderSharedPtr* p0 = (global::std.CredentialProviderSharedPtr*)((nint)a + 36);
         global::Module1.jpf(p0, credentialProvider);
     }
 
@@ -711,31 +711,31 @@ internal partial class Module1
         *((global::System.Int32*)((nint)a + 56)) = (global::System.Int32)messagingEnabled;
     }
 
-    internal unsafe static global::std.rw* GetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a)
+    internal unsafe static global::std.StlString* GetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a)
     {
-        return (global::std.rw*)((nint)a + 60);
+        return (global::std.StlString*)((nint)a + 60);
     }
 
-    internal unsafe static void SetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.rw* sServer)
+    internal unsafe static void SetIpoFirstServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.StlString* sServer)
     {
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 60);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 60);
         global::Module1.jpk(p0, sServer);
     }
 
-    internal unsafe static global::std.rw* GetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a)
+    internal unsafe static global::std.StlString* GetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a)
     {
-        return (global::std.rw*)((nint)a + 84);
+        return (global::std.StlString*)((nint)a + 84);
     }
 
-    internal unsafe static void SetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.rw* sServer)
+    internal unsafe static void SetIpoSecondServerAddress(global::clientsdk.CIPOConfiguration* a, global::std.StlString* sServer)
     {
-        global::std.rw* p0 = (global::std.rw*)((nint)a + 84);
+        global::std.StlString* p0 = (global::std.StlString*)((nint)a + 84);
         global::Module1.jpk(p0, sServer);
     }
 
-    internal unsafe static void SetIpoSecondCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.rz* credentialProvider)
+    internal unsafe static void SetIpoSecondCredentialProvider(global::clientsdk.CIPOConfiguration* a, global::std.CredentialProviderSharedPtr* credentialProvider)
     {
-        global::std.rz* p0 = (global::std.rz*)((nint)a + 108);
+        global::std.CredentialProviderSharedPtr* p0 = (global::std.CredentialProviderSharedPtr*)((nint)a + 108);
         // The second credential provider holder sits at offset 108 and follows the same assignment
         // rule as the one at 36.
         global::Module1.jpf(p0, credentialProvider);
@@ -834,7 +834,7 @@ internal partial class Module1
         // The LDAP server info is embedded 4 bytes in. It uses the same field-by-field copy as
         // SetIpoServer: the string via jpk, then the 16-bit value at 24 and the flag at 26.
         global::clientsdk.CServerInfo* ptr = (global::clientsdk.CServerInfo*)((nint)a + 4);
-        global::Module1.jpk((global::std.rw*)ptr, (global::std.rw*)server);
+        global::Module1.jpk((global::std.StlString*)ptr, (global::std.StlString*)server);
         *((global::System.UInt16*)((nint)ptr + 24)) = *((global::System.UInt16*)((nint)server + 24));
         *((global::System.Boolean*)((nint)ptr + 26)) = *((global::System.Boolean*)((nint)server + 26));
     }
@@ -923,12 +923,12 @@ internal partial class Module1
 
     internal unsafe static void ReleaseDqh(global::std.dqh* a)
     {
-        // The second word may be zero, meaning nothing is held. jxo is called only when it is
+        // The second word may be zero, meaning nothing is held. ReleaseSharedControlBlock is called only when it is
         // non-zero.
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
     }
 
@@ -941,7 +941,7 @@ internal partial class Module1
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
         if ((A_0 & 1U) != 0U)
         {
@@ -956,12 +956,12 @@ internal partial class Module1
         uint num = (uint)(*((global::System.Int32*)((nint)a + 4)));
         if (num != 0U)
         {
-            global::Module1.jxo(num);
+            global::Module1.ReleaseSharedControlBlock(num);
         }
     }
 
     /// <summary>
-    /// Both words start at zero, which makes ReleaseDqi skip jxo on an object that was never
+    /// Both words start at zero, which makes ReleaseDqi skip ReleaseSharedControlBlock on an object that was never
     /// filled.
     /// </summary>
     internal unsafe static global::std.dqi* InitDqi(global::std.dqi* a)

@@ -345,47 +345,47 @@ internal partial class Module1
         Module1.AssignConnectionPolicy((clientsdk.CConnectionPolicy*)((long)a + (long)4), policy);
     }
 
-    internal unsafe static std.rw* GetUserId(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetUserId(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)108);
+        return (std.StlString*)((long)a + (long)108);
     }
 
-    internal unsafe static void SetUserId(clientsdk.CSIPUserConfiguration* a, std.rw* sUserId)
+    internal unsafe static void SetUserId(clientsdk.CSIPUserConfiguration* a, std.StlString* sUserId)
     {
         // The user id, domain, display name and language setters copy the source string into the
         // embedded field at their own offsets. The getters hand back interior pointers to those
         // fields.
-        Module1.jpk((std.rw*)((long)a + (long)108), sUserId);
+        Module1.jpk((std.StlString*)((long)a + (long)108), sUserId);
     }
 
-    internal unsafe static std.rw* GetDomain(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDomain(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)132);
+        return (std.StlString*)((long)a + (long)132);
     }
 
-    internal unsafe static void SetDomain(clientsdk.CSIPUserConfiguration* a, std.rw* sDomain)
+    internal unsafe static void SetDomain(clientsdk.CSIPUserConfiguration* a, std.StlString* sDomain)
     {
-        Module1.jpk((std.rw*)((long)a + (long)132), sDomain);
+        Module1.jpk((std.StlString*)((long)a + (long)132), sDomain);
     }
 
-    internal unsafe static std.rw* GetDisplayName(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDisplayName(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)156);
+        return (std.StlString*)((long)a + (long)156);
     }
 
-    internal unsafe static void SetDisplayName(clientsdk.CSIPUserConfiguration* a, std.rw* sDisplayName)
+    internal unsafe static void SetDisplayName(clientsdk.CSIPUserConfiguration* a, std.StlString* sDisplayName)
     {
-        Module1.jpk((std.rw*)((long)a + (long)156), sDisplayName);
+        Module1.jpk((std.StlString*)((long)a + (long)156), sDisplayName);
     }
 
-    internal unsafe static std.rw* GetLanguage(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetLanguage(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)188);
+        return (std.StlString*)((long)a + (long)188);
     }
 
-    internal unsafe static void SetLanguage(clientsdk.CSIPUserConfiguration* a, std.rw* sLanguage)
+    internal unsafe static void SetLanguage(clientsdk.CSIPUserConfiguration* a, std.StlString* sLanguage)
     {
-        Module1.jpk((std.rw*)((long)a + (long)188), sLanguage);
+        Module1.jpk((std.StlString*)((long)a + (long)188), sLanguage);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -484,32 +484,32 @@ internal partial class Module1
         *(sbyte*)((long)a + (long)468) = bEnableAsControlledEndpoint ? (sbyte)1 : (sbyte)0;
     }
 
-    internal unsafe static std.rw* GetDialPlan(clientsdk.CSIPUserConfiguration* a)
+    internal unsafe static std.StlString* GetDialPlan(clientsdk.CSIPUserConfiguration* a)
     {
-        return (std.rw*)((long)a + (long)408);
+        return (std.StlString*)((long)a + (long)408);
     }
 
-    internal unsafe static void SetDialPlan(clientsdk.CSIPUserConfiguration* a, std.rw* sDialPlan)
+    internal unsafe static void SetDialPlan(clientsdk.CSIPUserConfiguration* a, std.StlString* sDialPlan)
     {
         // The 32-bit value at offset 16 of the source is read, and the source is copied only when
         // that value is below 1024. Otherwise the stored dial plan stays unchanged, with no error
         // reported.
         if ((uint)(*(int*)((long)sDialPlan + (long)16)) < 1024u)
         {
-            Module1.jpk((std.rw*)((long)a + (long)408), sDialPlan);
+            Module1.jpk((std.StlString*)((long)a + (long)408), sDialPlan);
         }
     }
 
-    internal unsafe static void SetEmergencyNumbers(clientsdk.CSIPUserConfiguration* a, std.bcq* sEmergencyNumbers)
+    internal unsafe static void SetEmergencyNumbers(clientsdk.CSIPUserConfiguration* a, std.EmergencyNumberVector* sEmergencyNumbers)
     {
         // Emergency numbers and their ordered form live in separate fields (432 and 440). Setting
         // one does not update the other.
-        Module1.scg((std.bcs*)((long)a + (long)432), (std.bcs*)sEmergencyNumbers);
+        Module1.scg((std.EmergencyNumberStorage*)((long)a + (long)432), (std.EmergencyNumberStorage*)sEmergencyNumbers);
     }
 
-    internal unsafe static void SetEmergencyNumbersOrdered(clientsdk.CSIPUserConfiguration* a, std.bgm* sEmergencyNumbersOrdered)
+    internal unsafe static void SetEmergencyNumbersOrdered(clientsdk.CSIPUserConfiguration* a, std.StringList* sEmergencyNumbersOrdered)
     {
-        Module1.zni((std.bgm*)((long)a + (long)440), sEmergencyNumbersOrdered);
+        Module1.zni((std.StringList*)((long)a + (long)440), sEmergencyNumbersOrdered);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -679,9 +679,9 @@ internal partial class Module1
     {
         // Copies the policy field by field: three members through their own assign helpers, then
         // seven 16-bit values, one int and the port range.
-        Module1.znh((std.bgl*)((long)a + (long)4), (std.bgl*)((long)A_0 + (long)4));
+        Module1.znh((std.SignalingServerList*)((long)a + (long)4), (std.SignalingServerList*)((long)A_0 + (long)4));
         Module1.aeie((clientsdk.CTransportAddress*)((long)a + (long)12), (clientsdk.CTransportAddress*)((long)A_0 + (long)12));
-        Module1.zng((std.bgw*)((long)a + (long)72), (std.bgw*)((long)A_0 + (long)72));
+        Module1.zng((std.CertificateManagerSharedPtr*)((long)a + (long)72), (std.CertificateManagerSharedPtr*)((long)A_0 + (long)72));
         *(short*)((long)a + (long)80) = *(short*)((long)A_0 + (long)80);
         *(short*)((long)a + (long)82) = *(short*)((long)A_0 + (long)82);
         *(short*)((long)a + (long)84) = *(short*)((long)A_0 + (long)84);
@@ -705,7 +705,7 @@ internal partial class Module1
     internal unsafe static clientsdk.CSignalingServerGroup* AssignSignalingServerGroup(clientsdk.CSignalingServerGroup* a, clientsdk.CSignalingServerGroup* A_0)
     {
         // Only the member at offset 0 is assigned.
-        Module1.znh((std.bgl*)((void*)a), (std.bgl*)((void*)A_0));
+        Module1.znh((std.SignalingServerList*)((void*)a), (std.SignalingServerList*)((void*)A_0));
         return a;
     }
 
@@ -714,11 +714,11 @@ internal partial class Module1
         *(sbyte*)((void*)a) = *(sbyte*)A_0;
         // The leading byte is copied directly; the member at offset 4 goes through its own assign
         // helper.
-        Module1.jpf((std.rz*)((long)a + (long)4), (std.rz*)((long)A_0 + (long)4));
+        Module1.jpf((std.CredentialProviderSharedPtr*)((long)a + (long)4), (std.CredentialProviderSharedPtr*)((long)A_0 + (long)4));
         return a;
     }
 
-    internal unsafe static void SwapSharedCertificateManager(std.bgw* a, std.bgw* _Other)
+    internal unsafe static void SwapSharedCertificateManager(std.CertificateManagerSharedPtr* a, std.CertificateManagerSharedPtr* _Other)
     {
         // Swaps two shared-owner slots by exchanging their raw pointer pairs. Because ownership is
         // only exchanged, neither reference count needs to change.
@@ -738,7 +738,7 @@ internal partial class Module1
         *(int*)((long)_Right + (long)4) = (int)ptr;
     }
 
-    internal unsafe static std.ebf* InitEmergencyNumberIterator(std.ebf* a, std.bgm* _Cont)
+    internal unsafe static std.ebf* InitEmergencyNumberIterator(std.ebf* a, std.StringList* _Cont)
     {
         *(int*)((void*)a) = *(int*)((void*)_Cont);
         return a;
@@ -766,14 +766,14 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static std.rw* UnwrapStringIterator(std.ckw* _It)
+    internal unsafe static std.StlString* UnwrapStringIterator(std.ckw* _It)
     {
         // The iterator holds the element pointer directly, so unwrapping and dereferencing are the
         // same read.
-        return (std.rw*)(*(int*)((void*)_It));
+        return (std.StlString*)(*(int*)((void*)_It));
     }
 
-    internal unsafe static std.bgl* ForwardServerList(std.bgl* _Val)
+    internal unsafe static std.SignalingServerList* ForwardServerList(std.SignalingServerList* _Val)
     {
         return _Val;
     }
@@ -785,7 +785,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void AssignServerListRange(std.bgl* a, std.bew _First, std.bew _Last)
+    internal unsafe static void AssignServerListRange(std.SignalingServerList* a, std.bew _First, std.bew _Last)
     {
         Module1.zos(a, _First, _Last);
     }
@@ -795,7 +795,7 @@ internal partial class Module1
         return _It;
     }
 
-    internal unsafe static std.bgm* ForwardEmergencyNumberList(std.bgm* _Val)
+    internal unsafe static std.StringList* ForwardEmergencyNumberList(std.StringList* _Val)
     {
         return _Val;
     }
@@ -804,7 +804,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void AssignEmergencyNumberRange(std.bgm* a, std.bex _First, std.bex _Last)
+    internal unsafe static void AssignEmergencyNumberRange(std.StringList* a, std.bex _First, std.bex _Last)
     {
         Module1.zou(a, _First, _Last);
     }
@@ -822,9 +822,9 @@ internal partial class Module1
         *(int*)((void*)_Right) = (int)certificateManager;
     }
 
-    internal unsafe static std.rw* DereferenceStringIterator(std.ckw* a)
+    internal unsafe static std.StlString* DereferenceStringIterator(std.ckw* a)
     {
-        return (std.rw*)(*(int*)((void*)a));
+        return (std.StlString*)(*(int*)((void*)a));
     }
 
     internal unsafe static std.bzl* ConvertEmergencyNumberIterator(std.ebf* a, std.bzl* b)
@@ -845,13 +845,13 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static std.ebf* GetEmergencyNumberListBegin(std.bgm* a, std.ebf* b)
+    internal unsafe static std.ebf* GetEmergencyNumberListBegin(std.StringList* a, std.ebf* b)
     {
         *(int*)((void*)b) = *(int*)((void*)a);
         return b;
     }
 
-    internal unsafe static std.ckw* InitStringIterator(std.ckw* a, std.rw* A_0, std._Container_base0* A_1)
+    internal unsafe static std.ckw* InitStringIterator(std.ckw* a, std.StlString* A_0, std._Container_base0* A_1)
     {
         *(int*)((void*)a) = (int)A_0;
         return a;

@@ -717,7 +717,7 @@ internal partial class Module1
     internal static unsafe void vib(std.dia* _Al, std.dgq* _Ptr, std.dgq* _Val)
     {
         *(int*)_Ptr = *(int*)_Val;
-        jya((std.rw*)((byte*)_Ptr + 4), (std.rw*)((byte*)_Val + 4));
+        jya((std.StlString*)((byte*)_Ptr + 4), (std.StlString*)((byte*)_Val + 4));
     }
     
     internal static unsafe void vic(std.dhq** _Obj, std.dhq** _Val)
@@ -736,7 +736,7 @@ internal partial class Module1
     internal static unsafe std.dgq* vie(std.dgq* self, std.dgq* other)
     {
         *(int*)self = *(int*)other;
-        jya((std.rw*)((byte*)self + 4), (std.rw*)((byte*)other + 4));
+        jya((std.StlString*)((byte*)self + 4), (std.StlString*)((byte*)other + 4));
         return self;
     }
     
@@ -936,7 +936,7 @@ internal partial class Module1
     
     /// <summary>
     /// Destroys the range [_First, _Last) of 8-byte elements. Only the second word of each element
-    /// is looked at; it is passed to jxo when it is nonzero.
+    /// is looked at; it is passed to ReleaseSharedControlBlock when it is nonzero.
     /// </summary>
     internal static unsafe void vjq(std.bsq* _First, std.bsq* _Last, std.dme* _Al)
     {
@@ -951,7 +951,7 @@ internal partial class Module1
                 
                 if (value != 0)
                 {
-                    jxo(value);
+                    ReleaseSharedControlBlock(value);
                 }
                 _Next = (std.bsq*)((byte*)_Next + 8);
             }
@@ -1052,7 +1052,7 @@ internal partial class Module1
         
         if (value != 0)
         {
-            jxo(value);
+            ReleaseSharedControlBlock(value);
         }
     }
     
@@ -1088,7 +1088,7 @@ internal partial class Module1
                 value = (uint)(*(int*)((byte*)_Ptr + 4));
                 if (value != 0)
                 {
-                    jxo(value);
+                    ReleaseSharedControlBlock(value);
                 }
                 // Steps one 8-byte element at a time, so the stored positions must stay 8-byte
                 // aligned relative to each other.

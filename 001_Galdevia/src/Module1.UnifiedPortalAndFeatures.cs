@@ -83,7 +83,7 @@ internal partial class Module1
 	/// unlinked in one step before any node is freed: the node before first is joined straight to
 	/// last. The loop then only walks the forward links of nodes that are already detached.
 	/// </summary>
-	internal static unsafe std.bjk* EraseNodes(std.bgl* list, std.bjk* first, std.bjk* last)
+	internal static unsafe std.bjk* EraseNodes(std.SignalingServerList* list, std.bjk* first, std.bjk* last)
 	{
 		// An empty range changes nothing, so neither the links nor the count at offset 4 are
 		// touched.
@@ -116,7 +116,7 @@ internal partial class Module1
 	/// Same unlink-then-free pattern as the overload above, for a different node type and release
 	/// routine.
 	/// </summary>
-	internal static unsafe std.bji* EraseNodes(std.bgm* list, std.bji* first, std.bji* last)
+	internal static unsafe std.bji* EraseNodes(std.StringList* list, std.bji* first, std.bji* last)
 	{
 		if (first == last)
 		{
@@ -191,7 +191,7 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe void ConstructString(std.bio* allocator, std.rw* target, std.rw* source)
+	internal static unsafe void ConstructString(std.bio* allocator, std.StlString* target, std.StlString* source)
 	{
 		jya(target, source);
 	}
@@ -258,12 +258,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe clientsdk.CSignalingServer* AssignSignalingServer(clientsdk.CSignalingServer* target, clientsdk.CSignalingServer* source)
 	{
-		jpk((std.rw*)target, (std.rw*)source);
-		jpk((std.rw*)((byte*)target + 24), (std.rw*)((byte*)source + 24));
+		jpk((std.StlString*)target, (std.StlString*)source);
+		jpk((std.StlString*)((byte*)target + 24), (std.StlString*)((byte*)source + 24));
 		*(int*)((byte*)target + 48) = *(int*)((byte*)source + 48);
 		zpw((std.bgo*)((byte*)target + 52), (std.bgo*)((byte*)source + 52));
 		CopyList((std.bgn*)((byte*)target + 60), (std.bgn*)((byte*)source + 60));
-		zni((std.bgm*)((byte*)target + 68), (std.bgm*)((byte*)source + 68));
+		zni((std.StringList*)((byte*)target + 68), (std.StringList*)((byte*)source + 68));
 		*((byte*)target + 76) = *((byte*)source + 76);
 		return target;
 	}
@@ -476,7 +476,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -680,7 +680,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if (deallocate)
 		{
@@ -708,7 +708,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -726,7 +726,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -833,7 +833,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -875,7 +875,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if (deallocate)
 		{
@@ -910,7 +910,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -925,7 +925,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -1025,9 +1025,9 @@ internal partial class Module1
 	/// <summary>
 	/// The server URL string sits at the start of the configuration.
 	/// </summary>
-	internal static unsafe void SetServerUrl(clientsdk.CUnifiedPortalConfiguration* configuration, std.rw* serverUrl)
+	internal static unsafe void SetServerUrl(clientsdk.CUnifiedPortalConfiguration* configuration, std.StlString* serverUrl)
 	{
-		jpk((std.rw*)configuration, serverUrl);
+		jpk((std.StlString*)configuration, serverUrl);
 	}
 
 	/// <summary>
@@ -1041,9 +1041,9 @@ internal partial class Module1
 	/// <summary>
 	/// The minimum portal version string sits at offset 44.
 	/// </summary>
-	internal static unsafe void SetMeetMeMinPortalVersion(clientsdk.CUnifiedPortalConfiguration* configuration, std.rw* meetMeMinPortalVersion)
+	internal static unsafe void SetMeetMeMinPortalVersion(clientsdk.CUnifiedPortalConfiguration* configuration, std.StlString* meetMeMinPortalVersion)
 	{
-		jpk((std.rw*)((byte*)configuration + 44), meetMeMinPortalVersion);
+		jpk((std.StlString*)((byte*)configuration + 44), meetMeMinPortalVersion);
 	}
 
 	internal static unsafe void* @new(uint size, void* where, hd.__clr_placement_new_t placement)
@@ -1066,7 +1066,7 @@ internal partial class Module1
 		uint value = (uint)*(int*)((byte*)reference + 4);
 		if (value != 0u)
 		{
-			jxo(value);
+			ReleaseSharedControlBlock(value);
 		}
 	}
 
@@ -1119,12 +1119,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNotNull(std.ceo* pointer, void* nullValue)
+	internal static unsafe bool IsNotNull(std.UnifiedPortalServiceSharedPtr* pointer, void* nullValue)
 	{
 		return *(int*)pointer != 0;
 	}
 
-	internal static unsafe clientsdk.IUnifiedPortalService* GetPointer(std.ceo* pointer)
+	internal static unsafe clientsdk.IUnifiedPortalService* GetPointer(std.UnifiedPortalServiceSharedPtr* pointer)
 	{
 		return (clientsdk.IUnifiedPortalService*)*(int*)pointer;
 	}

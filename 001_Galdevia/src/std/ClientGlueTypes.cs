@@ -8,35 +8,35 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct abu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct amj { }
+    internal struct MessageServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct aro { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgw { }
+    internal struct CertificateManagerSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct btl { }
+    internal struct UserSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct bub { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cdu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cec { }
+    internal struct SliderSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ced { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cei { }
+    internal struct PresenceAccessControlListSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cej { }
+    internal struct WatcherListSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cek { }
+    internal struct PresenceServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cen { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct ceo { }
+    internal struct UnifiedPortalServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cep { }
+    internal struct SpaceServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cer { }
+    internal struct HIDServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ces { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -44,7 +44,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ceu { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cew { }
+    internal struct ExportServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cex { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -52,9 +52,9 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cfa { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cfb { }
+    internal struct DownloadServiceSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cfc { }
+    internal struct CClientSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct chg { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -80,7 +80,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct cij { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cik { }
+    internal struct ClientPointerHolder { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct ckq { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -90,38 +90,39 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     internal struct clb { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cio { }
+    internal struct UserFailureSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct rz { }
+    internal struct CredentialProviderSharedPtr { }
 
     // Lists: the head node at +0, the element count at +4. A node holds the next link at +0, the
     // previous link at +4 and the element from +8.
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgl { }
+    internal struct SignalingServerList { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct bgm { }
+    internal struct StringList { }
 
     // Trees (the user map): the head node at +0, the element count at +4.
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cix { }
+    internal struct UserTree { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cky { }
+    internal struct UserTreeValue { }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    internal struct cim { }
+    internal struct UserMap { }
 
-    // Tree nodes: left +0, parent +4, right +8, colour byte +12, nil byte +13, the element (cit) from +16.
+    // The node allocator of the user tree (handed to the node allocation and freeing), and the tree
+    // nodes: left +0, parent +4, right +8, colour byte +12, nil byte +13, the element (UserMapElement) from +16.
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    internal struct cni { }
+    internal struct UserTreeNodeAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    internal struct ckx { }
+    internal struct UserTreeNode { }
 
     // A user-map element: the shared pointer key (8 bytes) at +0, the 32-bit GCHandle slot of the User at +8.
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct cit { }
+    internal struct UserMapElement { }
 
     // Iterators: the 32-bit node address.
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
-    internal struct cfe { }
+    internal struct UserTreeIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     internal struct ciu { }
 
@@ -129,13 +130,13 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
     internal struct bcr { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bef { }
+    internal struct CryptoSuiteVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct cjb { }
+    internal struct AgentSkillVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bcq { }
+    internal struct EmergencyNumberVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
-    internal struct bcs { }
+    internal struct EmergencyNumberStorage { }
 
     // std::function values: 36 bytes of storage, the callable's impl word at +36.
     [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]

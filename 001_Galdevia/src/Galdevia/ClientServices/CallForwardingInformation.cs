@@ -59,9 +59,9 @@ namespace Galdevia.ClientServices
             // Values are copied into managed fields here, so later changes to the native call data
             // do not show up in this object. The pointer only needs to stay valid while the
             // constructor runs.
-            this.m_ForwarderDisplayName = Module1.STLStringToString(Module1.adzr(callForwardInfo));
-            this.m_ForwarderUser = Module1.STLStringToString(Module1.aebc(callForwardInfo));
-            this.m_Cause = (CallForwardingCause)Module1.aebb(callForwardInfo);
+            this.m_ForwarderDisplayName = Module1.STLStringToString(Module1.GetForwarderDisplayName(callForwardInfo));
+            this.m_ForwarderUser = Module1.STLStringToString(Module1.GetForwarderUser(callForwardInfo));
+            this.m_Cause = (CallForwardingCause)Module1.GetForwardingCause(callForwardInfo);
             GC.KeepAlive(this);
         }
         #endregion
@@ -90,11 +90,11 @@ internal sealed class SharedCallPointer
         dg_Deleter = this.m_pDeleter;
         if (dg_Deleter != null)
         {
-            Module1.jpr((NativeStd.NativeDeleterBase*)dg_Deleter);
+            Module1.ReleaseDeleter((NativeStd.NativeDeleterBase*)dg_Deleter);
             context__ = this.m_pDeleter;
             if (context__ != null)
             {
-                Module1.jqm((NativeStd.NativeDeleterBase*)context__);
+                Module1.DestroyDeleter((NativeStd.NativeDeleterBase*)context__);
                 Module1.delete(context__, 40u);
             }
             this.m_pDeleter = null;
@@ -102,11 +102,11 @@ internal sealed class SharedCallPointer
         ut = this.m_pShared;
         if (ut != null)
         {
-            // Reads the second 32-bit word of the shared block; zero means jxo is skipped.
+            // Reads the second 32-bit word of the shared block; zero means ReleaseSharedControlBlock is skipped.
             num = *((uint*)ut + 1);
             if (num != 0)
             {
-                Module1.jxo(num);
+                Module1.ReleaseSharedControlBlock(num);
             }
             Module1.delete(ut, 8u);
         }

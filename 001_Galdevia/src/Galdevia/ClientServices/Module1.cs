@@ -10,13 +10,13 @@ using Galdevia.ClientServices;
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
         [SuppressUnmanagedCodeSecurity]
-        internal static extern unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* group, std.bgl* servers);
+        internal static extern unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* group, std.SignalingServerList* servers);
 
-        internal static unsafe std.rw* GetUploadProgressName(CWCSUploadDocumentProgress* progress)
+        internal static unsafe std.StlString* GetUploadProgressName(CWCSUploadDocumentProgress* progress)
         {
             // The name starts 4 bytes into the progress record. The current count sits at +28 and
             // the total at +32.
-            return (std.rw*)((IntPtr)progress + 4);
+            return (std.StlString*)((IntPtr)progress + 4);
         }
 
         internal static unsafe uint GetUploadProgressCurrent(CWCSUploadDocumentProgress* progress)
@@ -78,17 +78,17 @@ using Galdevia.ClientServices;
             return !CollaborationCapabilitiesEqual(left, @in);
         }
 
-        internal static unsafe std.rw* GetPresenceWatcherPrimaryText(CPresenceWatcher* watcher)
+        internal static unsafe std.StlString* GetPresenceWatcherPrimaryText(CPresenceWatcher* watcher)
         {
             // The primary text sits at offset 0, so the watcher address itself is the string
             // address.
-            return (std.rw*)watcher;
+            return (std.StlString*)watcher;
         }
 
-        internal static unsafe std.rw* GetPresenceWatcherSecondaryText(CPresenceWatcher* watcher)
+        internal static unsafe std.StlString* GetPresenceWatcherSecondaryText(CPresenceWatcher* watcher)
         {
             // The secondary text starts 24 bytes in.
-            return (std.rw*)((IntPtr)watcher + 24);
+            return (std.StlString*)((IntPtr)watcher + 24);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -98,10 +98,10 @@ using Galdevia.ClientServices;
             return *(byte*)parameters != 0;
         }
 
-        internal static unsafe std.rw* GetVoiceMessagingStatusText(CVoiceMessagingStatusParameters* parameters)
+        internal static unsafe std.StlString* GetVoiceMessagingStatusText(CVoiceMessagingStatusParameters* parameters)
         {
             // The status text starts 20 bytes in.
-            return (std.rw*)((IntPtr)parameters + 20);
+            return (std.StlString*)((IntPtr)parameters + 20);
         }
 
         internal static unsafe etOtherPhoneFailureReason GetOtherPhoneFailureReason(COtherPhoneFailure* failure)
@@ -158,29 +158,29 @@ using Galdevia.ClientServices;
             Client.Log(level, tag, msg);
         }
 
-        internal static unsafe std.cfc* InitEmptyPointer(std.cfc* pointer)
+        internal static unsafe std.CClientSharedPtr* InitEmptyPointer(std.CClientSharedPtr* pointer)
         {
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             return pointer;
         }
 
-        internal static unsafe std.cik* InitEmptyPointer(std.cik* pointer)
+        internal static unsafe std.ClientPointerHolder* InitEmptyPointer(std.ClientPointerHolder* pointer)
         {
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             return pointer;
         }
 
-        internal static unsafe void DestroyUserMap(std.cim* map)
+        internal static unsafe void DestroyUserMap(std.UserMap* map)
         {
             // The map is handled as its underlying tree, so destroying the tree destroys the map.
-            DestroyUserTree((std.cix*)map);
+            DestroyUserTree((std.UserTree*)map);
         }
 
         internal static unsafe void* DeleteClientData(ClientData* data, uint flags)
         {
-            qme(data);
+            DestroyClientData(data);
             // The same flag rule applies here, for a 24-byte block. The returned pointer must not
             // be dereferenced when bit 0 was set.
             if ((flags & 1) != 0)
@@ -190,7 +190,7 @@ using Galdevia.ClientServices;
             return (void*)data;
         }
 
-        internal static unsafe void OnUserCreated(mj.__l2.cin* closure, Client client, Client.CreateUserCompletionHandler completionHandler, std.btl* pUser, std.cio* pFailure)
+        internal static unsafe void OnUserCreated(mj.__l2.cin* closure, Client client, Client.CreateUserCompletionHandler completionHandler, std.UserSharedPtr* pUser, std.UserFailureSharedPtr* pFailure)
         {
             User user = null;
             UserCreatedException failure = null;
@@ -215,7 +215,7 @@ using Galdevia.ClientServices;
         [SpecialName]
         internal static unsafe CSignalingServerGroup* AssignSignalingServerGroup(CSignalingServerGroup* target, CSignalingServerGroup* source)
         {
-            qpg((std.bgl*)target, (std.bgl*)source);
+            CopyAssignList((std.SignalingServerList*)target, (std.SignalingServerList*)source);
             return target;
         }
 
@@ -225,7 +225,7 @@ using Galdevia.ClientServices;
             // Byte 0 is copied as a plain value. The pointer pair at +4 is moved, and the source
             // pair is zeroed so that the source no longer owns it. The target pair is cleared and
             // then filled, so anything it held before is not released.
-            std.rz* pointer = (std.rz*)((IntPtr)target + 4);
+            std.CredentialProviderSharedPtr* pointer = (std.CredentialProviderSharedPtr*)((IntPtr)target + 4);
             *(int*)pointer = 0;
             *(int*)((IntPtr)pointer + 4) = 0;
             *(int*)pointer = *(int*)((IntPtr)source + 4);
@@ -237,12 +237,12 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cip* container)
         {
-            qtr((std.ciw*)container);
+            DestroyStdFunction((std.ciw*)container);
         }
 
         internal static unsafe void DestroyContainer(std.ciq* container)
         {
-            qtq((std.civ*)container);
+            DestroyStdFunction((std.civ*)container);
         }
 
         [SecuritySafeCritical]
@@ -270,11 +270,11 @@ using Galdevia.ClientServices;
             return handleSlot;
         }
 
-        internal static unsafe std.cit* GetIteratorValue(std.cfe* iterator)
+        internal static unsafe std.UserMapElement* GetIteratorValue(std.UserTreeIterator* iterator)
         {
             // The iterator holds a node address, and the element stored in that node starts 16
             // bytes in.
-            return (std.cit*)(*(int*)iterator + 16);
+            return (std.UserMapElement*)(*(int*)iterator + 16);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -286,16 +286,16 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.civ* container)
         {
-            qtq(container);
+            DestroyStdFunction(container);
         }
 
         internal static unsafe void DestroyContainer(std.ciw* container)
         {
-            qtr(container);
+            DestroyStdFunction(container);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cio* value)
+        internal static unsafe bool IsSet(std.UserFailureSharedPtr* value)
         {
             // Only the object word is tested, not the control block.
             return *(int*)value != 0;
@@ -322,41 +322,41 @@ using Galdevia.ClientServices;
             return handleSlot;
         }
 
-        internal static unsafe std.cim* InitUserMap(std.cim* map)
+        internal static unsafe std.UserMap* InitUserMap(std.UserMap* map)
         {
             *(int*)map = 0;
             *(int*)((IntPtr)map + 4) = 0;
-            qxj((std.cix*)map);
+            InitUserTreeHead((std.UserTree*)map);
             return map;
         }
 
-        internal static unsafe std.cfe* FindInUserTree(std.cix* tree, std.cfe* result, std.btl* _Keyval)
+        internal static unsafe std.UserTreeIterator* FindInUserTree(std.UserTree* tree, std.UserTreeIterator* result, std.UserSharedPtr* _Keyval)
         {
-            *(int*)result = rbo(tree, _Keyval);
+            *(int*)result = FindUserTreeNode(tree, _Keyval);
             return result;
         }
 
-        internal static unsafe std.cfe* GetUserTreeEnd(std.cix* tree, std.cfe* result)
+        internal static unsafe std.UserTreeIterator* GetUserTreeEnd(std.UserTree* tree, std.UserTreeIterator* result)
         {
             *(int*)result = *(int*)tree;
             return result;
         }
 
-        internal static unsafe void DestroyUserTree(std.cix* tree)
+        internal static unsafe void DestroyUserTree(std.UserTree* tree)
         {
-            rbp((std.cky*)tree, (std.cni*)tree);
+            DestroyUserTreeValue((std.UserTreeValue*)tree, (std.UserTreeNodeAllocator*)tree);
         }
 
         internal static unsafe void ReleaseSharedPointer(std.cex* pointer)
         {
             // A shared pointer here is two 32-bit words: the object at +0 and its control block at
-            // +4. Only a nonzero control block is handed to jxo, so an empty or moved-from pointer
+            // +4. Only a nonzero control block is handed to ReleaseSharedControlBlock, so an empty or moved-from pointer
             // is a no-op. The words themselves are left as they are, so the pointer must not be
             // released again or read afterwards.
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -365,7 +365,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -388,30 +388,30 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
         [SpecialName]
-        internal static unsafe std.cjb* CopyAgentSkillVector(std.cjb* target, std.cjb* _Right)
+        internal static unsafe std.AgentSkillVector* CopyAgentSkillVector(std.AgentSkillVector* target, std.AgentSkillVector* _Right)
         {
             *(int*)target = 0;
             *(int*)((IntPtr)target + 4) = 0;
             *(int*)((IntPtr)target + 8) = 0;
-            std.cjb* sourceEnd = (std.cjb*)((IntPtr)_Right + 4);
+            std.AgentSkillVector* sourceEnd = (std.AgentSkillVector*)((IntPtr)_Right + 4);
             // The element count is the byte span divided by 12, the size of one element. For
             // example, begin 1000 and end 1036 give 36 / 12 = 3 elements. The three target words
-            // are zeroed first so that rby starts from an empty vector.
-            rby(target, (uint)((*(int*)sourceEnd - *(int*)_Right) / 12), (CAgentSkill**)_Right, (CAgentSkill**)sourceEnd);
+            // are zeroed first so that ConstructAgentSkillVector starts from an empty vector.
+            ConstructAgentSkillVector(target, (uint)((*(int*)sourceEnd - *(int*)_Right) / 12), (CAgentSkill**)_Right, (CAgentSkill**)sourceEnd);
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cer* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.HIDServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -420,35 +420,35 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cek* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.PresenceServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cej* value)
+        internal static unsafe bool IsSet(std.WatcherListSharedPtr* value)
         {
             return *(int*)value != 0;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cej* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.WatcherListSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe std.cej* MoveSharedPointer(std.cej* target, std.cej* _Right)
+        internal static unsafe std.WatcherListSharedPtr* MoveSharedPointer(std.WatcherListSharedPtr* target, std.WatcherListSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -457,12 +457,12 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cei* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.PresenceAccessControlListSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -471,16 +471,16 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cec* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.SliderSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -489,7 +489,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -498,22 +498,22 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.bgk* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.ClientSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
         internal static unsafe void DestroyContainer(std.bcr* container)
         {
-            nks(container);
+            DestroyVector(container);
         }
 
         internal static unsafe std.bcr* MoveVector(std.bcr* target, std.bcr* _Right)
@@ -533,12 +533,12 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void DestroyContainer(std.bef* container)
+        internal static unsafe void DestroyContainer(std.CryptoSuiteVector* container)
         {
-            nkw(container);
+            DestroyVector(container);
         }
 
-        internal static unsafe std.bef* MoveVector(std.bef* target, std.bef* _Right)
+        internal static unsafe std.CryptoSuiteVector* MoveVector(std.CryptoSuiteVector* target, std.CryptoSuiteVector* _Right)
         {
             int last = *(int*)((IntPtr)_Right + 8);
             *(int*)((IntPtr)_Right + 8) = 0;
@@ -557,7 +557,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -575,7 +575,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -593,7 +593,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -602,7 +602,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -620,7 +620,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -638,7 +638,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -651,16 +651,16 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cfb* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.DownloadServiceSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe std.cfb* MoveSharedPointer(std.cfb* target, std.cfb* _Right)
+        internal static unsafe std.DownloadServiceSharedPtr* MoveSharedPointer(std.DownloadServiceSharedPtr* target, std.DownloadServiceSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -674,7 +674,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -687,7 +687,7 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe std.bgw* MoveSharedPointer(std.bgw* target, std.bgw* _Right)
+        internal static unsafe std.CertificateManagerSharedPtr* MoveSharedPointer(std.CertificateManagerSharedPtr* target, std.CertificateManagerSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -701,7 +701,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -714,9 +714,9 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe std.bcq* MoveContainer(std.bcq* target, std.bcq* _Right)
+        internal static unsafe std.EmergencyNumberVector* MoveContainer(std.EmergencyNumberVector* target, std.EmergencyNumberVector* _Right)
         {
-            qve((std.bcs*)target, (std.bcs*)_Right);
+            MoveConstructVector((std.EmergencyNumberStorage*)target, (std.EmergencyNumberStorage*)_Right);
             return target;
         }
 
@@ -725,7 +725,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
@@ -738,32 +738,32 @@ using Galdevia.ClientServices;
             return target;
         }
 
-        internal static unsafe void DestroyContainer(std.bgl* container)
+        internal static unsafe void DestroyContainer(std.SignalingServerList* container)
         {
-            qvg(container);
+            DestroyList(container);
         }
 
-        internal static unsafe std.bgm* MoveContainer(std.bgm* target, std.bgm* _Right)
+        internal static unsafe std.StringList* MoveContainer(std.StringList* target, std.StringList* _Right)
         {
             *(int*)target = 0;
             *(int*)((IntPtr)target + 4) = 0;
-            // The target is zeroed before qvk and qvl are called in that order. Reordering these
+            // The target is zeroed before InitListHead and SwapLists are called in that order. Reordering these
             // calls would hand one of them uninitialised words.
-            qvk(target);
-            qvl(target, _Right);
+            InitListHead(target);
+            SwapLists(target, _Right);
             return target;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.btl* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.UserSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe std.btl* MoveSharedPointer(std.btl* target, std.btl* _Right)
+        internal static unsafe std.UserSharedPtr* MoveSharedPointer(std.UserSharedPtr* target, std.UserSharedPtr* _Right)
         {
             *(int*)target = *(int*)_Right;
             *(int*)((IntPtr)target + 4) = *(int*)((IntPtr)_Right + 4);
@@ -773,39 +773,39 @@ using Galdevia.ClientServices;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool IsSet(std.cfc* value)
+        internal static unsafe bool IsSet(std.CClientSharedPtr* value)
         {
             return *(int*)value != 0;
         }
 
-        internal static unsafe void ReleaseSharedPointer(std.cfc* pointer)
+        internal static unsafe void ReleaseSharedPointer(std.CClientSharedPtr* pointer)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
         }
 
-        internal static unsafe CClient* GetClientPointer(std.cik* holder)
+        internal static unsafe CClient* GetClientPointer(std.ClientPointerHolder* holder)
         {
             // The holder's first word is the client address, and it is returned without being
             // checked for null.
             return *(CClient**)holder;
         }
 
-        internal static unsafe std.cfe* MakeIterator(std.cfe* iterator, std.ckx* node, std.cky* tree)
+        internal static unsafe std.UserTreeIterator* MakeIterator(std.UserTreeIterator* iterator, std.UserTreeNode* node, std.UserTreeValue* tree)
         {
             *(int*)iterator = (int)node;
             return iterator;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cfb* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.DownloadServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             // Flag bit 0 asks for the 8-byte holder itself to be freed after its control block is
             // handled. Without it, only the reference is dropped and the storage stays with the
@@ -822,7 +822,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -831,12 +831,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.btl* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.UserSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -845,12 +845,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.bgk* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.ClientSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -864,7 +864,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -873,12 +873,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cey* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.MessageSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -892,7 +892,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -901,12 +901,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cew* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.ExportServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -920,7 +920,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -934,7 +934,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -952,15 +952,15 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.ciz* container)
         {
-            qwv((std.cnf*)container);
+            DestroyStdFunction((std.cnf*)container);
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cer* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.HIDServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -974,7 +974,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -983,12 +983,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cep* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.SpaceServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -999,15 +999,15 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjd* container)
         {
-            qwt((std.cnd*)container);
+            DestroyStdFunction((std.cnd*)container);
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.ceo* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.UnifiedPortalServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1021,7 +1021,7 @@ using Galdevia.ClientServices;
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1030,12 +1030,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.amj* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.MessageServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1044,12 +1044,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cek* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.PresenceServiceSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1058,12 +1058,12 @@ using Galdevia.ClientServices;
             return (void*)pointer;
         }
 
-        internal static unsafe void* DeleteSharedPointer(std.cei* pointer, uint flags)
+        internal static unsafe void* DeleteSharedPointer(std.PresenceAccessControlListSharedPtr* pointer, uint flags)
         {
             uint controlBlock = (uint)(*(int*)((IntPtr)pointer + 4));
             if (controlBlock != 0)
             {
-                jxo(controlBlock);
+                ReleaseSharedControlBlock(controlBlock);
             }
             if ((flags & 1) != 0)
             {
@@ -1074,17 +1074,17 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjh* container)
         {
-            qwp((std.cnb*)container);
+            DestroyStdFunction((std.cnb*)container);
         }
 
         internal static unsafe void DestroyContainer(std.cjk* container)
         {
-            qwn((std.cmz*)container);
+            DestroyStdFunction((std.cmz*)container);
         }
 
         internal static unsafe void DestroyContainer(std.cjn* container)
         {
-            qwl((std.cmx*)container);
+            DestroyStdFunction((std.cmx*)container);
         }
 
         internal static unsafe std.cla* InitEmptyPointer(std.cla* pointer)
@@ -1103,6 +1103,6 @@ using Galdevia.ClientServices;
 
         internal static unsafe void DestroyContainer(std.cjt* container)
         {
-            qwj((std.cmv*)container);
+            DestroyStdFunction((std.cmv*)container);
         }
     }
