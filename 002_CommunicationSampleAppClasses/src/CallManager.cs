@@ -808,9 +808,8 @@ namespace CommunicationSampleApp.Classes
         private void ParticipantsChanged(object sender, DataCollectionChangedEventArgs<ActiveParticipant> participants)
         {
             ConferenceInstance = (Conference)sender;
-            // Stores only the items changed in this event, not the full participant list, and is
-            // set before subscribers are notified.
-            ParticipantsList = participants.ChangedItems;
+            // Stores all the conference's participants, set before subscribers are notified.
+            ParticipantsList = ConferenceInstance.Participants;
             if (ParticipantsChangedEvent != null)
             {
                 ParticipantsChangedEvent(this, EventArgs.Empty);

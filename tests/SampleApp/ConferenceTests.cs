@@ -60,7 +60,7 @@ namespace Tests.SampleApp
         }
 
         [Fact]
-        public void AJoiningParticipantIsReportedOnceAsTheChangedParticipant()
+        public void AJoiningParticipantIsReportedOnceWithAllTheParticipants()
         {
             using (SampleAppSession session = new SampleAppSession())
             {
@@ -82,7 +82,7 @@ namespace Tests.SampleApp
                 SampleAppSession.Pump();
 
                 string joined = conference.Participants.Select(p => p.Id).Except(present).Single();
-                Assert.Equal(joined, Assert.Single(Assert.Single(reported)).Id);
+                Assert.Equal(present.Concat(new[] { joined }).OrderBy(id => id), Assert.Single(reported).Select(p => p.Id).OrderBy(id => id));
             }
         }
     }

@@ -119,7 +119,7 @@ namespace clientsdk
     {
     }
 
-    /// <summary>Native conference an export status callback names (not read by the wrapper).</summary>
+    /// <summary>Native conference an export status callback names; the wrapper makes a Conference of it.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
     internal struct beo_t

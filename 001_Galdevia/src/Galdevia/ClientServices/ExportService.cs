@@ -23,9 +23,8 @@ namespace Galdevia.ClientServices
         {
             global::System.EventHandler<ExportChatEventArgs> eventHandler;
 
-            // The conference is never resolved from pConference here, so both event and completion
-            // arguments carry a null Conference.
-            Conference conference = null;
+            // Both event and completion arguments carry the conference the export belongs to.
+            Conference conference = new Conference(pConference);
 
             ExportChatEventArgs args = new ExportChatEventArgs(conference, (ExportStatus)eExportStatus);
 
